@@ -1,0 +1,12 @@
+namespace ZaldaNo.Api.Models.Auth
+{
+    /// <summary>
+    /// Carries no data; success is signalled by the call itself.
+    /// </summary>
+    public class CreateRecoverPasswordResult
+    {
+        public CreateRecoverPasswordResult()
+        {
+        }
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace ZaldaNo.Common.Helpers
+{
+	public static class DateTimeHelper
+	{
+		public static (DateTime? dateTime, int dateDiff) FindClosest(IEnumerable<DateTime> dates, DateTime? targetDate, int limit = 0)
+		{
+			
+			if (dates == null || !targetDate.HasValue)
+			{
+				return (default(DateTime?), 0);
+			}
+			else
+			{
+				int nearestDiff = dates.Min(mr => Math.Abs((mr.Date - targetDate).Value.Days));
+
+				if (nearestDiff < limit || limit == 0)
+				{
+					var dt = dates.Where(mr => Math.Abs((mr.Date - targetDate).Value.Days) == nearestDiff).First();
+					return (dt, Math.Abs((dt.Date - targetDate).Value.Days));
+				}
+
+				return (default(DateTime?), 0);
+			}
+		}
+
+	}
+}

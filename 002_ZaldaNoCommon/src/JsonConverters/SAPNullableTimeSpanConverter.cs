@@ -1,0 +1,21 @@
+using System;
+using Newtonsoft.Json;
+
+namespace ZaldaNo.Common.JsonConverters
+{
+    public class SAPNullableTimeSpanConverter : JsonConverter<TimeSpan?>
+    {
+         public const string TimeSpanFormatString = @"\P\Thh\Hmm\Mss\S";
+
+        public override void WriteJson(JsonWriter writer, TimeSpan? value, JsonSerializer serializer)
+        {
+            String formatted = value?.ToString(TimeSpanFormatString) ?? "";
+            writer.WriteValue(formatted);
+        }
+
+        public override TimeSpan? ReadJson(JsonReader reader, Type objectType, TimeSpan? existingValue, bool hasExistingValue, JsonSerializer serializer)
+        {
+            return TimeSpan.TryParseExact((string) reader.Value, TimeSpanFormatString, null, out var value) ? value : default(TimeSpan?);
+        }
+    }
+}

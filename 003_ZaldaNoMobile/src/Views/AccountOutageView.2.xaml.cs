@@ -1,0 +1,6 @@
+namespace ZaldaNo.Mobile.Views
+{
+    public partial class AccountOutageView
+    {
+    }
+}

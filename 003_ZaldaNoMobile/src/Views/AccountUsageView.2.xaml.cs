@@ -1,0 +1,122 @@
+using System;
+using ZaldaNo.Common.Models.Responses.ObjParam.Usage;
+using ZaldaNo.Common.Utility.Constants;
+using ZaldaNo.Mobile.ViewModels;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+using Syncfusion.SfPicker.XForms;
+using ZaldaNo.Common.Utility;
+
+namespace ZaldaNo.Mobile.Views
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class AccountUsageView : ContentView
+    {
+        /// <summary>
+        /// Builds each list row in code: a four-column grid coloured by the row's meter, with bill
+        /// date, months, usage plus unit, and bill cost in equal-width columns.
+        /// </summary>
+        public AccountUsageView()
+        {
+            InitializeComponent();
+
+            listView.ItemTemplate = new DataTemplate(() =>
+            {
+                var grid = new Grid
+                {
+                    HeightRequest = 45,
+                    Padding = new Thickness(10),
+                    ColumnDefinitions =
+                    {
+                        new ColumnDefinition {Width = GridLength.Star},
+                        new ColumnDefinition {Width = GridLength.Star},
+                        new ColumnDefinition {Width = GridLength.Star},
+                        new ColumnDefinition {Width = GridLength.Star}
+                    }
+                };
+                // Binding paths are resolved against each list item, so the item must expose
+                // Meter.ActualColor; an unknown path leaves the default background.
+                grid.SetBinding(VisualElement.BackgroundColorProperty, "Meter.ActualColor");
+
+                var billDateLabel = new Label
+                {
+                    FontAttributes = FontAttributes.Bold,
+                    TextColor = Color.White,
+                };
+                billDateLabel.SetBinding(Label.TextProperty, "AccountUsageViewBillDateColoumTxt");
+                grid.Children.Add(billDateLabel, 0, 0);
+
+                var monthsLabel = new Label
+                {
+                    FontAttributes = FontAttributes.Bold,
+                    TextColor = Color.White,
+                    HorizontalTextAlignment = TextAlignment.Center,
+                };
+                monthsLabel.SetBinding(Label.TextProperty, "AccountUsageViewMonthsColoumTxt");
+                grid.Children.Add(monthsLabel, 1, 0);
+
+                var usageSpan = new Span();
+                usageSpan.SetBinding(Span.TextProperty, "AccountUsageViewUsageColoumTxt");
+                var unitSpan = new Span();
+                unitSpan.SetBinding(Span.TextProperty, "Meter.UsageUnit");
+
+                // The usage text, the unit and the literal ")" are joined in one label, so
+                // whatever opens the parenthesis has to come from the usage text binding.
+                var usageLabel = new Label
+                {
+                    FontAttributes = FontAttributes.Bold,
+                    TextColor = Color.White,
+                    HorizontalTextAlignment = TextAlignment.End,
+                    FormattedText = new FormattedString
+                    {
+                        Spans = {
+                            usageSpan,
+                            unitSpan,
+                            new Span{Text = ")"}
+                        }
+                    },
+                };
+                grid.Children.Add(usageLabel, 2, 0);
+
+                var billCostLabel = new Label
+                {
+                    FontAttributes = FontAttributes.Bold,
+                    TextColor = Color.White,
+                    HorizontalTextAlignment = TextAlignment.End,
+                };
+                billCostLabel.SetBinding(Label.TextProperty, "AccountUsageViewBillCostColoumTxt");
+                grid.Children.Add(billCostLabel, 3, 0);
+
+                return grid;
+            });
+        }
+
+        /// <summary>
+        /// Chart data labels can carry a two-part colour value "first;second"; the first part
+        /// colours the label, and also the tooltip when the label sits on top, otherwise the second
+        /// part fills the tooltip.
+        /// </summary>
+        private void UsageChart_OnDataLabelCreated(object sender, Syncfusion.SfChart.XForms.DataLabelCreatedEventArgs e)
+        {
+            if (e.Color != null)
+            {
+                var colors = e.Color.ToString().Split(';');
+                // Values without exactly one ';' are left untouched, so a plain single colour
+                // keeps its default handling.
+                if (colors.Length == 2)
+                {
+                    // The '#' is stripped before Color.FromHex, so "#FF0000;#00FF00" gives the
+                    // label and top tooltip the first colour.
+                    e.Color = Color.FromHex(colors[0].Replace("#", ""));
+                    if (e.DataLabel.Position == Syncfusion.SfChart.XForms.DataLabelPosition.Top) {
+                        e.DataLabel.ToolTip.Fill = Color.FromHex(colors[0].Replace("#", ""));
+                        e.DataLabel.ToolTip.Margin = new Thickness(0, 5, 5, 0);
+                        e.DataLabel.ToolTip.StrokeThickness = 1;
+                    } else {
+                        e.DataLabel.ToolTip.Fill = Color.FromHex(colors[1].Replace("#", ""));
+                    }
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace ZaldaNo.Mobile.Views
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class UserRegistrationView : ContentView
+    {
+        /// <summary>
+        /// Builds the registration screen; child elements exist only after InitializeComponent.
+        /// </summary>
+        public UserRegistrationView()
+        {
+            InitializeComponent();
+        }
+    }
+}
