@@ -17,6 +17,7 @@ namespace ZaldaNo.Common
         PoleToBuilding,
         DownBurning,
         SparkingBurning,
-        UnknownValue
+        UnknownValue,
+        Unknown
     }
 }

@@ -323,7 +323,7 @@ namespace ZaldaNo.Api.Models.Accounts
         /// <summary>
         /// This constructor takes many positional arguments, several of the same type such as the
         /// DateTime? and bool? groups. A change in order still compiles but mixes up values. The
-        /// trailing parameters are optional and default to null or Home.
+        /// trailing parameters are optional and default to null or Phone.
         /// </summary>
         public AccountResult(
             AccountNumber number,
@@ -364,7 +364,7 @@ namespace ZaldaNo.Api.Models.Accounts
             decimal? lastPaymentAmount,
             PhoneNumber phone = null,
             PhoneNumber mobile = null,
-            DefaultPhoneEnum primaryPhone = DefaultPhoneEnum.Home,
+            DefaultPhoneEnum primaryPhone = DefaultPhoneEnum.Phone,
             bool? isLNP = null,
             bool? hasFTN = null,
             bool? hasGas = null,
@@ -419,7 +419,7 @@ namespace ZaldaNo.Api.Models.Accounts
             LastPaymentAmount = lastPaymentAmount;
             Phone = phone;
             Mobile = mobile;
-            // Defaults to Home when the caller gives no primary phone.
+            // Defaults to Phone when the caller gives no primary phone.
             PrimaryPhone = primaryPhone;
             IsLNP = isLNP;
             HasFTN = hasFTN;

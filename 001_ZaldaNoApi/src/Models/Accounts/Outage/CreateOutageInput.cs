@@ -39,9 +39,9 @@ namespace ZaldaNo.Api.Models.Accounts.Outage
         public WiresCondition WiresCondition { get; set; }
 
         /// <summary>
-        /// Channel defaults to Web and WiresCondition to Unknown when not given.
+        /// Channel defaults to Website and WiresCondition to Unknown when not given.
         /// </summary>
-        public CreateOutageInput(string token, bool wantsCallback, PhoneNumber alternativePhoneNumber, ApiChannel channel = ApiChannel.Web, WiresCondition wiresCondition = WiresCondition.Unknown)
+        public CreateOutageInput(string token, bool wantsCallback, PhoneNumber alternativePhoneNumber, ApiChannel channel = ApiChannel.Website, WiresCondition wiresCondition = WiresCondition.Unknown)
         {
             Token = token;
             WantsCallback = wantsCallback;

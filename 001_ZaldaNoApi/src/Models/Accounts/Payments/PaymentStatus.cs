@@ -20,7 +20,8 @@ namespace ZaldaNo.Api.Models.Accounts.Payments
         Processing,
         Remit,
         Represented,
-        Reversed
+        Reversed,
+        NotProcessed
     }
     /// <summary>
     /// A smaller set than PaymentStatus, so the same names have different numbers; for example
