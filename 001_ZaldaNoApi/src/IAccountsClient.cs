@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using ZaldaNo.Api.Models.Accounts;
 using ZaldaNo.Api.Models.Accounts.Activity;
 using ZaldaNo.Api.Models.Accounts.BudgetBilling;
+using ZaldaNo.Api.Models.Accounts.MeterReading;
 using ZaldaNo.Api.Models.Accounts.Outage;
 using ZaldaNo.Api.Models.Accounts.Paperless;
 using ZaldaNo.Api.Models.Accounts.Payments;
@@ -43,12 +44,14 @@ namespace ZaldaNo.Api
         Task<GetCardPaymentResult> GetCardPaymentAsync(AccountNumber accountNumber);
         Task<CreateACHPaymentResult> CreateACHPaymentAsync(AccountNumber accountNumber, CreateACHPaymentInput input);
         Task<GetNotificationResult> GetAccountNotificationsAsync(AccountNumber accountNumber);
-        Task<ListTransactionsResult> ListAccountTransactionsAsync(AccountNumber accountNumber, string languageParameter);
+        Task<ListTransactionsResult> ListAccountTransactionsAsync(AccountNumber accountNumber, string languageParameter = "en");
         /// <summary>
         /// Returns the raw bill document stream, which the caller must dispose; a missing bill
         /// surfaces as a GetBillPdfBillNotFound reason code.
         /// </summary>
         Task<Stream> GetBillAsync(AccountNumber accountNumber, DateTime billDate);
+        Task<GetMeterReadingInfoResult> GetMeterReadingInfoAsync(AccountNumber accountNumber, bool chkWindow);
+        Task<CreateMeterReadingResult> CreateMeterReadingAsync(AccountNumber accountNumber, CreateMeterReadingInput input);
         Task<GetOutageResult> GetOutageAsync(AccountNumber accountNumber);
         Task<GetACHPaymentResult> GetACHPaymentAsync(AccountNumber accountNumber);
         Task<IEnumerable<AccountOtherContact>> GetAccountRelationShipsAsync(string accountNumber);

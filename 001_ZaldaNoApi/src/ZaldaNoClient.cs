@@ -47,6 +47,8 @@ namespace ZaldaNo.Api
 
 		public IOtpClient OTP { get; }
 
+		public ZaldaNoClient(Uri apiUrl) : this(apiUrl, ApiVersionEnum.V1) { }
+
 		public ZaldaNoClient(Uri apiUrl, ApiVersionEnum apiVersion, string accessToken = null)
 		{
 			this._apiUrl = apiUrl;

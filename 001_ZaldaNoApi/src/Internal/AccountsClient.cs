@@ -11,6 +11,8 @@ using ZaldaNo.Api.Models.Accounts.Paperless;
 using ZaldaNo.Api.Models.Accounts.Payments;
 using ZaldaNo.Api.Models.Accounts.Activity;
 using ZaldaNo.Api.Models.Accounts.BudgetBilling;
+using ZaldaNo.Api.Models.Accounts.MeterReading;
+using System.Linq;
 using System.Web;
 
 namespace ZaldaNo.Api.Internal
@@ -146,6 +148,23 @@ namespace ZaldaNo.Api.Internal
         public Task <System.IO.Stream> GetBillAsync(AccountNumber accountNumber, DateTime billDate)
         {
             return GetAsStream($"/{accountNumber.Number }/bills/{billDate.ToString("yyyy-MM-dd")}/pdf");
+        }
+
+        public Task<GetMeterReadingInfoResult> GetMeterReadingInfoAsync(AccountNumber accountNumber, bool chkWindow)
+        {
+            return GetAs<GetMeterReadingInfoResult>($"/{accountNumber.Number}/meterreading?chkWindow={chkWindow.ToString().ToLowerInvariant()}");
+        }
+
+        /// <summary>
+        /// The input goes as the JSON part; the pictures of every picture-upload reading follow it
+        /// as file parts.
+        /// </summary>
+        public Task<CreateMeterReadingResult> CreateMeterReadingAsync(AccountNumber accountNumber, CreateMeterReadingInput input)
+        {
+            var pictures = (input.Readings ?? new List<BaseReading>()).OfType<PictureUploadReading>()
+                .SelectMany(r => r.Pictures ?? new List<Models.FileUploadMeta>())
+                .Select(p => new MultiPartContent("pictures", p.FileName, p.Stream));
+            return PostAsMultiPart<CreateMeterReadingInput, CreateMeterReadingResult>($"/{accountNumber.Number}/meterreading", input, pictures.ToList());
         }
 
         public Task<GetOutageResult> GetOutageAsync(AccountNumber accountNumber)
