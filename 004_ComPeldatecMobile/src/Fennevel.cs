@@ -401,7 +401,7 @@ namespace Com.Peldatec.Mobile
 
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				__args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : p0.Handle);
 				_members.StaticMethods.InvokeVoidMethod ("reportError.(Ljava/lang/Throwable;)V", __args);
 			} finally {
 				GC.KeepAlive (p0);
@@ -741,7 +741,7 @@ namespace Com.Peldatec.Mobile
 				if (id_onFailure_Ljava_lang_Throwable_ == IntPtr.Zero)
 					id_onFailure_Ljava_lang_Throwable_ = JNIEnv.GetMethodID (class_ref, "onFailure", "(Ljava/lang/Throwable;)V");
 				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				__args [0] = new JValue (p0 == null ? IntPtr.Zero : p0.Handle);
 				// Calls the Java implementation through the cached ID. A null Throwable is passed
 				// to Java as null.
 				JNIEnv.CallVoidMethod (Handle, id_onFailure_Ljava_lang_Throwable_, __args);
