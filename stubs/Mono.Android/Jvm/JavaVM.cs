@@ -109,6 +109,7 @@ namespace Mono.Android.Jvm
     {
         public readonly List<JObject> Items = new List<JObject>();
         public JList() : base(JavaVM.FindClass("java/util/ArrayList")) { }
+        public override string JToString() => "[" + string.Join(", ", Items.Select(x => x?.JToString() ?? "null")) + "]";
     }
 
     internal sealed class JMap : JObject
@@ -117,6 +118,7 @@ namespace Mono.Android.Jvm
         public JObject NullKeyValue;
         public bool HasNullKey;
         public JMap() : base(JavaVM.FindClass("java/util/HashMap")) { }
+        public override string JToString() => "{" + string.Join(", ", All().Select(e => (e.Key?.JToString() ?? "null") + "=" + (e.Value?.JToString() ?? "null"))) + "}";
 
         public void Put(JObject k, JObject v)
         {
