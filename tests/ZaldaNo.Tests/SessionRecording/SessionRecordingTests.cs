@@ -57,7 +57,7 @@ namespace ZaldaNo.Tests.SessionRecording
             Assert.Equal("zaldano-app", log.Started["appId"].ToString());
 
             Fennevel.StartScreen("Login");
-            var password = new View(activity);
+            var password = new Android.Views.View(activity);
             Fennevel.SetViewAsSensitive(password, VisibilityFlags.Builder().ById().Build());
             Fennevel.ReportCustomEvent("login", "password");
             Fennevel.SetUserProperty("plan", "basic");
