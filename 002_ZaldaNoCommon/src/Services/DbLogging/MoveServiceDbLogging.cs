@@ -57,7 +57,7 @@ namespace ZaldaNo.Common.Services.DbLogging
             }
             catch (Exception e)
             {
-                Log.ErrorFormat(CultureInfo.InvariantCulture, "Unable to insert new record on the Start Service Log table. Reason: {0}", e);
+                Log.ErrorFormat(CultureInfo.InvariantCulture, "Unable to insert new record on the Start Service Log table. Reason: {0}", e, e.Message);
             }
             return rowsAffected;
         }
@@ -83,7 +83,7 @@ namespace ZaldaNo.Common.Services.DbLogging
             }
             catch (Exception e)
             {
-                Log.ErrorFormat(CultureInfo.InvariantCulture, "Unable to update the Start Service Log table. Reason: {0}", e);
+                Log.ErrorFormat(CultureInfo.InvariantCulture, "Unable to update the Start Service Log table. Reason: {0}", e, e.Message);
             }
             return rowsAffected;
         }
@@ -110,7 +110,7 @@ namespace ZaldaNo.Common.Services.DbLogging
             }
             catch (Exception e)
             {
-                Log.ErrorFormat(CultureInfo.InvariantCulture, "Unable to update the Start Service Log table. Reason: {0}", e);
+                Log.ErrorFormat(CultureInfo.InvariantCulture, "Unable to update the Start Service Log table. Reason: {0}", e, e.Message);
             }
             return rowsAffected;
         }
@@ -141,7 +141,7 @@ namespace ZaldaNo.Common.Services.DbLogging
             }
             catch (Exception e)
             {
-                Log.ErrorFormat(CultureInfo.InvariantCulture, "Unable to update the Start Service Log table. Reason: {0}", e);
+                Log.ErrorFormat(CultureInfo.InvariantCulture, "Unable to update the Start Service Log table. Reason: {0}", e, e.Message);
             }
             return rowsAffected;
         }
@@ -163,14 +163,14 @@ namespace ZaldaNo.Common.Services.DbLogging
                     command.Parameters.AddWithValue("@requestDate", date);
                     command.Parameters.AddWithValue("@accountNumber", accountNumber);
                     command.Parameters.AddWithValue("@canStopService", canStopService ? "Yes" : "No");
-                    // The reason is passed as it is here, with no "N/A" substitution.
-                    command.Parameters.AddWithValue("@cantStopServiceReason", cantStopServiceReason);
+                    // A null reason is stored as "N/A", as in the start and transfer rows.
+                    command.Parameters.AddWithValue("@cantStopServiceReason", cantStopServiceReason ?? "N/A");
                     rowsAffected = command.ExecuteNonQuery();
                 }
             }
             catch (Exception e)
             {
-                Log.ErrorFormat(CultureInfo.InvariantCulture, "Unable to insert new record on the Stop Service Log table. Reason: {0}", e);
+                Log.ErrorFormat(CultureInfo.InvariantCulture, "Unable to insert new record on the Stop Service Log table. Reason: {0}", e, e.Message);
             }
             return rowsAffected;
         }
@@ -195,7 +195,7 @@ namespace ZaldaNo.Common.Services.DbLogging
             }
             catch (Exception e)
             {
-                Log.ErrorFormat(CultureInfo.InvariantCulture, "Unable to update the Stop Service Log table. Reason: {0}", e);
+                Log.ErrorFormat(CultureInfo.InvariantCulture, "Unable to update the Stop Service Log table. Reason: {0}", e, e.Message);
             }
             return rowsAffected;
         }
@@ -222,7 +222,7 @@ namespace ZaldaNo.Common.Services.DbLogging
             }
             catch (Exception e)
             {
-                Log.ErrorFormat(CultureInfo.InvariantCulture, "Unable to update the Stop Service Log table. Reason: {0}", e);
+                Log.ErrorFormat(CultureInfo.InvariantCulture, "Unable to update the Stop Service Log table. Reason: {0}", e, e.Message);
             }
             return rowsAffected;
         }
@@ -251,7 +251,7 @@ namespace ZaldaNo.Common.Services.DbLogging
             }
             catch (Exception e)
             {
-                Log.ErrorFormat(CultureInfo.InvariantCulture, "Unable to update the Stop Service Log table. Reason: {0}", e);
+                Log.ErrorFormat(CultureInfo.InvariantCulture, "Unable to update the Stop Service Log table. Reason: {0}", e, e.Message);
             }
             return rowsAffected;
         }
@@ -281,7 +281,7 @@ namespace ZaldaNo.Common.Services.DbLogging
             }
             catch (Exception e)
             {
-                Log.ErrorFormat(CultureInfo.InvariantCulture, "Unable to insert new record on the Transfer Service Log table. Reason: {0}", e);
+                Log.ErrorFormat(CultureInfo.InvariantCulture, "Unable to insert new record on the Transfer Service Log table. Reason: {0}", e, e.Message);
             }
             return rowsAffected;
         }
@@ -306,7 +306,7 @@ namespace ZaldaNo.Common.Services.DbLogging
             }
             catch (Exception e)
             {
-                Log.ErrorFormat(CultureInfo.InvariantCulture, "Unable to update the Transfer Service Log table. Reason: {0}", e);
+                Log.ErrorFormat(CultureInfo.InvariantCulture, "Unable to update the Transfer Service Log table. Reason: {0}", e, e.Message);
             }
             return rowsAffected;
         }
@@ -332,7 +332,7 @@ namespace ZaldaNo.Common.Services.DbLogging
             }
             catch (Exception e)
             {
-                Log.ErrorFormat(CultureInfo.InvariantCulture, "Unable to update the Transfer Service Log table. Reason: {0}", e);
+                Log.ErrorFormat(CultureInfo.InvariantCulture, "Unable to update the Transfer Service Log table. Reason: {0}", e, e.Message);
             }
             return rowsAffected;
         }
@@ -359,7 +359,7 @@ namespace ZaldaNo.Common.Services.DbLogging
             }
             catch (Exception e)
             {
-                Log.ErrorFormat(CultureInfo.InvariantCulture, "Unable to update the Transfer Service Log table. Reason: {0}", e);
+                Log.ErrorFormat(CultureInfo.InvariantCulture, "Unable to update the Transfer Service Log table. Reason: {0}", e, e.Message);
             }
             return rowsAffected;
         }
@@ -388,7 +388,7 @@ namespace ZaldaNo.Common.Services.DbLogging
             }
             catch (Exception e)
             {
-                Log.ErrorFormat(CultureInfo.InvariantCulture, "Unable to update the Transfer Service Log table. Reason: {0}", e);
+                Log.ErrorFormat(CultureInfo.InvariantCulture, "Unable to update the Transfer Service Log table. Reason: {0}", e, e.Message);
             }
             return rowsAffected;
         }
