@@ -23,7 +23,7 @@ namespace ZaldaNo.Api.Models
             Data = data;
 
             // try parse reason code
-            if (Enum.TryParse(reason.ToString(), out ReasonCodeEnum knownReason))
+            if (Enum.TryParse(reason.ToString(), out ReasonCodeEnum knownReason) && Enum.IsDefined(typeof(ReasonCodeEnum), knownReason))
             {
                 KnownReason = knownReason;
             }

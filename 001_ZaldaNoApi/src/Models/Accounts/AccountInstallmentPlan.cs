@@ -97,12 +97,12 @@ namespace ZaldaNo.Api.Models.Accounts
         public int NumPaymentsInNextPlan { get; }
 
         /// <summary>
-        /// The parameter requiresSignature feeds RequireSignature. dateAccepted and dateSigned are
+        /// dateAccepted and dateSigned are
         /// non-nullable here, so the nullable properties always hold a value when built by this
         /// constructor.
         /// </summary>
         public AccountInstallmentPlan(
-            bool requiresSignature,
+            bool requireSignature,
             bool hasSubsequentPlan,
             bool isSigned,
             AccountInstallmentPlanStatusEnum status,
@@ -115,7 +115,7 @@ namespace ZaldaNo.Api.Models.Accounts
             DateTime? dateOfNextPlan,
             int numPaymentsInNextPlan)
         {
-            RequireSignature = requiresSignature;
+            RequireSignature = requireSignature;
             HasSubsequentPlan = hasSubsequentPlan;
             IsSigned = isSigned;
             Status = status;

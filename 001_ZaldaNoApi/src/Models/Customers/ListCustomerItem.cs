@@ -12,12 +12,12 @@ namespace ZaldaNo.Api.Models.Customers
         public ImmutableList<Address> ServiceAddresses { get; }
         public string Token { get; }
         public bool IsLinkedToUser { get; }
-        public ListCustomerItem(IList<Address> serviceAddresses, string token, bool isLinked = false)
+        public ListCustomerItem(IList<Address> serviceAddresses, string token, bool isLinkedToUser = false)
         {
             // A null list becomes empty; the extra semicolon after it is only an empty statement.
             ServiceAddresses = serviceAddresses?.ToImmutableList() ?? new List<Address>().ToImmutableList(); ;
             Token = token;
-            IsLinkedToUser = isLinked;
+            IsLinkedToUser = isLinkedToUser;
         }
     }
 }

@@ -13,14 +13,11 @@ namespace ZaldaNo.Api.Models.Customers
         public string Zip { get; }
         public string Line1 { get; }
         public string Line2 { get; }
-        /// <summary>
-        /// The houseSuppliment parameter is spelled differently but feeds HouseSupplement.
-        /// </summary>
-        public ServiceAddressItems(string houseNumber, string street, string houseSuppliment, string city, string state, string zip, string line1, string line2)
+        public ServiceAddressItems(string houseNumber, string street, string houseSupplement, string city, string state, string zip, string line1, string line2)
         {
             HouseNumber = houseNumber;
             Street = street;
-            HouseSupplement = houseSuppliment;
+            HouseSupplement = houseSupplement;
             City = city;
             State = state;
             Zip = zip;
