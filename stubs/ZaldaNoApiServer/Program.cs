@@ -70,7 +70,7 @@ public static class ApiServer
             }
             lock (state) result = handler(call);
         }
-        catch (ApiError e) { status = e.Status; result = new BadResult((uint)e.Reason, e.Data); }
+        catch (ApiError e) { status = e.Status; result = new BadResult((uint)e.Reason, e.Detail); }
         catch (Exception e) when (e is JsonException || e is FormatException || e is ArgumentException || e is InvalidCastException)
         {
             status = 400; result = new BadResult((uint)ReasonCodeEnum.InvalidInput, e.Message);
@@ -101,10 +101,10 @@ public class ApiError : Exception
 {
     public int Status { get; }
     public ReasonCodeEnum Reason { get; }
-    public object Data { get; }
+    public object Detail { get; }
     public ApiError(int status, ReasonCodeEnum reason, object data = null) : base(reason.ToString())
     {
-        Status = status; Reason = reason; Data = data;
+        Status = status; Reason = reason; Detail = data;
     }
 }
 
