@@ -58,9 +58,9 @@ namespace ZaldaNo.Tests.ApiStandIn
         [Fact]
         public async Task ExpiredAccessTokenIsRenewedOnUnauthorized()
         {
-            await using var server = await StartAsync(new() { ["AccessTokenLifetime"] = "00:00:00.3" });
+            await using var server = await StartAsync(new() { ["AccessTokenLifetime"] = "00:00:00.5" });
             var client = await server.SignInAsync();
-            await Task.Delay(400);
+            await Task.Delay(600);
             Assert.Equal(Ana, (await client.Users.GetMyUserAsync()).Email);
         }
 
