@@ -109,6 +109,10 @@ namespace ZaldaNo.Common.Features
         [Display(Name = "Move Service Db Log")]
         MoveServiceDbLog = 39,
         [Display(Name = "Browser Console Logs")]
-        BrowserConsoleLogs = 40
+        BrowserConsoleLogs = 40,
+        [Display(Name = "Enable V2 Api")]
+        EnableV2Api = 41,
+        [Display(Name = "Pay By Check")]
+        PayByCheck = 42
     }
 }

@@ -3,7 +3,6 @@ using System.IO;
 using System.Threading.Tasks;
 using ZaldaNo.Api;
 using ZaldaNo.Common;
-using ZaldaNo.Mobile.Constants;
 using ZaldaNo.Mobile.Localization;
 using ZaldaNo.Mobile.Services.AccountApiService;
 using ZaldaNo.Mobile.Services.AlertService;

@@ -2,7 +2,6 @@ using System;
 using Xamarin.Forms;
 
 using ZaldaNo.Mobile.Localization;
-using ZaldaNo.Mobile.Resources.internationalization;
 using ZaldaNo.Mobile.ViewModels.Common;
 using ZaldaNo.Mobile.ViewModels.Navigation;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Input;
 using ZaldaNo.Mobile.Localization;
-using ZaldaNo.Mobile.Resources.internationalization;
 using ZaldaNo.Mobile.Services.ContentConfigService;
 using ZaldaNo.Mobile.ViewModels.Common;
 using ZaldaNo.Mobile.ViewModels.Navigation;

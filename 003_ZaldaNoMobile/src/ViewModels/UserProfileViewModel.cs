@@ -8,6 +8,7 @@ using ZaldaNo.Mobile.Services.AlertService;
 using ZaldaNo.Mobile.Services.ContentConfigService;
 using ZaldaNo.Mobile.Services.FeatureService;
 using ZaldaNo.Mobile.Services.NavigationService;
+using ZaldaNo.Mobile.Services.SessionService;
 using ZaldaNo.Mobile.Services.UserApiService;
 using ZaldaNo.Mobile.Validation;
 using ZaldaNo.Mobile.ViewModels.Common;

@@ -4,7 +4,6 @@ using System.IO;
 using ZaldaNo.Api.Models.Accounts;
 using ZaldaNo.Api.Models.Accounts.Outage;
 using ZaldaNo.Api.Models.Content;
-using ZaldaNo.Api.Models.Soap;
 using ZaldaNo.Common.Features;
 using ZaldaNo.Mobile.Localization;
 using ZaldaNo.Mobile.Services.ContentApiService;
@@ -142,21 +141,21 @@ namespace ZaldaNo.Mobile.Services.ContentConfigService
         /// Obtains the message for a given outage status.
         /// </summary>
         /// <returns>Returns a string value for the status message.</returns>
-        public string GetOutageStatusMessage(Outage.StatusEnum status)
+        public string GetOutageStatusMessage(StatusEnum status)
         {
             // Any status not listed, including new values added to the enum later, maps to the
             // "unknown" text.
             switch (status)
             {
-                case Outage.StatusEnum.Assigned:
+                case StatusEnum.Assigned:
                     return _config.Outages.StatusAssigned;
-                case Outage.StatusEnum.EnRoute:
+                case StatusEnum.EnRoute:
                     return _config.Outages.StatusEnRoute;
-                case Outage.StatusEnum.OnSite:
+                case StatusEnum.OnSite:
                     return _config.Outages.StatusOnSite;
-                case Outage.StatusEnum.Restored:
+                case StatusEnum.Restored:
                     return _config.Outages.StatusRestored;
-                case Outage.StatusEnum.Unassigned:
+                case StatusEnum.Unassigned:
                     return _config.Outages.StatusUnassigned;
                 default:
                     return _config.Outages.StatusUnknown;

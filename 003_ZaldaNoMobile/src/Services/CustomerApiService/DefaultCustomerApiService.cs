@@ -1,3 +1,4 @@
+using ZaldaNo.Common;
 using ZaldaNo.Api.Models.Customers;
 using System.Threading.Tasks;
 using ZaldaNo.Mobile.Services.ZaldaNoClientService;
@@ -43,8 +44,10 @@ namespace ZaldaNo.Mobile.Services.CustomerApiService
 	        // Every filter is passed positionally, so the argument order must keep matching the
 	        // client's parameter order; all filters default to null, which leaves the choice of
 	        // which ones to apply to the back end.
-	        return _backendService.Client.Customers.ListCustomersAsync(customerNumber, accountNumber, email,
-		        phoneNumber, ssn, lastName, zip);
+	        return _backendService.Client.Customers.ListCustomersAsync(
+		        customerNumber == null ? null : new CustomerNumber(customerNumber),
+		        accountNumber == null ? null : new AccountNumber(accountNumber), email,
+		        phoneNumber == null ? null : new PhoneNumber(phoneNumber), ssn, lastName, zip);
         }
     }
 }

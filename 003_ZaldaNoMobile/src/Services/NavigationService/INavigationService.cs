@@ -5,7 +5,6 @@ using ZaldaNo.Api.Models.Accounts.MeterReading;
 using ZaldaNo.Api.Models.Accounts.Payments;
 using ZaldaNo.Common;
 using ZaldaNo.Mobile.ViewModels.Common;
-using ZaldaNo.Resources;
 
 namespace ZaldaNo.Mobile.Services.NavigationService
 {

@@ -12,6 +12,8 @@ namespace ZaldaNo.Mobile.Services.StateService
     [AddINotifyPropertyChangedInterface]
     public class DefaultStateService : IStateService
     {
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
         /// <summary>
         /// Setters are private, so the Set overloads are the only way to change the signed-in
         /// state.

@@ -170,7 +170,7 @@ namespace ZaldaNo.Mobile.ViewModels.Pages
         /// </summary>
         protected override async Task OnAppearingAsync()
         {
-            if (_userSettingsService.UserStatus == UserStatusEnum.Logout)
+            if (_userSettingsService.UserStatus == UserStatusEnum.Unknown)
             {
                 _navigationService.GoToLoginPage();
             }
@@ -196,10 +196,8 @@ namespace ZaldaNo.Mobile.ViewModels.Pages
                                                        menuItemImage,
                                                        menuDefinitionAttribute.Visibility,
                                                        menuDefinitionAttribute.ShowTabs,
-                                                       (BaseControllerViewModel)menuItem)
-                {
-                    Command = new Command(async () => await ShowViewModelAsync(menuItemVm))
-                };
+                                                       (BaseControllerViewModel)menuItem);
+                menuItemVm.Command = new Command(async () => await ShowViewModelAsync(menuItemVm));
 
                 // Attribute titles are fixed English strings. Only the ones listed here are
                 // swapped for a localized key, and any other title is shown unchanged.

@@ -1,0 +1,23 @@
+using System;
+using System.Globalization;
+using Xamarin.Forms;
+
+namespace ZaldaNo.Mobile.Converters
+{
+    /// <summary>
+    /// True for null, false otherwise; used by triggers that hide a view while its value is
+    /// missing.
+    /// </summary>
+    public class NullToBoolConverter : IValueConverter
+    {
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            return value == null;
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            throw new NotSupportedException();
+        }
+    }
+}

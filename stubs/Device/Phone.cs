@@ -1,0 +1,289 @@
+// Stand-in for the phone running the app: starts App, raises Appearing and Disappearing as the
+// shown page changes, holds the app's alerts and action sheets until answered, and takes typed
+// commands against the screen as text (ScreenText).
+using System.Diagnostics;
+using System.Globalization;
+using Xamarin.Forms;
+using Xamarin.Forms.Internals;
+using ZaldaNo.Mobile;
+using ZaldaNo.Mobile.Services;
+
+namespace ZaldaNo.Device
+{
+    public class PhoneOptions
+    {
+        /// <summary>Replaces config.json's ApiUrl when set.</summary>
+        public Uri ApiUrl { get; set; }
+        public string AppVersion { get; set; } = "1.0";
+        public string Platform { get; set; } = Xamarin.Forms.Device.Android;
+        /// <summary>Where the phone keeps preferences and saved files.</summary>
+        public string DataFolder { get; set; } = Path.Combine(Path.GetTempPath(), "zaldano-device");
+    }
+
+    public sealed class Phone : IDisposable
+    {
+        readonly MainLoop _loop = new MainLoop();
+        static int _requests;
+        static IDisposable _httpWatch;
+        readonly PhoneOptions _options;
+        Page _shown;
+        object _pendingAlert;
+
+        public App App { get; private set; }
+
+        /// <summary>Addresses the app opened in the browser.</summary>
+        public List<Uri> Opened { get; } = new List<Uri>();
+
+        public Phone(PhoneOptions options = null)
+        {
+            _options = options ?? new PhoneOptions();
+        }
+
+        public void Start()
+        {
+            _httpWatch ??= DiagnosticListener.AllListeners.Subscribe(new HttpWatch());
+            Directory.CreateDirectory(_options.DataFolder);
+            Xamarin.Essentials.Preferences.FilePath = Path.Combine(_options.DataFolder, "preferences.json");
+            Xamarin.Essentials.VersionTracking.CurrentVersion = _options.AppVersion;
+            Xamarin.Essentials.Browser.Opened += OnBrowserOpened;
+            FolderSave.Folder = Path.Combine(_options.DataFolder, "saved");
+            _loop.Start();
+            Xamarin.Forms.Device.PlatformServices = new PlatformServices(_loop, _options.Platform);
+            Xamarin.Forms.Device.SetIdiom(TargetIdiom.Phone);
+            DependencyService.Register<ISystemResourcesProvider, SystemResources>();
+            DependencyService.Register<ISave, FolderSave>();
+            MessagingCenter.Subscribe<Page, AlertArguments>(this, "Xamarin.SendAlert", (_, a) => _pendingAlert = a);
+            MessagingCenter.Subscribe<Page, ActionSheetArguments>(this, "Xamarin.ShowActionSheet", (_, a) => _pendingAlert = a);
+
+            OnMain(() =>
+            {
+                var culture = new CultureInfo("en-US");
+                CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = culture;
+                CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = culture;
+                App = new App(new NativeServices(_options.ApiUrl));
+                App.PropertyChanged += (_, e) => { if (e.PropertyName == nameof(Application.MainPage)) { Track(App.MainPage); } };
+                App.ModalPushed += (_, e) => Track(e.Modal);
+                App.ModalPopped += (_, __) => ShowTop();
+                Track(App.MainPage);
+                App.SendStart();
+            });
+            Settle();
+        }
+
+        void OnBrowserOpened(Uri uri, Xamarin.Essentials.BrowserLaunchMode mode) => Opened.Add(uri);
+
+        /// <summary>Runs the action on the phone's main thread and waits for it.</summary>
+        public T OnMain<T>(Func<T> func)
+        {
+            T result = default;
+            _loop.Send(_ => result = func(), null);
+            return result;
+        }
+
+        public void OnMain(Action action) => _loop.Send(_ => action(), null);
+
+        /// <summary>Waits until the app has had nothing to do for a moment (at most 10 s).</summary>
+        public void Settle(int quietMs = 300, int maxMs = 10000)
+        {
+            var quietSince = DateTime.UtcNow;
+            var end = DateTime.UtcNow.AddMilliseconds(maxMs);
+            while (DateTime.UtcNow < end)
+            {
+                if (!_loop.IsIdle || Volatile.Read(ref _requests) > 0)
+                {
+                    quietSince = DateTime.UtcNow;
+                }
+                else if ((DateTime.UtcNow - quietSince).TotalMilliseconds >= quietMs)
+                {
+                    return;
+                }
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>Waits until the screen shows the text; false after the timeout.</summary>
+        public bool WaitFor(string text, int maxMs = 10000)
+        {
+            var end = DateTime.UtcNow.AddMilliseconds(maxMs);
+            while (DateTime.UtcNow < end)
+            {
+                if (Screen().Contains(text, StringComparison.OrdinalIgnoreCase))
+                {
+                    return true;
+                }
+                Thread.Sleep(50);
+            }
+            return false;
+        }
+
+        /// <summary>The page now shown: the top modal, else the current page of the navigation.</summary>
+        public Page TopPage => OnMain(() => Top());
+
+        Page Top()
+        {
+            var page = App?.MainPage;
+            if (page == null)
+            {
+                return null;
+            }
+            if (page.Navigation.ModalStack.Count > 0)
+            {
+                page = page.Navigation.ModalStack[page.Navigation.ModalStack.Count - 1];
+            }
+            while (page is NavigationPage navigation && navigation.CurrentPage != null)
+            {
+                page = navigation.CurrentPage;
+            }
+            return page;
+        }
+
+        void Track(Page page)
+        {
+            if (page == null)
+            {
+                return;
+            }
+            page.IsPlatformEnabled = true;
+            if (page is NavigationPage navigation)
+            {
+                navigation.Pushed += (_, __) => ShowTop();
+                navigation.Popped += (_, __) => ShowTop();
+                foreach (var child in navigation.Pages)
+                {
+                    child.IsPlatformEnabled = true;
+                }
+            }
+            ShowTop();
+        }
+
+        /// <summary>Raises Disappearing on the page that left and Appearing on the one now shown.</summary>
+        void ShowTop()
+        {
+            var top = Top();
+            if (top == _shown)
+            {
+                return;
+            }
+            var old = _shown;
+            _shown = top;
+            old?.SendDisappearing();
+            if (top != null)
+            {
+                top.IsPlatformEnabled = true;
+                top.SendAppearing();
+            }
+        }
+
+        /// <summary>The screen as text, with a pending alert or action sheet on top.</summary>
+        public string Screen() => OnMain(() => ScreenText.Render(Top(), _pendingAlert).Text);
+
+        /// <summary>
+        /// Runs one command (tap, type, pick, toggle, back, show) and returns the screen after it.
+        /// </summary>
+        public string Run(string command)
+        {
+            command = command.Trim();
+            var verb = command.Split(' ', 2)[0].ToLowerInvariant();
+            var rest = command.Length > verb.Length ? command.Substring(verb.Length).Trim() : "";
+            string error = null;
+            OnMain(() =>
+            {
+                if (_pendingAlert != null && verb == "tap")
+                {
+                    error = AnswerAlert(rest);
+                    return;
+                }
+                if (verb == "back")
+                {
+                    GoBack();
+                    return;
+                }
+                if (verb == "show" || verb == "")
+                {
+                    return;
+                }
+                var screen = ScreenText.Render(Top(), _pendingAlert);
+                error = screen.Do(verb, rest);
+            });
+            Settle();
+            var text = Screen();
+            return error == null ? text : $"! {error}\n{text}";
+        }
+
+        string AnswerAlert(string answer)
+        {
+            if (_pendingAlert is AlertArguments alert)
+            {
+                var accept = string.Equals(answer, alert.Accept, StringComparison.OrdinalIgnoreCase);
+                if (!accept && !string.Equals(answer, alert.Cancel, StringComparison.OrdinalIgnoreCase))
+                {
+                    return $"The alert's buttons are: {alert.Accept} {alert.Cancel}";
+                }
+                _pendingAlert = null;
+                alert.SetResult(accept);
+            }
+            else if (_pendingAlert is ActionSheetArguments sheet)
+            {
+                var choices = sheet.Buttons.Concat(new[] { sheet.Destruction, sheet.Cancel }).Where(b => b != null);
+                var choice = choices.FirstOrDefault(b => string.Equals(b, answer, StringComparison.OrdinalIgnoreCase));
+                if (choice == null)
+                {
+                    return "The choices are: " + string.Join(", ", choices);
+                }
+                _pendingAlert = null;
+                sheet.SetResult(choice);
+            }
+            return null;
+        }
+
+        void GoBack()
+        {
+            var main = App.MainPage;
+            if (main.Navigation.ModalStack.Count > 0)
+            {
+                _ = main.Navigation.PopModalAsync();
+                return;
+            }
+            var top = Top();
+            if (top != null && !top.SendBackButtonPressed() && main is NavigationPage navigation && navigation.StackDepth > 1)
+            {
+                _ = navigation.PopAsync();
+            }
+        }
+
+        /// <summary>Counts the app's HTTP requests in flight, so Settle waits for their answers.</summary>
+        sealed class HttpWatch : IObserver<DiagnosticListener>, IObserver<KeyValuePair<string, object>>
+        {
+            public void OnNext(DiagnosticListener listener)
+            {
+                if (listener.Name == "HttpHandlerDiagnosticListener")
+                {
+                    listener.Subscribe(this);
+                }
+            }
+
+            public void OnNext(KeyValuePair<string, object> e)
+            {
+                if (e.Key == "System.Net.Http.HttpRequestOut.Start")
+                {
+                    Interlocked.Increment(ref _requests);
+                }
+                else if (e.Key == "System.Net.Http.HttpRequestOut.Stop")
+                {
+                    Interlocked.Decrement(ref _requests);
+                }
+            }
+
+            public void OnCompleted() { }
+            public void OnError(Exception error) { }
+        }
+
+        public void Dispose()
+        {
+            Xamarin.Essentials.Browser.Opened -= OnBrowserOpened;
+            MessagingCenter.Unsubscribe<Page, AlertArguments>(this, "Xamarin.SendAlert");
+            MessagingCenter.Unsubscribe<Page, ActionSheetArguments>(this, "Xamarin.ShowActionSheet");
+            _loop.Stop();
+        }
+    }
+}

@@ -1,0 +1,190 @@
+// Stand-in for the phone: the platform services a Xamarin.Forms head gives the shared code
+// (Device.PlatformServices, system resources) and the app's own platform services (ISave).
+using System.Reflection;
+using System.Security.Cryptography;
+using System.Text;
+using Autofac;
+using Xamarin.Forms;
+using Xamarin.Forms.Internals;
+using ZaldaNo.Mobile.Services;
+using ZaldaNo.Mobile.Services.AppConfigService;
+
+namespace ZaldaNo.Device
+{
+    /// <summary>Xamarin.Forms' view of the phone: its main thread is the Phone's loop.</summary>
+    class PlatformServices : IPlatformServices
+    {
+        readonly MainLoop _loop;
+        readonly string _platform;
+
+        public PlatformServices(MainLoop loop, string platform)
+        {
+            _loop = loop;
+            _platform = platform;
+        }
+
+        public bool IsInvokeRequired => !_loop.IsLoopThread;
+        public string RuntimePlatform => _platform;
+        public OSAppTheme RequestedTheme => OSAppTheme.Light;
+
+        public void BeginInvokeOnMainThread(Action action) => _loop.Post(_ => action(), null);
+        public Ticker CreateTicker() => new StillTicker();
+        public Assembly[] GetAssemblies() => AppDomain.CurrentDomain.GetAssemblies();
+        public string GetHash(string input) => GetMD5Hash(input);
+        public string GetMD5Hash(string input) => Convert.ToHexString(MD5.HashData(Encoding.UTF8.GetBytes(input))).ToLowerInvariant();
+        public Color GetNamedColor(string name) => Color.Default;
+        public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint) => new SizeRequest();
+        public IIsolatedStorageFile GetUserStoreForApplication() => throw new NotSupportedException("No isolated storage on the device stand-in");
+        public void OpenUriAction(Uri uri) => Console.WriteLine($"[browser] {uri}");
+        public void QuitApplication() { }
+
+        public async Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken)
+        {
+            using var client = new HttpClient();
+            return new MemoryStream(await client.GetByteArrayAsync(uri, cancellationToken));
+        }
+
+        public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes) => size switch
+        {
+            NamedSize.Micro => 10, NamedSize.Small => 12, NamedSize.Caption => 12, NamedSize.Medium => 16,
+            NamedSize.Subtitle => 18, NamedSize.Large => 20, NamedSize.Title => 22, NamedSize.Header => 24,
+            _ => 14,
+        };
+
+        public void StartTimer(TimeSpan interval, Func<bool> callback)
+        {
+            Timer timer = null;
+            timer = new Timer(_ => _loop.Post(__ =>
+            {
+                if (!callback())
+                {
+                    timer.Dispose();
+                }
+            }, null), null, interval, interval);
+        }
+
+        /// <summary>Nothing is drawn, so animations never tick.</summary>
+        class StillTicker : Ticker
+        {
+            protected override void EnableTimer() { }
+            protected override void DisableTimer() { }
+        }
+    }
+
+    /// <summary>The phone's system styles: none beyond the app's own.</summary>
+    public class SystemResources : ISystemResourcesProvider
+    {
+        public IResourceDictionary GetSystemResources() => new ResourceDictionary();
+    }
+
+    /// <summary>Files the app saves (a bill's PDF) land in the device's folder.</summary>
+    public class FolderSave : ISave
+    {
+        public static string Folder { get; set; } = Path.Combine(Path.GetTempPath(), "zaldano-device", "saved");
+
+        public string Save(MemoryStream fileStream, string fileName)
+        {
+            Directory.CreateDirectory(Folder);
+            var path = Path.Combine(Folder, Path.GetFileName(fileName));
+            File.WriteAllBytes(path, fileStream.ToArray());
+            return path;
+        }
+    }
+
+    /// <summary>
+    /// The platform's registrations: the packaged config.json, with the API address replaced
+    /// when the device is given one.
+    /// </summary>
+    class NativeServices : INativeServiceProvider
+    {
+        readonly Uri _apiUrl;
+
+        public NativeServices(Uri apiUrl) => _apiUrl = apiUrl;
+
+        public void Register(ContainerBuilder containerBuilder)
+        {
+            if (_apiUrl == null)
+            {
+                return;
+            }
+            containerBuilder.Register(_ =>
+            {
+                var config = new DefaultAppConfigService();
+                config.Configuration.ApiUrl = _apiUrl;
+                return config;
+            }).As<IAppConfigService>().SingleInstance();
+        }
+    }
+
+    /// <summary>The phone's main thread: one thread running posted work in order.</summary>
+    class MainLoop : SynchronizationContext
+    {
+        readonly BlockingQueue _queue = new BlockingQueue();
+        Thread _thread;
+
+        public bool IsLoopThread => Thread.CurrentThread == _thread;
+
+        public void Start()
+        {
+            _thread = new Thread(() =>
+            {
+                SetSynchronizationContext(this);
+                while (true)
+                {
+                    var (callback, state) = _queue.Take();
+                    if (callback == null)
+                    {
+                        return;
+                    }
+                    try
+                    {
+                        callback(state);
+                    }
+                    catch (Exception ex)
+                    {
+                        Console.Error.WriteLine($"[device] {ex}");
+                    }
+                }
+            }) { IsBackground = true, Name = "device main thread" };
+            _thread.Start();
+        }
+
+        public void Stop() => _queue.Add((null, null));
+
+        public bool IsIdle => _queue.Count == 0 && Volatile.Read(ref _running) == 0;
+
+        int _running;
+
+        public override void Post(SendOrPostCallback d, object state) => _queue.Add((s =>
+        {
+            Interlocked.Increment(ref _running);
+            try { d(s); } finally { Interlocked.Decrement(ref _running); }
+        }, state));
+
+        public override void Send(SendOrPostCallback d, object state)
+        {
+            if (IsLoopThread)
+            {
+                d(state);
+                return;
+            }
+            Exception error = null;
+            using var done = new ManualResetEventSlim();
+            Post(s =>
+            {
+                try { d(s); } catch (Exception ex) { error = ex; } finally { done.Set(); }
+            }, state);
+            done.Wait();
+            if (error != null)
+            {
+                throw new InvalidOperationException(error.Message, error);
+            }
+        }
+
+        public override SynchronizationContext CreateCopy() => this;
+
+        class BlockingQueue : System.Collections.Concurrent.BlockingCollection<(SendOrPostCallback, object)>
+        {
+        }
+    }
+}
