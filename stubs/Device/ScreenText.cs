@@ -20,7 +20,16 @@ namespace ZaldaNo.Device
         readonly StringBuilder _text = new StringBuilder();
         readonly List<Control> _controls = new List<Control>();
 
-        public string Text => _text.ToString();
+        /// <summary>The lines, shifted left as far as they all go.</summary>
+        public string Text
+        {
+            get
+            {
+                var lines = _text.ToString().Split('\n', StringSplitOptions.RemoveEmptyEntries);
+                var indent = lines.Select(l => l.Length - l.TrimStart(' ').Length).DefaultIfEmpty(0).Min();
+                return string.Concat(lines.Select(l => l.Substring(indent) + "\n"));
+            }
+        }
 
         public static ScreenText Render(Page page, object pendingAlert)
         {

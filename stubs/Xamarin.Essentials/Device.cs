@@ -19,6 +19,8 @@ namespace Xamarin.Essentials
         /// <summary>Raised with each address the app opens (host hook).</summary>
         public static event Action<Uri, BrowserLaunchMode> Opened;
 
+        public static Task OpenAsync(Uri uri, BrowserLaunchMode launchMode) => OpenAsync(uri?.ToString(), launchMode);
+
         public static Task OpenAsync(string uri, BrowserLaunchMode launchMode)
         {
             if (string.IsNullOrWhiteSpace(uri))
