@@ -26,6 +26,7 @@ using ZaldaNo.Mobile.Services.ZaldaNoClientService;
 using ZaldaNo.Mobile.Services.UserApiService;
 using ZaldaNo.Mobile.Services.OTPService;
 using ZaldaNo.Mobile.Services.UserSettingsService;
+using ZaldaNo.Mobile.Services.SessionService;
 using ZaldaNo.Mobile.Views.Pages;
 using Syncfusion.Licensing;
 
@@ -199,13 +200,20 @@ namespace ZaldaNo.Mobile
             MainPage = new StartPage();
         }
 
-        public Task DoLogoutAsync()
+        /// <summary>
+        /// Forgets the token on the client and on the device and the signed-in status, shows the
+        /// login page, then ends the recorded session.
+        /// </summary>
+        public async Task DoLogoutAsync()
         {
             var navigationService = DependencyService.Resolve<INavigationService>();
 
-            navigationService.GoToLoginPage();
+            DependencyService.Resolve<IEventTrackingService>().Track(ZaldaNo.Common.Analytics.EventTypes.Logout);
+            DependencyService.Resolve<IAuthApiService>().ClearToken();
+            await DependencyService.Resolve<IUserSettingsService>().UpdateUserAsUnknownAsync().ConfigureAwait(true);
 
-            return Task.CompletedTask;
+            navigationService.GoToLoginPage();
+            SessionManager.Instance.EndTrackSession();
         }
 
         protected override void OnStart()

@@ -234,11 +234,13 @@ public static class Routes
     {
         Map(g, s, "GET", "accounts", c =>
         {
-            _ = c.User;
+            var user = c.User;
             string key = c.Query("key"), number = c.Query("accountNumber"), email = c.Query("email"), phone = c.Query("phoneNumber");
-            if (new[] { key, number, email, phone }.All(string.IsNullOrWhiteSpace)) throw Bad(ReasonCodeEnum.InvalidInput);
+            // With no filter, the signed-in user's own accounts (the app lists them at sign-in).
+            var mine = new[] { key, number, email, phone }.All(string.IsNullOrWhiteSpace);
             var found = s.List("Accounts").Children<JObject>().Where(a =>
             {
+                if (mine) return user["Accounts"]?.Any(n => (string)n == (string)a["Number"]) == true;
                 var customer = s.CustomerOf(a);
                 return (key == null || key == (string)a["Token"] || key == (string)a["CustomerNumber"])
                     && (number == null || number == (string)a["Number"])

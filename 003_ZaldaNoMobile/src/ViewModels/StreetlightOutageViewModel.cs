@@ -11,7 +11,7 @@ namespace ZaldaNo.Mobile.ViewModels
     /// the language changes.
     /// </summary>
     [MenuItem(Category = MenuItemCategoryEnum.Outages, Order = 3, Title = "Report a Streetlight Out", Image = "ZaldaNo.Mobile.Resources.svgs.streelight.svg", Visibility = MenuItemVisibilityEnum.Both)]
-    public class StreetlightOutageViewModel : BaseControllerViewModel
+    public class StreetlightOutageViewModel : BaseControllerViewModel, IMenuItem
     {
         private string _streetlightOutageViewText;
         public StreetlightOutageViewModel()

@@ -386,9 +386,9 @@ namespace ZaldaNo.Mobile.ViewModels
 
         public void Logout()
         {
-            // Navigation to the login page is requested before the tracked session is ended.
-            _navigationService.GoToLoginPage();
-            SessionManager.Instance.EndTrackSession();
+            // The app's logout clears the token and the saved status, requests the login page and
+            // then ends the tracked session.
+            _ = App.Instance.DoLogoutAsync();
         }
 
         private void LoadText()

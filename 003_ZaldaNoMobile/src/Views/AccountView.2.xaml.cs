@@ -156,6 +156,12 @@ namespace ZaldaNo.Mobile.Views
             carouselView.StyleId = "carouselView";
             indicatorView = new IndicatorView();
             indicatorView.StyleId = "indicatorView";
+            // The item templates find the carousel by its name, so the names are registered as
+            // the compiled XAML does.
+            Xamarin.Forms.Internals.INameScope nameScope = new Xamarin.Forms.Internals.NameScope();
+            Xamarin.Forms.Internals.NameScope.SetNameScope(this, nameScope);
+            nameScope.RegisterName("carouselView", carouselView);
+            nameScope.RegisterName("indicatorView", indicatorView);
 
             carouselView.IndicatorView = indicatorView;
             carouselView.SetBinding(ItemsView.ItemsSourceProperty, "Meters");

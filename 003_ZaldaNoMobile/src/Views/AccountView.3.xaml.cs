@@ -6,7 +6,6 @@ namespace ZaldaNo.Mobile.Views
     /// <summary>
     /// Represents an account view 
     /// </summary>
-    [Xamarin.Forms.Xaml.XamlFilePathAttribute("Views\\AccountView.xaml")]
     public partial class AccountView : Xamarin.Forms.ContentView
     {
         private DataTemplate CreateReadingTemplate()
@@ -72,15 +71,6 @@ namespace ZaldaNo.Mobile.Views
             // The first colour applies to the light theme and the second to the dark theme. Both
             // keys must resolve, or FindResource throws.
             label.SetAppThemeColor(Label.TextColorProperty, (Color)FindResource("LText"), (Color)FindResource("Dtext"));
-        }
-
-        private object FindResource(string key)
-        {
-            // Keys in this view's own resources take precedence over the application resources. If
-            // a key is in neither, the application dictionary indexer throws.
-            if (Resources != null && Resources.TryGetValue(key, out var value))
-                return value;
-            return Application.Current.Resources[key];
         }
     }
 }

@@ -5,6 +5,9 @@ using Xamarin.Forms;
 namespace ZaldaNo.Mobile.Views {
     public partial class AccountView : ContentView {
         private sealed partial class ag {
+            internal AccountView root;
+            internal object[] parentValues;
+
             internal object LoadDataTemplate() {
                 // Looked up once so every caption and legend label can bind to the page-level
                 // texts rather than to the per-item context.
@@ -134,6 +137,72 @@ namespace ZaldaNo.Mobile.Views {
                 // Falls back to application resources when no element in the chain defines the
                 // key; the indexer throws if the application lacks it too.
                 return Application.Current.Resources[key];
+            }
+        }
+
+        /// <summary>
+        /// The chart's tooltip: the reading of the tapped column (CreateReadingTemplate).
+        /// </summary>
+        private sealed class ah {
+            internal AccountView root;
+            internal object[] parentValues;
+
+            internal object LoadDataTemplate() {
+                return root.CreateReadingTemplate().CreateContent();
+            }
+        }
+
+        /// <summary>
+        /// A row of recent activity: date, amount and the expand mark; a tap shows its type,
+        /// detail and status (AccountViewModel.ToggleTransactionDetails).
+        /// </summary>
+        private sealed class ai {
+            internal AccountView root;
+            internal object[] parentValues;
+
+            internal object LoadDataTemplate() {
+                var cell = new ViewCell();
+                cell.Tapped += root.Handle_Tapped;
+
+                var item = new StackLayout { Padding = new Thickness(5, 10, 5, 10) };
+                item.SetBinding(VisualElement.IsVisibleProperty, "ShowTransaction");
+
+                var header = new StackLayout { Orientation = StackOrientation.Horizontal };
+                var date = new Label { FontAttributes = FontAttributes.Bold };
+                date.SetBinding(Label.TextProperty, new Binding("Model.Date", stringFormat: "{0:MM/dd/yyyy}"));
+                header.Children.Add(date);
+                var amount = new Label { HorizontalOptions = LayoutOptions.EndAndExpand };
+                amount.SetBinding(Label.TextProperty, new Binding("Model.Amount", stringFormat: "{0:C}"));
+                header.Children.Add(amount);
+                var expand = new Label { FontAttributes = FontAttributes.Bold };
+                expand.SetBinding(Label.TextProperty, "ExpandSymbol");
+                header.Children.Add(expand);
+                item.Children.Add(header);
+
+                var details = new StackLayout();
+                details.SetBinding(VisualElement.IsVisibleProperty, "ShowDetails");
+                details.Children.Add(DetailLine("AccountViewTypeTxt", "Model.Type"));
+                details.Children.Add(DetailLine("AccountViewDetailsTxt", "Model.Detail"));
+                details.Children.Add(DetailLine("AccountViewStatusTxt", "Model.Status"));
+                item.Children.Add(details);
+
+                cell.View = item;
+                return cell;
+            }
+
+            /// <summary>
+            /// A caption of the view's model (the view's binding context) beside a value of the
+            /// row's transaction.
+            /// </summary>
+            private View DetailLine(string captionPath, string valuePath) {
+                var caption = new Span { FontAttributes = FontAttributes.Bold };
+                caption.SetBinding(Span.TextProperty, new Binding("BindingContext." + captionPath, source: root));
+                var value = new Span();
+                value.SetBinding(Span.TextProperty, valuePath, stringFormat: " {0}");
+                var text = new FormattedString();
+                text.Spans.Add(caption);
+                text.Spans.Add(value);
+                return new Label { FormattedText = text };
             }
         }
     }

@@ -8,6 +8,10 @@ namespace ZaldaNo.Mobile.Views
 {
     public partial class AccountView : ContentView
     {
+        private CarouselView carouselView;
+        private IndicatorView indicatorView;
+        private SfListView listView;
+
         public AccountView()
         {
             InitializeComponent();

@@ -23,6 +23,8 @@ namespace ZaldaNo.Mobile.Services.UserSettingsService
 
         public string SavedEmail => Preferences.Get(SavedEmailKey, null);
 
+        public string AccessToken => SecureStorage.GetAsync(AccessTokenKey).GetAwaiter().GetResult();
+
         public string BiometricEmail => Preferences.Get(BiometricEmailKey, null);
 
         public bool? IsSecurityLoginAuthenticated => Preferences.ContainsKey(IsSecurityLoginAuthenticatedKey)

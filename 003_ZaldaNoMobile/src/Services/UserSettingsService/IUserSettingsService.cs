@@ -23,6 +23,11 @@ namespace ZaldaNo.Mobile.Services.UserSettingsService
 
         string SavedEmail { get; }
 
+        /// <summary>
+        /// The token saved at sign-in; null once signed out or as a guest.
+        /// </summary>
+        string AccessToken { get; }
+
         string BiometricEmail { get; }
 
         /// <summary>

@@ -21,9 +21,10 @@ namespace ZaldaNo.Mobile.Services.ZaldaNoClientService
 	        IUserSettingsService userSettingsService)
         {
 	        // Needs the app configuration to be loaded already; a missing ApiUrl reaches the
-	        // client constructor unchecked.
+	        // client constructor unchecked. The token saved at the last sign-in is given back, so a
+	        // signed-in user's session is restored on start.
 	        var apiUrl = configurationService.Configuration.ApiUrl;
-	        Client = new ZaldaNoClient(apiUrl);
+	        Client = new ZaldaNoClient(apiUrl, ApiVersionEnum.V1, userSettingsService.AccessToken);
         }
 
         /// <summary>
