@@ -178,7 +178,7 @@ namespace ZaldaNo.Device
         public string Screen() => OnMain(() => ScreenText.Render(Top(), _pendingAlert).Text);
 
         /// <summary>
-        /// Runs one command (tap, type, pick, toggle, back, show) and returns the screen after it.
+        /// Runs one command (tap, type, pick, toggle, refresh, back, show) and returns the screen after it.
         /// </summary>
         public string Run(string command)
         {

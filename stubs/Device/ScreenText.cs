@@ -41,6 +41,11 @@ namespace ZaldaNo.Device
                     screen.Line(0, $"== {page.Title} ==");
                 }
                 screen.Walk(page, 0, null);
+                // The navigation bar's own view (a modal's cancel button), after the page's content.
+                if (NavigationPage.GetTitleView(page) is View titleView)
+                {
+                    screen.Walk(titleView, 0, null);
+                }
             }
             if (pendingAlert is AlertArguments alert)
             {
@@ -90,6 +95,11 @@ namespace ZaldaNo.Device
             if (element is VisualElement visual && !visual.IsVisible)
             {
                 return;
+            }
+            if (element is RefreshView refresh)
+            {
+                // A pull on the list: the refresh view runs its command as it starts refreshing.
+                Add("refresh", "refresh", _ => refresh.IsRefreshing = true);
             }
             switch (element)
             {

@@ -234,15 +234,15 @@ public static class Routes
     {
         Map(g, s, "GET", "accounts", c =>
         {
-            var user = c.User;
             string key = c.Query("key"), number = c.Query("accountNumber"), email = c.Query("email"), phone = c.Query("phoneNumber");
-            // With no filter, the signed-in user's own accounts (the app lists them at sign-in).
-            var mine = new[] { key, number, email, phone }.All(string.IsNullOrWhiteSpace);
+            // With no filter, the signed-in user's own accounts (the app lists them at sign-in);
+            // a search needs no sign-in (the app's find-account prompt, whose key is the ZIP code).
+            var user = new[] { key, number, email, phone }.All(string.IsNullOrWhiteSpace) ? c.User : null;
             var found = s.List("Accounts").Children<JObject>().Where(a =>
             {
-                if (mine) return user["Accounts"]?.Any(n => (string)n == (string)a["Number"]) == true;
+                if (user != null) return user["Accounts"]?.Any(n => (string)n == (string)a["Number"]) == true;
                 var customer = s.CustomerOf(a);
-                return (key == null || key == (string)a["Token"] || key == (string)a["CustomerNumber"])
+                return (key == null || key == (string)a["Token"] || key == (string)a["CustomerNumber"] || key == (string)a["ServiceAddress"]?["Zip"])
                     && (number == null || number == (string)a["Number"])
                     && (email == null || string.Equals(email, (string)customer?["CommunicationEmail"], StringComparison.OrdinalIgnoreCase))
                     && (phone == null || new[] { a["Telephone"], a["Mobile"], customer?["Telephone"], customer?["Mobile"] }.Any(p => (string)p == phone));

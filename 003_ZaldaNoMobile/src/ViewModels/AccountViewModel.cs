@@ -91,7 +91,13 @@ namespace ZaldaNo.Mobile.ViewModels
             _featureService = featureService;
 
             ShowAccountPaymentCommand = new Command(async () => await _navigationService.ShowAccountPaymentsOnMainPageAsync());
-            ShowAccountLastBillCommand = new Command(async () => await _navigationService.PushAccountBillPageAsync(AccountInfo.AccountNumber, AccountInfo.Account.LastBill.BillDate));
+            ShowAccountLastBillCommand = new Command(async () =>
+            {
+                if (AccountInfo.Account?.LastBill != null)
+                {
+                    await _navigationService.PushAccountBillPageAsync(AccountInfo.AccountNumber, AccountInfo.Account.LastBill.BillDate);
+                }
+            });
             ShowAccountUsageCommand = new Command(async () => await _navigationService.PushAccountUsagePageAsync());
             ShowAccountMeterReadCommand = new Command(async () => await _navigationService.ShowAccountMeterReadOnMainPageAsync());
             ShowAccountDetailsCommand = new Command(async () => await _navigationService.PushAccountDetailsPageAsync());

@@ -20,7 +20,7 @@ using Xamarin.Forms;
 /// chosen AccountNumber, or null on cancel, is returned through the TaskCompletionSource supplied
 /// by the caller.
 /// </summary>
-public class FindAccountViewModel : BaseControllerViewModel, ICompletableViewModel<AccountNumber>
+public class FindAccountViewModel : BaseControllerViewModel, ICompletableViewModel<AccountNumber>, ICancellableViewModel
 {
     private readonly IAccountApiService _accountApiService;
     private readonly IAlertService _alertService;

@@ -13,7 +13,7 @@ namespace ZaldaNo.Mobile.ViewModels
     /// Lets the user pick one of the session's accounts; the choice or null is handed back through
     /// the task completion source the caller supplies.
     /// </summary>
-    public class SwitchAccountViewModel : BaseControllerViewModel, ICompletableViewModel<AccountNumber>
+    public class SwitchAccountViewModel : BaseControllerViewModel, ICompletableViewModel<AccountNumber>, ICancellableViewModel
     {
         private readonly IStateService _stateService;
         private TaskCompletionSource<AccountNumber> _taskCompletionSource;

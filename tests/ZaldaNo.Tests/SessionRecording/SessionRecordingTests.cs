@@ -7,7 +7,9 @@ using Xunit;
 
 namespace ZaldaNo.Tests.SessionRecording
 {
-    // The SDK is process-wide, so these tests run one after another (one class) and each ends stopped.
+    // The SDK is process-wide, so these tests run one after another (one class) and each ends stopped;
+    // the app's logout in the device tests stops it too, so they share the device collection.
+    [Collection("Device")]
     public class SessionRecordingTests
     {
         class SessionLog : Java.Lang.Object, ISessionCallback
