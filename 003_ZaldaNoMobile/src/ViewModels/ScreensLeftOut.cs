@@ -19,8 +19,8 @@ namespace ZaldaNo.Mobile.ViewModels
 
 namespace ZaldaNo.Mobile.ViewModels
 {
-    // Screen models missing from the first commit whose screens come with later issues (forgot
-    // password, language selection, account association); placeholders in the same sense as above.
+    // Screen models missing from the first commit whose screens come with later issues (language
+    // selection, account association); placeholders in the same sense as above.
     public class NonUserAccountAssociationViewModel : BaseControllerViewModel { }
     public class LanguageSelectionViewModel : BaseControllerViewModel
     {
