@@ -22,9 +22,4 @@ namespace ZaldaNo.Mobile.ViewModels
     // Screen models missing from the first commit whose screens come with later issues (forgot
     // password, language selection, account association); placeholders in the same sense as above.
     public class ForgotPasswordViewModel : BaseControllerViewModel { }
-    public class NonUserAccountAssociationViewModel : BaseControllerViewModel { }
-    public class LanguageSelectionViewModel : BaseControllerViewModel
-    {
-        public const string LanguageChanged = Localization.LanguageCommonConstant.LanguageChanged;
-    }
 }

@@ -172,6 +172,8 @@ namespace ZaldaNo.Mobile.ViewModels
             }
         }
 
+        public string SettingsViewTermsAndConditionButton { get; private set; }
+
         public string SettingsviewApplicationLanaguage
         {
             get => _settingsviewApplicationLanaguage;
@@ -323,6 +325,7 @@ namespace ZaldaNo.Mobile.ViewModels
             SettingsviewApppsettingsText = LocalizationExtensions.Localized("settingsviewAppsettingsText");
             SettingsviewAppsettingsDeatils = LocalizationExtensions.Localized("settingsviewAppsettingsDeatils");
             SettingsviewPrivacyButton = LocalizationExtensions.Localized("settingsviewPrivacyButton");
+            SettingsViewTermsAndConditionButton = LocalizationExtensions.Localized("settingsViewTermsAndConditionButton");
             SettingsviewApplicationLanaguage = LocalizationExtensions.Localized("settingsviewApplicationLanaguage");
             SettingPageFaceIdLabelText = LocalizationExtensions.Localized("settingPageFaceIdLabelText");
             FaceIdAccessTitle = LocalizationExtensions.Localized("faceIdAccessTitleText");

@@ -329,6 +329,38 @@ namespace ZaldaNo.Mobile.ViewModels
 
         #endregion Localized Text
 
+        #region Change e-mail and delete profile
+
+        public string NewEmail { get; set; }
+        public bool IsNewEmailValid => EmailValidator.IsValid(NewEmail);
+        public string EmailCode { get; set; }
+        public bool IsEmailCodeEntry { get; private set; }
+        public bool IsNotEmailCodeEntry => !IsEmailCodeEntry;
+        public bool IsVerifyEmailEnabled => !string.IsNullOrWhiteSpace(EmailCode);
+        public string EmailErrorMessage { get; private set; }
+        public bool HasEmailError { get; private set; }
+        public Command SendEmailCodeCommand { get; }
+        public Command VerifyEmailCodeCommand { get; }
+        public Command DeleteProfileCommand { get; }
+
+        public string UserProfileChangeEmailTitle { get; private set; }
+        public string UserProfileChangeEmailHint { get; private set; }
+        public string UserProfileChangeEmailError { get; private set; }
+        public string UserProfileOTPTitleDescription { get; private set; }
+        public string EmailCodeHintText { get; private set; }
+        public string VerifyEmailCodeButtonText { get; private set; }
+        public string UserProfileSuccessEmailChangeDescription { get; private set; }
+        public string DeleteProfileAccordionTitleText { get; private set; }
+        public string DeleteProfileFirstDescriptionText { get; private set; }
+        public string DeleteProfileDeleteButtonText { get; private set; }
+        public string DeleteProfilePopUpQuestionText { get; private set; }
+        public string DeleteProfileCancelText { get; private set; }
+        public string DeleteProfileSuccessDescriptionText { get; private set; }
+
+        private string _emailRequestToken;
+
+        #endregion Change e-mail and delete profile
+
 
         public UserProfileViewModel(
             AccountInfoViewModel accountInfo, 
@@ -346,6 +378,9 @@ namespace ZaldaNo.Mobile.ViewModels
             this._alertService = alertServices;
             LogoutCommand = new Command(Logout);
             ChangePasswordCommand = new Command(ChangePassword);
+            SendEmailCodeCommand = new Command(async () => await SendEmailCodeAsync().ConfigureAwait(true));
+            VerifyEmailCodeCommand = new Command(async () => await VerifyEmailCodeAsync().ConfigureAwait(true));
+            DeleteProfileCommand = new Command(async () => await DeleteProfileAsync().ConfigureAwait(true));
             // Texts are loaded once at construction so bindings have values before any language
             // change message arrives.
             LoadText();
@@ -391,6 +426,70 @@ namespace ZaldaNo.Mobile.ViewModels
             SessionManager.Instance.EndTrackSession();
         }
 
+        /// <summary>
+        /// First step of an e-mail change: a code goes to the new address.
+        /// </summary>
+        private async Task SendEmailCodeAsync()
+        {
+            try
+            {
+                var result = await this._userApiServices.SendUpdateEmailCodeAsync(this.NewEmail).ConfigureAwait(true);
+                _emailRequestToken = result.RequestToken;
+                HasEmailError = false;
+                IsEmailCodeEntry = true;
+            }
+            catch (BadResponseException ex)
+            {
+                EmailErrorMessage = _contentConfigService.GetMessageFromReasonCode(ex.Result.Reason);
+                HasEmailError = true;
+            }
+        }
+
+        /// <summary>
+        /// Second step: the code sent to the new address makes it the user's.
+        /// </summary>
+        private async Task VerifyEmailCodeAsync()
+        {
+            try
+            {
+                await this._userApiServices.VerifyUpdateEmailCodeAsync(_emailRequestToken, this.EmailCode).ConfigureAwait(true);
+                HasEmailError = false;
+                IsEmailCodeEntry = false;
+                this.NewEmail = this.EmailCode = string.Empty;
+                await this._alertService.DisplayAlertAsync(SuccessAlertTitleText, UserProfileSuccessEmailChangeDescription, "Ok").ConfigureAwait(true);
+            }
+            catch (BadResponseException ex)
+            {
+                EmailErrorMessage = _contentConfigService.GetMessageFromReasonCode(ex.Result.Reason);
+                HasEmailError = true;
+            }
+        }
+
+        /// <summary>
+        /// Deletes the user's profile once confirmed, then signs out.
+        /// </summary>
+        private async Task DeleteProfileAsync()
+        {
+            var answer = await this._alertService.DisplayActionSheet(DeleteProfilePopUpQuestionText, DeleteProfileCancelText, DeleteProfileDeleteButtonText).ConfigureAwait(true);
+            if (answer != DeleteProfileDeleteButtonText)
+            {
+                return;
+            }
+
+            try
+            {
+                await this._userApiServices.DeleteUserProfileAsync().ConfigureAwait(true);
+            }
+            catch (BadResponseException ex)
+            {
+                await this._alertService.DisplayAlertAsync(null, _contentConfigService.GetMessageFromReasonCode(ex.Result.Reason), "Ok").ConfigureAwait(true);
+                return;
+            }
+
+            await this._alertService.DisplayAlertAsync(SuccessAlertTitleText, DeleteProfileSuccessDescriptionText, "Ok").ConfigureAwait(true);
+            Logout();
+        }
+
         private void LoadText()
         {
             UserProfileViewCustomerNumberText = "userProfileViewCustomerNumberText".Localized();
@@ -406,6 +505,19 @@ namespace ZaldaNo.Mobile.ViewModels
             SubmitButtonText = "userProfileSubmitButton".Localized();
             SuccessAlertTitleText = "userProfileSuccessAlertTitle".Localized();
             SuccessAlertPasswordDescriptionText = "userProfileSuccessAlertPasswordDescription".Localized();
+            UserProfileChangeEmailTitle = "userProfileChangeEmailTitle".Localized();
+            UserProfileChangeEmailHint = "userProfileChangeEmailHint".Localized();
+            UserProfileChangeEmailError = "userProfileChangeEmailError".Localized();
+            UserProfileOTPTitleDescription = "userProfileOTPTitleDescription".Localized();
+            EmailCodeHintText = "accountRegistrationPageOTPHintText".Localized();
+            VerifyEmailCodeButtonText = "accountRegistrationPageVerifyOTPButtonText".Localized();
+            UserProfileSuccessEmailChangeDescription = "userProfileSuccessEmailChangeDescription".Localized();
+            DeleteProfileAccordionTitleText = "deleteProfileAccordionTitleText".Localized();
+            DeleteProfileFirstDescriptionText = "deleteProfileFirstDescriptionText".Localized();
+            DeleteProfileDeleteButtonText = "deleteProfileDeleteButtonText".Localized();
+            DeleteProfilePopUpQuestionText = "deleteProfilePopUpQuestionText".Localized();
+            DeleteProfileCancelText = "loginViewCancelText".Localized();
+            DeleteProfileSuccessDescriptionText = "deleteProfileSuccessDescriptionText".Localized();
         }
 
         protected override Task RefreshViewModelFromAccountAsync(AccountNumber accountNumber, Api.Models.Accounts.AccountResult account)

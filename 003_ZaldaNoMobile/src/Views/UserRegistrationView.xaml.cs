@@ -12,6 +12,9 @@ namespace ZaldaNo.Mobile.Views
         public UserRegistrationView()
         {
             InitializeComponent();
+            // The one-time-code choice: the popup's header and list, built in the other part.
+            otpPopup.PopupView.HeaderTemplate = CreateOtpHeaderTemplate();
+            otpPopup.PopupView.ContentTemplate = CreateOtpOptionsTemplate();
         }
     }
 }

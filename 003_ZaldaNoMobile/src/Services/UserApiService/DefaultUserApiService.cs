@@ -1,6 +1,7 @@
 using System;
 using System.Threading.Tasks;
 using ZaldaNo.Api.Models.Customers;
+using ZaldaNo.Api.Models.OTP;
 using ZaldaNo.Api.Models.Users;
 using ZaldaNo.Mobile.Services.ZaldaNoClientService;
 
@@ -30,6 +31,21 @@ namespace ZaldaNo.Mobile.Services.UserApiService
         public Task<UpdateEmailResult> UpdateEmailAsync(string email)
         {
             throw new NotSupportedException("The e-mail is changed by code: UpdateMyEmailAsync, then VerifyOTPAndUpdateEmail.");
+        }
+
+        public Task<CreateCodeResult> SendUpdateEmailCodeAsync(string email)
+        {
+            return _backendService.Client.Users.UpdateMyEmailAsync(new UpdateEmailInput(email));
+        }
+
+        public Task<UpdateEmailResult> VerifyUpdateEmailCodeAsync(string requestToken, string code)
+        {
+            return _backendService.Client.Users.VerifyOTPAndUpdateEmail(new CreateAuthorizationInput(requestToken, code));
+        }
+
+        public Task<DeleteUserResult> DeleteUserProfileAsync()
+        {
+            return _backendService.Client.Users.DeleteUserProfileAsync();
         }
 
         public Task<UpdatePasswordResult> UpdatePasswordAsync(string oldPassword, string password)

@@ -1,4 +1,5 @@
 using ZaldaNo.Api.Models.Customers;
+using ZaldaNo.Api.Models.OTP;
 using ZaldaNo.Api.Models.Users;
 using System.Threading.Tasks;
 
@@ -21,6 +22,22 @@ namespace ZaldaNo.Mobile.Services.UserApiService
         /// <param name="email"></param>
         /// <returns></returns>
         Task<UpdateEmailResult> UpdateEmailAsync(string email);
+
+        /// <summary>
+        /// Request a code sent to the new e-mail address; the address changes once the code is
+        /// verified.
+        /// </summary>
+        Task<CreateCodeResult> SendUpdateEmailCodeAsync(string email);
+
+        /// <summary>
+        /// Verify the code of an e-mail change, which makes the new address the user's.
+        /// </summary>
+        Task<UpdateEmailResult> VerifyUpdateEmailCodeAsync(string requestToken, string code);
+
+        /// <summary>
+        /// Request to delete the Active User's profile.
+        /// </summary>
+        Task<DeleteUserResult> DeleteUserProfileAsync();
 
         /// <summary>
         /// Request to update an Active User's password.
