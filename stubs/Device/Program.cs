@@ -1,7 +1,7 @@
 // The device stand-in's console: starts the app and takes one command a line from standard
 // input (tap <text>, type <hint> = <text>, pick <name> = <item>, toggle <name>, back, show, quit),
 // printing the screen after each. The API address comes from --api <url> or ZALDANO_API_URL,
-// else from the app's config.json.
+// else from the app's config.json; --platform iOS draws the screens' iOS layouts.
 using ZaldaNo.Device;
 
 var options = new PhoneOptions();
@@ -14,6 +14,12 @@ var version = args.SkipWhile(a => a != "--version").Skip(1).FirstOrDefault();
 if (version != null)
 {
     options.AppVersion = version;
+}
+
+var platform = args.SkipWhile(a => a != "--platform").Skip(1).FirstOrDefault();
+if (platform != null)
+{
+    options.Platform = platform;
 }
 
 using var phone = new Phone(options);
