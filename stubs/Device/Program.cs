@@ -2,7 +2,7 @@
 // input (tap <text>, type <hint> = <text>, pick <name> = <item>, toggle <name>, refresh, back, show,
 // quit),
 // printing the screen after each. The API address comes from --api <url> or ZALDANO_API_URL,
-// else from the app's config.json.
+// else from the app's config.json; --platform iOS draws the screens' iOS layouts.
 using ZaldaNo.Device;
 
 var options = new PhoneOptions();
@@ -15,6 +15,12 @@ var version = args.SkipWhile(a => a != "--version").Skip(1).FirstOrDefault();
 if (version != null)
 {
     options.AppVersion = version;
+}
+
+var platform = args.SkipWhile(a => a != "--platform").Skip(1).FirstOrDefault();
+if (platform != null)
+{
+    options.Platform = platform;
 }
 
 using var phone = new Phone(options);

@@ -16,14 +16,3 @@ namespace ZaldaNo.Mobile.ViewModels
     public class PaymentLocationsListViewModel : BaseControllerViewModel { }
     public class ProgramEnrollmentAndEligibilityViewModel : BaseControllerViewModel { }
 }
-
-namespace ZaldaNo.Mobile.ViewModels
-{
-    // Screen models missing from the first commit whose screens come with later issues (language
-    // selection, account association); placeholders in the same sense as above.
-    public class NonUserAccountAssociationViewModel : BaseControllerViewModel { }
-    public class LanguageSelectionViewModel : BaseControllerViewModel
-    {
-        public const string LanguageChanged = Localization.LanguageCommonConstant.LanguageChanged;
-    }
-}
