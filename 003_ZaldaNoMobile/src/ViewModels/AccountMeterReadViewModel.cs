@@ -27,7 +27,6 @@ using System.IO;
 using ZaldaNo.Mobile.Validation;
 using Xamarin.Essentials;
 using Xamarin.Forms;
-using MenuItem = ZaldaNo.Mobile.ViewModels.Navigation.MenuItem;
 using Application = Xamarin.Forms.Application;
 
 namespace ZaldaNo.Mobile.ViewModels
@@ -2424,7 +2423,7 @@ namespace ZaldaNo.Mobile.ViewModels
             }
             else if (IsGas)
             {
-                data.MyReadingType = ReadingTypeEnum.Gas;
+                data.MyReadingType = ReadingTypeEnum.PictureUpload;
                 GasFileName = name;
             }
             else if (DemandMeter)
@@ -2458,7 +2457,7 @@ namespace ZaldaNo.Mobile.ViewModels
             }
             else if (TOUMeter)
             {
-                data.MyReadingType = ReadingTypeEnum.Tou;
+                data.MyReadingType = ReadingTypeEnum.TOU;
                 // Any Param other than "4" or "5" goes to register 6.
                 if (Param == "4")
                 {
@@ -3056,14 +3055,14 @@ namespace ZaldaNo.Mobile.ViewModels
             if (ImageData.Any())
             {
                 var kw = ImageData.Where(x => x.MyReadingType == ReadingTypeEnum.Demand).ToList();
-                var tou = ImageData.Where(x => x.MyReadingType == ReadingTypeEnum.Tou).ToList();
-                var gas = ImageData.Where(x => x.MyReadingType == ReadingTypeEnum.Gas).ToList();
+                var tou = ImageData.Where(x => x.MyReadingType == ReadingTypeEnum.TOU).ToList();
+                var gas = ImageData.Where(x => x.MyReadingType == ReadingTypeEnum.PictureUpload).ToList();
                 var std = ImageData.Where(x => x.MyReadingType == ReadingTypeEnum.Standard).ToList();
 
                 if (kw.Any())
                 {
                     PictureUploadReading s = new PictureUploadReading();
-                    s.ReadingType = ReadingTypeEnum.Gas;
+                    s.ReadingType = ReadingTypeEnum.PictureUpload;
                     s.MeterNumber = kw.First().MeterID;
                     s.Names = kw.Select(x => x.Name).ToList();
                     List<FileUploadMeta> pictures = new List<FileUploadMeta>();
@@ -3078,7 +3077,7 @@ namespace ZaldaNo.Mobile.ViewModels
                 if (tou.Any())
                 {
                     PictureUploadReading s = new PictureUploadReading();
-                    s.ReadingType = ReadingTypeEnum.Gas;
+                    s.ReadingType = ReadingTypeEnum.PictureUpload;
                     s.MeterNumber = tou.First().MeterID;
                     s.Names = tou.Select(x => x.Name).ToList();
                     List<FileUploadMeta> pictures = new List<FileUploadMeta>();
@@ -3093,7 +3092,7 @@ namespace ZaldaNo.Mobile.ViewModels
                 if (gas.Any())
                 {
                     PictureUploadReading g = new PictureUploadReading();
-                    g.ReadingType = ReadingTypeEnum.Gas;
+                    g.ReadingType = ReadingTypeEnum.PictureUpload;
                     g.MeterNumber = gas.First().MeterID;
                     g.Names = gas.Select(x => x.Name).ToList();
                     List<FileUploadMeta> pictures = new List<FileUploadMeta>();
@@ -3108,7 +3107,7 @@ namespace ZaldaNo.Mobile.ViewModels
                 if (std.Any())
                 {
                     PictureUploadReading r = new PictureUploadReading();
-                    r.ReadingType = ReadingTypeEnum.Gas;
+                    r.ReadingType = ReadingTypeEnum.PictureUpload;
                     r.MeterNumber = std.First().MeterID;
                     r.Names = std.Select(x => x.Name).ToList();
                     List<FileUploadMeta> pictures = new List<FileUploadMeta>();
@@ -3161,7 +3160,7 @@ namespace ZaldaNo.Mobile.ViewModels
                 tou.Tou4 = Convert.ToDecimal(TOU4Reading);
                 tou.Tou5 = Convert.ToDecimal(TOU5Reading);
                 tou.Tou6 = Convert.ToDecimal(TOU6Reading);
-                tou.ReadingType = ReadingTypeEnum.Tou;
+                tou.ReadingType = ReadingTypeEnum.TOU;
                 reading.Add(tou);
             }
             else if (DemandMeter && IsPhotoCapture == false)

@@ -9,7 +9,6 @@ namespace ZaldaNo.Mobile.ViewModels
     public class AccountActivityViewModel : BaseControllerViewModel { }
     public class AccountBudgetBillingDetailsViewModel : BaseControllerViewModel { }
     public class AccountDetailsViewModel : BaseControllerViewModel { }
-    public class AccountMeterReadViewModel : BaseControllerViewModel { }
     public class AccountPayByCheckViewModel : BaseControllerViewModel { }
     public class AccountPaymentAgreementDetailsViewModel : BaseControllerViewModel { }
     public class AccountUsageViewModel : BaseControllerViewModel { }

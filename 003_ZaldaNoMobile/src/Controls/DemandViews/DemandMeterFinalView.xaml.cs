@@ -16,6 +16,10 @@ namespace ZaldaNo.Mobile.Controls.DemandViews
         /// </summary>
         private const string RemoveIconSource = "resource://ZaldaNo.Mobile.Resources.svgs.times.svg";
 
+        private Frame kwh1ImgFileNameFrame;
+        private Frame kw1ImgFileNameFrame;
+        private Frame cum1ImgFileNameFrame;
+
         public DemandMeterFinalView()
         {
             InitializeComponent();
