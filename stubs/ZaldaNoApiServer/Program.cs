@@ -38,6 +38,7 @@ public static class ApiServer
             config.GetValue("AccessTokenLifetime", TimeSpan.FromMinutes(30)),
             config.GetValue("RefreshTokenLifetime", TimeSpan.FromDays(1)),
             config.GetValue("CodeLifetime", TimeSpan.FromMinutes(10)));
+        builder.Services.AddSingleton(state);
 
         var app = builder.Build();
         foreach (var version in new[] { "v1", "v2" }) Routes.MapApi(app.MapGroup(version), state);

@@ -32,6 +32,9 @@ namespace ZaldaNo.Tests.ApiStandIn
 
         public string Printed { get { lock (console) return console.ToString(); } }
 
+        /// <summary>The server's data as it stands now (what was stored).</summary>
+        public Newtonsoft.Json.Linq.JObject Data => app.Services.GetService(typeof(State)) is State state ? state.Data : null;
+
         public string LastCode() => Regex.Matches(Printed, @"code is (\d{6})").Last().Groups[1].Value;
 
         public ZaldaNoClient Client() => new ZaldaNoClient(Url);

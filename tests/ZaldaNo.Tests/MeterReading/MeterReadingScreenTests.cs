@@ -52,15 +52,27 @@ namespace ZaldaNo.Tests.MeterReading
             c.Resolve<INavigationService>().GoToMainPage();
         }
 
+        static void OpenMeterReading(Phone phone)
+        {
+            phone.OnMain(() => { _ = App.Instance.Container.Resolve<INavigationService>().ShowAccountMeterReadOnMainPageAsync(); });
+            Assert.True(phone.WaitFor("[Submit]"), phone.Screen());
+        }
+
         [Fact]
         public async Task Explore()
         {
             await using var api = await StandIn.StartAsync();
-            using var phone = SignedIn(api, "1234567890");
-            _out.WriteLine(phone.Screen());
-            phone.OnMain(() => { _ = App.Instance.Container.Resolve<INavigationService>().ShowAccountMeterReadOnMainPageAsync(); });
-            phone.Settle();
-            _out.WriteLine(phone.Screen());
+            using var phone = SignedIn(api, "2345678901");
+            OpenMeterReading(phone);
+            var photo = Path.Combine(_dataFolder, "dial.jpg");
+            File.WriteAllBytes(photo, new byte[] { 0xFF, 0xD8, 1, 2, 3, 0xFF, 0xD9 });
+            Plugin.Media.CrossMedia.PhotoFilePath = photo;
+            foreach (var c in new[] { "pick Meter = E500700", "toggle Enter meter reading", "type kWh reading = 100", "tap Next", "type kW reading = 5", "tap Next", "type Cumulative reading = 7", "tap Next", "toggle Upload a photo", "tap Submit", "tap OK", "tap Add Photo of kWh", "tap Photo Gallery", "tap image", "show", "tap Add Photo of kWh", "tap Photo Gallery", "tap Add Photo of kW Reading", "tap Photo Gallery", "tap Add Photo of Cum", "tap Photo Gallery", "tap Submit", "tap No" })
+            {
+                _out.WriteLine("> " + c);
+                _out.WriteLine(phone.Run(c));
+            }
+            _out.WriteLine(api.Data["Accounts"][1]["SubmittedReadings"]?.ToString());
         }
     }
 }
