@@ -283,6 +283,8 @@ namespace ZaldaNo.Device
             Xamarin.Essentials.Browser.Opened -= OnBrowserOpened;
             MessagingCenter.Unsubscribe<Page, AlertArguments>(this, "Xamarin.SendAlert");
             MessagingCenter.Unsubscribe<Page, ActionSheetArguments>(this, "Xamarin.ShowActionSheet");
+            // The app's texts live in a process-wide singleton; a phone switched off forgets them.
+            ZaldaNo.Mobile.Localization.LocalizationService.Instance().loadLanguageDictionary(null);
             _loop.Stop();
         }
     }

@@ -1,27 +1,31 @@
 using Autofac;
+using Newtonsoft.Json.Linq;
 using Xunit;
-using Xunit.Abstractions;
+using ZaldaNo.Common;
 using ZaldaNo.Device;
 using ZaldaNo.Mobile;
-using ZaldaNo.Api.Models.Auth;
-using ZaldaNo.Common;
-using ZaldaNo.Mobile.Services.AccountApiService;
-using ZaldaNo.Mobile.Services.NavigationService;
-using ZaldaNo.Mobile.Services.StateService;
-using ZaldaNo.Mobile.Services.TokenApiService;
-using ZaldaNo.Mobile.Services.UserApiService;
-using ZaldaNo.Mobile.Services.UserSettingsService;
+using ZaldaNo.Mobile.ViewModels.Common;
 using ZaldaNo.Tests.ApiStandIn;
 
 namespace ZaldaNo.Tests.MeterReading
 {
+    /// <summary>
+    /// The meter-reading screen on the device stand-in against the API stand-in: readings or
+    /// photos per meter kind, the several-meters prompt, the terms page and what the server stored.
+    /// </summary>
     [Collection("Device")]
     public class MeterReadingScreenTests : IDisposable
     {
         readonly string _dataFolder = Path.Combine(Path.GetTempPath(), "zaldano-meter-" + Guid.NewGuid().ToString("N"));
-        readonly ITestOutputHelper _out;
 
-        public MeterReadingScreenTests(ITestOutputHelper output) { _out = output; }
+        public MeterReadingScreenTests()
+        {
+            Directory.CreateDirectory(_dataFolder);
+            // The photo the gallery or the camera hands over.
+            var photo = Path.Combine(_dataFolder, "dial.jpg");
+            File.WriteAllBytes(photo, new byte[] { 0xFF, 0xD8, 1, 2, 3, 0xFF, 0xD9 });
+            Plugin.Media.CrossMedia.PhotoFilePath = photo;
+        }
 
         public void Dispose()
         {
@@ -29,50 +33,107 @@ namespace ZaldaNo.Tests.MeterReading
             Directory.Delete(_dataFolder, true);
         }
 
-        Phone SignedIn(StandIn api, string account)
+        /// <summary>Ana signed in, on the home of the account given (her first unless told).</summary>
+        Phone SignedIn(StandIn api, string account = null)
         {
             var phone = new Phone(new PhoneOptions { ApiUrl = api.Url, DataFolder = _dataFolder });
             phone.Start();
             Assert.True(phone.WaitFor("Continue as guest"), phone.Screen());
-            var signIn = phone.OnMain(() => SignInAsync(account));
-            phone.Settle();
-            Assert.True(signIn.IsCompletedSuccessfully, signIn.Exception?.ToString());
+            phone.Run($"type E-mail = {StandIn.Ana}");
+            phone.Run($"type Password = {StandIn.AnaPassword}");
+            phone.Run("tap Sign in");
+            Assert.True(phone.WaitFor("[Submit a meter reading]"), phone.Screen());
+            if (account != null)
+            {
+                // What the account switcher does with the account picked.
+                phone.OnMain(() => App.Instance.Container.Resolve<AccountInfoViewModel>().SwitchAccountAsync(new AccountNumber(account)));
+                Assert.True(phone.WaitFor(new AccountNumber(account).DisplayWithCheckDigit), phone.Screen());
+            }
             return phone;
         }
 
-        static async Task SignInAsync(string account)
+        static string Run(Phone phone, string commands)
         {
-            var c = App.Instance.Container;
-            var token = await c.Resolve<IAuthApiService>().CreateTokenAsync(new CreateTokenInput(StandIn.Ana, StandIn.AnaPassword));
-            await c.Resolve<IUserSettingsService>().UpdateUserAsAuthenticatedAsync(StandIn.Ana, token.AccessToken);
-            var user = await c.Resolve<IUserApiService>().GetUserAsync();
-            var accounts = new List<ZaldaNo.Api.Models.Accounts.ListAccountItem>();
-            var result = await c.Resolve<IAccountApiService>().GetAccountAsync(new AccountNumber(account));
-            c.Resolve<IStateService>().Set(user, accounts, result);
-            c.Resolve<INavigationService>().GoToMainPage();
+            string screen = null;
+            foreach (var command in commands.Split('|'))
+            {
+                screen = phone.Run(command.Trim());
+            }
+            return screen;
         }
 
-        static void OpenMeterReading(Phone phone)
+        static JObject Submitted(StandIn api, string account) =>
+            (JObject)api.Data["Accounts"].Single(a => (string)a["Number"] == account)["SubmittedReadings"]?.Single();
+
+        [Fact]
+        public async Task ReadingsOfBothMetersGoThroughTheTermsToTheServer()
         {
-            phone.OnMain(() => { _ = App.Instance.Container.Resolve<INavigationService>().ShowAccountMeterReadOnMainPageAsync(); });
-            Assert.True(phone.WaitFor("[Submit]"), phone.Screen());
+            await using var api = await StandIn.StartAsync();
+            using var phone = SignedIn(api);
+
+            phone.Run("tap Submit a meter reading");
+            Assert.True(phone.WaitFor("[Add Photo]"), phone.Screen());
+            Run(phone, "toggle Enter meter reading | type Meter reading = 12345");
+            Assert.Contains("** ALERT Several Meters", phone.Run("tap Submit"));
+            Run(phone, "tap Yes | pick Meter = G300400 | type Gas reading = 678");
+
+            var terms = phone.Run("tap Submit");
+            Assert.Contains("== Terms and Conditions ==", terms);
+            Assert.Contains("[I Agree] (disabled)", Run(phone, "toggle I confirm"));
+            Run(phone, "toggle I agree that | tap I Agree");
+            Assert.True(phone.WaitFor("Your meter reading was received."), phone.Screen());
+
+            var readings = Submitted(api, "1234567890")["Readings"];
+            Assert.Equal(new[] { "E100200:12345", "G300400:678" }, readings.Select(r => $"{r["MeterNumber"]}:{(decimal)r["Reading"]:0}"));
+            Assert.All(readings, r => Assert.Equal(0, (int)r["ReadingType"]));
+
+            phone.Run("tap Close");
+            Assert.True(phone.WaitFor("[Submit a meter reading]"), phone.Screen());
         }
 
         [Fact]
-        public async Task Explore()
+        public async Task TimeOfUsePhotosAndDemandReadingsGoInOneSubmission()
         {
             await using var api = await StandIn.StartAsync();
             using var phone = SignedIn(api, "2345678901");
-            OpenMeterReading(phone);
-            var photo = Path.Combine(_dataFolder, "dial.jpg");
-            File.WriteAllBytes(photo, new byte[] { 0xFF, 0xD8, 1, 2, 3, 0xFF, 0xD9 });
-            Plugin.Media.CrossMedia.PhotoFilePath = photo;
-            foreach (var c in new[] { "pick Meter = E500700", "toggle Enter meter reading", "type kWh reading = 100", "tap Next", "type kW reading = 5", "tap Next", "type Cumulative reading = 7", "tap Next", "toggle Upload a photo", "tap Submit", "tap OK", "tap Add Photo of kWh", "tap Photo Gallery", "tap image", "show", "tap Add Photo of kWh", "tap Photo Gallery", "tap Add Photo of kW Reading", "tap Photo Gallery", "tap Add Photo of Cum", "tap Photo Gallery", "tap Submit", "tap No" })
-            {
-                _out.WriteLine("> " + c);
-                _out.WriteLine(phone.Run(c));
-            }
-            _out.WriteLine(api.Data["Accounts"][1]["SubmittedReadings"]?.ToString());
+
+            Run(phone, "tap Profile | tap Submit a Meter Reading");
+            Assert.True(phone.WaitFor("[Add Photo of Dial 4]"), phone.Screen());
+            Run(phone, "tap Dial 4 | tap Photo Gallery | tap Dial 5 | tap Camera | tap Dial 6 | tap Photo Gallery");
+            Run(phone, "tap Submit | tap Yes | pick Meter = E500700 | toggle Enter meter reading");
+            Run(phone, "type kWh reading = 100 | tap Next | type kW reading = 5 | tap Next | tap Back | tap Next");
+            var final = Run(phone, "type Cumulative reading = 7 | tap Next");
+            Assert.Contains("Check your readings and submit them.", final);
+            Run(phone, "type kWh reading = 101 | type kW reading = 6 | type Cumulative reading = 8 | tap Submit");
+            Run(phone, "toggle I confirm | toggle I agree that | tap I Agree");
+            Assert.True(phone.WaitFor("Your meter reading was received."), phone.Screen());
+
+            var stored = Submitted(api, "2345678901");
+            var demand = stored["Readings"].Single(r => (int)r["ReadingType"] == 2);
+            Assert.Equal("E500700 100 5 7 101 6 8", $"{demand["MeterNumber"]} {demand["KWH1"]:0} {demand["KW1"]:0} {demand["CUM1"]:0} {demand["KWH2"]:0} {demand["KW2"]:0} {demand["CUM2"]:0}");
+            var photos = stored["Readings"].Single(r => (int)r["ReadingType"] == 3);
+            Assert.Equal("E500600", (string)photos["MeterNumber"]);
+            Assert.Equal(3, photos["Names"].Count());
+            Assert.Equal(new long[] { 7, 7, 7 }, stored["Pictures"].Select(p => (long)p["Length"]));
+        }
+
+        /// <summary>What the screen holds the user at, and the demand meter's last step in photo mode.</summary>
+        [Theory]
+        [InlineData(null, "toggle Enter meter reading | tap Submit", "Please enter a valid reading.")]
+        [InlineData(null, "tap Submit", "** ALERT Photo Error")]
+        [InlineData("2345678901", "pick Meter = E500700 | toggle Enter meter reading | tap Next", "Please enter the kWh reading.")]
+        [InlineData("2345678901", "pick Meter = E500700 | tap Add Photo of kWh | tap Photo Gallery | tap Next | tap Add Photo of kW | tap Photo Gallery | tap Next"
+            + " | tap Add Photo of Cumulative | tap Photo Gallery | tap Next", "Check your readings and submit them.|[Add Photo of kWh Reading]")]
+        public async Task ScreenChecksWhatItNeedsBeforeMovingOn(string account, string commands, string shown)
+        {
+            await using var api = await StandIn.StartAsync();
+            using var phone = SignedIn(api, account);
+            phone.Run("tap Submit a meter reading");
+            Assert.True(phone.WaitFor("[Submit]"), phone.Screen());
+
+            var screen = Run(phone, commands);
+            Assert.All(shown.Split('|'), text => Assert.Contains(text, screen));
+            Assert.DoesNotContain("Terms and Conditions", screen);
         }
     }
 }
