@@ -125,4 +125,7 @@ public class Call
 
     /// <summary>The signed-in user; a missing, unknown or expired bearer token gives 401.</summary>
     public JObject User => user ??= state.Authenticate(http.Request.Headers.Authorization.ToString());
+
+    /// <summary>True when the request carries no bearer token (a guest; the client may send "Bearer" alone).</summary>
+    public bool IsGuest => http.Request.Headers.Authorization.ToString().Trim() is var h && (h.Length == 0 || h.Equals("Bearer", StringComparison.OrdinalIgnoreCase));
 }

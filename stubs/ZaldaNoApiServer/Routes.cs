@@ -186,6 +186,9 @@ public static class Routes
         return s.Account(c.Route("acct"));
     }
 
+    /// <summary>A guest (no token) may send meter readings for any account found by search.</summary>
+    static JObject MineOrFound(Call c, State s) => c.IsGuest ? s.Account(c.Route("acct")) : Mine(c, s);
+
     static JToken LastBill(JObject a) => a["Bills"]?.OrderByDescending(b => (DateTime)b["BillDate"]).FirstOrDefault();
 
     static string Line1(JToken address) => ((string)address["HouseNumber"] + " " + (string)address["Street"]).Trim();
@@ -342,7 +345,7 @@ public static class Routes
         });
         Map(g, s, "GET", "accounts/{acct}/meterreading", c =>
         {
-            var a = Mine(c, s);
+            var a = MineOrFound(c, s);
             var days = a["MeterReadDays"]?.Values<int>().ToArray() ?? new[] { 1, 31 };
             var windowCheckOff = s.Data["Features"]["Enabled"].Values<string>().Contains(nameof(FeatureKeysEnum.DisableMeterReadingTimeWindowCheck));
             if (c.Query("chkWindow") == "true" && !windowCheckOff && (DateTime.Now.Day < days[0] || DateTime.Now.Day > days[1]))
@@ -358,7 +361,7 @@ public static class Routes
         });
         Map(g, s, "POST", "accounts/{acct}/meterreading", c =>
         {
-            var a = Mine(c, s);
+            var a = MineOrFound(c, s);
             var input = JsonConvert.DeserializeObject<CreateMeterReadingInput>(c.Form?["input"].ToString() ?? throw Bad(ReasonCodeEnum.InvalidInput), new BaseReadingConverter());
             var pictures = c.Form.Files.Where(f => f.Name == "pictures").ToList();
             if (input.Readings == null || input.Readings.Count == 0) throw Bad(ReasonCodeEnum.InvalidInput);

@@ -1,10 +1,7 @@
-using Autofac;
 using Newtonsoft.Json.Linq;
 using Xunit;
 using ZaldaNo.Common;
 using ZaldaNo.Device;
-using ZaldaNo.Mobile;
-using ZaldaNo.Mobile.ViewModels.Common;
 using ZaldaNo.Tests.ApiStandIn;
 
 namespace ZaldaNo.Tests.MeterReading
@@ -45,9 +42,9 @@ namespace ZaldaNo.Tests.MeterReading
             Assert.True(phone.WaitFor("[Submit a meter reading]"), phone.Screen());
             if (account != null)
             {
-                // What the account switcher does with the account picked.
-                phone.OnMain(() => App.Instance.Container.Resolve<AccountInfoViewModel>().SwitchAccountAsync(new AccountNumber(account)));
-                Assert.True(phone.WaitFor(new AccountNumber(account).DisplayWithCheckDigit), phone.Screen());
+                var shown = new AccountNumber(account).DisplayWithCheckDigit;
+                Run(phone, "tap 1234-5678-90-3 | tap " + shown);
+                Assert.True(phone.WaitFor("[Submit a meter reading]") && phone.Screen().Contains(shown), phone.Screen());
             }
             return phone;
         }
@@ -134,6 +131,27 @@ namespace ZaldaNo.Tests.MeterReading
             var screen = Run(phone, commands);
             Assert.All(shown.Split('|'), text => Assert.Contains(text, screen));
             Assert.DoesNotContain("Terms and Conditions", screen);
+        }
+
+        [Fact]
+        public async Task GuestFindsTheAccountAndIsAnsweredByMail()
+        {
+            await using var api = await StandIn.StartAsync();
+            using var phone = new Phone(new PhoneOptions { ApiUrl = api.Url, DataFolder = _dataFolder });
+            phone.Start();
+            Assert.True(phone.WaitFor("Continue as guest"), phone.Screen());
+            Run(phone, "tap Continue as guest | tap Enter a meter reading");
+            Assert.True(phone.WaitFor("Find your account"), phone.Screen());
+            Run(phone, $"toggle By e-mail | type E-mail = {StandIn.Ana} | type ZIP code = 12207 | tap Find by e-mail");
+            Assert.True(phone.WaitFor("[Add Photo]"), phone.Screen());
+
+            Run(phone, "toggle Enter meter reading | type Meter reading = 4321 | type Email = guest | tap Submit");
+            Assert.Contains("Please enter a valid email address.", phone.Screen());
+            Run(phone, "type Email = guest@example.com | tap Submit | tap No | toggle I confirm | toggle I agree that | tap I Agree");
+            Assert.True(phone.WaitFor("Your meter reading was received."), phone.Screen());
+
+            Assert.Equal("guest@example.com", (string)Submitted(api, "1234567890")["EmailAddress"]);
+            Assert.Contains("We received your meter reading", api.Printed);
         }
     }
 }
