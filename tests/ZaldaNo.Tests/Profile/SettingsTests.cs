@@ -21,7 +21,7 @@ namespace ZaldaNo.Tests.Profile
             using var phone = _phones.Start(api);
             Assert.True(phone.WaitFor("Continue as guest"), phone.Screen());
             phone.Run("tap Continue as guest");
-            phone.Run("tap Profile");
+            ProfilePhone.Open(phone, "Application Settings");
             Assert.True(phone.WaitFor("[Terms and Conditions]"), phone.Screen());
 
             phone.Run("tap Terms and Conditions");
@@ -39,7 +39,7 @@ namespace ZaldaNo.Tests.Profile
             {
                 Assert.True(phone.WaitFor("Continue as guest"), phone.Screen());
                 phone.Run("tap Continue as guest");
-                phone.Run("tap Profile");
+                ProfilePhone.Open(phone, "Application Settings");
                 Assert.True(phone.WaitFor("Application language"), phone.Screen());
 
                 phone.Run("tap Automatic (device language)");
