@@ -114,11 +114,11 @@ namespace ZaldaNo.Device
                     Add("tap", imageName, _ => ((IButtonController)imageButton).SendClicked());
                     return;
                 case InputView input:
-                    var placeholder = (input as Entry)?.Placeholder ?? (input as Editor)?.Placeholder;
+                    var placeholder = (input as Entry)?.Placeholder ?? (input as Editor)?.Placeholder ?? (input as SearchBar)?.Placeholder;
                     var name = hint ?? placeholder ?? "text";
-                    var shown = input is Entry entry && entry.IsPassword ? new string('*', entry.Text?.Length ?? 0) : (input as Entry)?.Text ?? (input as Editor)?.Text;
+                    var shown = input is Entry entry && entry.IsPassword ? new string('*', entry.Text?.Length ?? 0) : input.Text;
                     Line(depth, $"{name}: [{shown}]");
-                    Add("type", name, v => { if (input is Entry e) { e.Text = v; } else if (input is Editor ed) { ed.Text = v; } });
+                    Add("type", name, v => input.Text = v);
                     return;
                 case Switch toggle:
                     Toggle(depth, toggle.IsToggled, hint, () => toggle.IsToggled = !toggle.IsToggled);
@@ -128,6 +128,11 @@ namespace ZaldaNo.Device
                     return;
                 case RadioButton radio:
                     Toggle(depth, radio.IsChecked, radio.Content?.ToString() ?? hint, () => radio.IsChecked = true);
+                    return;
+                case DatePicker datePicker:
+                    var dateName = hint ?? "date";
+                    Line(depth, $"{dateName}: [{datePicker.Date.ToString(datePicker.Format ?? "d", System.Globalization.CultureInfo.InvariantCulture)}]");
+                    Add("type", dateName, v => datePicker.Date = DateTime.Parse(v, System.Globalization.CultureInfo.InvariantCulture));
                     return;
                 case Picker picker:
                     var pickerName = picker.Title ?? hint ?? "picker";

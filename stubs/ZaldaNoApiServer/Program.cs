@@ -124,4 +124,7 @@ public class Call
 
     /// <summary>The signed-in user; a missing, unknown or expired bearer token gives 401.</summary>
     public JObject User => user ??= state.Authenticate(http.Request.Headers.Authorization.ToString());
+
+    /// <summary>No bearer token at all: the app used as a guest.</summary>
+    public bool IsGuest => string.IsNullOrWhiteSpace(http.Request.Headers.Authorization.ToString().Replace("Bearer", "").Trim());
 }

@@ -186,6 +186,12 @@ public static class Routes
         return s.Account(c.Route("acct"));
     }
 
+    /// <summary>
+    /// A guest reaches an account by its number alone (the app's find-account prompt hands on only
+    /// the number): outage status and report, pay by check. A signed-in user reaches only their own.
+    /// </summary>
+    static JObject MineOrFound(Call c, State s) => c.IsGuest ? s.Account(c.Route("acct")) : Mine(c, s);
+
     static JToken LastBill(JObject a) => a["Bills"]?.OrderByDescending(b => (DateTime)b["BillDate"]).FirstOrDefault();
 
     static string Line1(JToken address) => ((string)address["HouseNumber"] + " " + (string)address["Street"]).Trim();
@@ -317,11 +323,11 @@ public static class Routes
             a.Remove("BudgetProposal");
             return Empty;
         });
-        Map(g, s, "POST", "accounts/{acct}/outage", c => { ReportOutage(s, Mine(c, s), c.Body); return Empty; });
-        Map(g, s, "GET", "accounts/{acct}/outage", c => OutageStatus(Mine(c, s)));
+        Map(g, s, "POST", "accounts/{acct}/outage", c => { ReportOutage(s, MineOrFound(c, s), c.Body); return Empty; });
+        Map(g, s, "GET", "accounts/{acct}/outage", c => OutageStatus(MineOrFound(c, s)));
         Map(g, s, "GET", "accounts/{acct}/payments/card", c => new { Url = $"{s.Data["Urls"]["CardPayment"]}?account={Mine(c, s)["Number"]}" });
-        Map(g, s, "GET", "accounts/{acct}/payments/ach", c => AchInfo(Mine(c, s)));
-        Map(g, s, "POST", "accounts/{acct}/payments/ach", c => Pay(s, Mine(c, s), c));
+        Map(g, s, "GET", "accounts/{acct}/payments/ach", c => AchInfo(MineOrFound(c, s)));
+        Map(g, s, "POST", "accounts/{acct}/payments/ach", c => Pay(s, MineOrFound(c, s), c));
         Map(g, s, "GET", "accounts/{acct}/notifications", c => new
         {
             HashedLink = $"{s.Data["Urls"]["Notifications"]}?h={NotifiHelper.EncryptSHA256Managed((string)Mine(c, s)["Number"])}"
@@ -558,6 +564,12 @@ public static class Routes
                     && a["Outage"] is JObject o && (int)o["Status"] != (int)StatusEnum.Restored);
                 var result = (JObject)area.DeepClone();
                 result["CustomersAffected"] = (int)area["CustomersAffected"] + reported;
+                // A town (sub-area) counts the reports from service addresses in it.
+                foreach (var town in result["OutageSubAreas"]?.Children<JObject>() ?? Enumerable.Empty<JObject>())
+                {
+                    town["CustomersAffected"] = (int)town["CustomersAffected"] + s.List("Accounts").Count(a => (string)a[request] == (string)area["AreaName"]
+                        && (string)a["ServiceAddress"]["City"] == (string)town["AreaName"] && a["Outage"] is JObject o && (int)o["Status"] != (int)StatusEnum.Restored);
+                }
                 result["Etr"] ??= DateTime.MinValue;
                 return result;
             }).ToList();

@@ -565,7 +565,7 @@ namespace ZaldaNo.Mobile.ViewModels
                         var response = await _accountApiService.GetOutageStatusAsync(accountNumber).ConfigureAwait(true);
                         Outage = response?.Outage;
                         ServiceAddress = response?.ServiceAddress;
-                        CallbackNumber = response?.CallbackPhoneNumber;
+                        CallbackNumber = PhoneNumber.SafeCreatePhoneNumber(response?.CallbackPhoneNumber);
                         timedEvent.Stop("getoutagestatus-api-duration");
                         GetOutageErrorMessage = null;
                         ReportOutageErrorMessage = null;
@@ -669,9 +669,10 @@ namespace ZaldaNo.Mobile.ViewModels
                 try
                 {
                     var request = new CreateOutageInput(
-                        callBack: WantsCallback,
-                        callbackPhoneNumber: outageCallbackNumber,
-                        channel: ApiChannel.ApiMobile);
+                        token: null,
+                        wantsCallback: WantsCallback,
+                        alternativePhoneNumber: outageCallbackNumber,
+                        channel: ApiChannel.MobileApp);
 
                     timedEvent.Start("reportoutage-api-duration");
                     await _accountApiService.ReportOutageAsync(AccountInfo.AccountNumber, request).ConfigureAwait(true);

@@ -994,6 +994,7 @@ namespace ZaldaNo.Mobile.ViewModels
                         await _accountApiService.CreateACHPaymentAsync(
                             AccountInfo.AccountNumber,
                             new CreateACHPaymentInput(
+                                null,
                                 PaymentDate,
                                 BankRouting,
                                 BankAccount,

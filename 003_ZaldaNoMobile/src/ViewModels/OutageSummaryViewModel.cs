@@ -165,7 +165,7 @@ namespace ZaldaNo.Mobile.ViewModels
         {
             // ConfigureAwait(true) keeps the continuation on the UI context, which the bound
             // property setters below rely on.
-            OutageSummaryResult = await _outageApiService.GetOutageSummaryAsync(OutageRequestEnum.Initial).ConfigureAwait(true);
+            OutageSummaryResult = await _outageApiService.GetOutageSummaryAsync(OutageRequestEnum.County).ConfigureAwait(true);
             var OutageSummaryResultAreaViewModels = new List<OutageSummaryDisplayAreaViewModel>();
             foreach (var area in OutageSummaryResult.ReportAreas)
             {
@@ -187,18 +187,18 @@ namespace ZaldaNo.Mobile.ViewModels
         }
 
         /// <summary>
-        /// Maps the ETR status to display text: ReEvaluating and Pending give localized phrases,
-        /// Number gives a local date, and any other status gives an empty string.
+        /// Maps the ETR status to display text: Expired (being re-evaluated) and NotSpecified
+        /// (pending) give localized phrases, Specified and Overwritten give a local date, and any other status gives an empty string.
         /// </summary>
         [SuppressMessage("Minor Bug", "S1905:Redundant casts should not be used", Justification = "<Pending>")]
         private static string ParseETR(EtrStatusEnum etrStatus, DateTime rawEtr, int custAff)
         {
             string etr = "";
-            if (etrStatus == EtrStatusEnum.ReEvaluating)
+            if (etrStatus == EtrStatusEnum.Expired)
             {
                 etr = "outageSummaryViewBeingReevaluatedTxt".Localized();
             }
-            else if (etrStatus == EtrStatusEnum.Pending)
+            else if (etrStatus == EtrStatusEnum.NotSpecified)
             {
                 // A pending area with no affected customers shows nothing rather than "pending",
                 // e.g. custAff 0 gives "".
@@ -211,7 +211,7 @@ namespace ZaldaNo.Mobile.ViewModels
                     etr = "";
                 }
             }
-            else if (etrStatus == EtrStatusEnum.Number)
+            else if (etrStatus == EtrStatusEnum.Specified || etrStatus == EtrStatusEnum.Overwritten)
             {
                 try
                 {

@@ -225,7 +225,7 @@ namespace ZaldaNo.Mobile.ViewModels
 
             // Centres the map on the location with a one-mile radius; this requires the view to
             // have set MoveToRegionCommand first, or it throws.
-            MoveToRegionCommand.Execute(value: MapSpan.FromCenterAndRadius(position: new Position(latitude: selectedLocation.PaymentLocation.Latitude, longitude: selectedLocation.PaymentLocation.Longitude), radius: Xamarin.Forms.GoogleMaps.Distance.FromMiles(1)));
+            MoveToRegionCommand.Execute(MapSpan.FromCenterAndRadius(position: new Position(latitude: selectedLocation.PaymentLocation.Latitude, longitude: selectedLocation.PaymentLocation.Longitude), radius: Xamarin.Forms.GoogleMaps.Distance.FromMiles(1)));
         }
 
         private void OnSelectedPinChanged()

@@ -10,10 +10,8 @@ namespace ZaldaNo.Mobile.ViewModels
     public class AccountBudgetBillingDetailsViewModel : BaseControllerViewModel { }
     public class AccountDetailsViewModel : BaseControllerViewModel { }
     public class AccountMeterReadViewModel : BaseControllerViewModel { }
-    public class AccountPayByCheckViewModel : BaseControllerViewModel { }
     public class AccountPaymentAgreementDetailsViewModel : BaseControllerViewModel { }
     public class AccountUsageViewModel : BaseControllerViewModel { }
-    public class PaymentLocationsListViewModel : BaseControllerViewModel { }
     public class ProgramEnrollmentAndEligibilityViewModel : BaseControllerViewModel { }
 }
 

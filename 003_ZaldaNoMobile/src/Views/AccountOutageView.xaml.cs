@@ -1,5 +1,4 @@
 using ZaldaNo.Mobile.ViewModels;
-using Syncfusion.SfPdfViewer.XForms;
 using Syncfusion.XForms.Core;
 using Xamarin.Essentials;
 using Xamarin.Forms;

@@ -4,7 +4,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ZaldaNo.Mobile.Views {
 public partial class AccountPayByCheckView : ContentView {
-private SfComboBox comboBox;
 
 private void __InitComponentRuntime() {
 this.LoadFromXaml(typeof(AccountPayByCheckView));

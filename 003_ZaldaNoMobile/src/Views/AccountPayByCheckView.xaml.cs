@@ -1,11 +1,9 @@
-using ZaldaNo.Common.Domain;
 using ZaldaNo.Mobile.Services;
 using ZaldaNo.Mobile.ViewModels;
 using Syncfusion.XForms.ComboBox;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using ImageSource = Syncfusion.XForms.ComboBox.ImageSource;
 
 namespace ZaldaNo.Mobile.Views
 {

@@ -1,5 +1,4 @@
 using ZaldaNo.Common.Helpers;
-using ZaldaNo.Common.Interfaces;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

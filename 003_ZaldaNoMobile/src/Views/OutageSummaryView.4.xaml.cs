@@ -1,6 +1,5 @@
 using System;
 
-using ZaldaNo.Api.TableModel;
 using ZaldaNo.Common.Services;
 using ZaldaNo.Mobile.Services;
 using Syncfusion.DataSource;
@@ -192,31 +191,6 @@ namespace ZaldaNo.Mobile.Views
                 cell.View = cellLayout;
                 return cell;
             });
-        }
-
-        /// <summary>
-        /// Handles the Tapped event of an outage area cell.
-        /// </summary>
-        /// <param name="sender">The source of the event.</param>
-        /// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
-        private void Handle_Tapped(object sender, EventArgs e)
-        {
-            // The direct cast assumes the handler is only attached to ViewCells, as in
-            // CreateOutageAreaTemplate; the "as" cast leaves con null for any other binding
-            // context, and then the tap does nothing.
-            var con = ((ViewCell)sender).BindingContext as OutageSummaryAreaItemViewModel;
-            // ShowDetails and ExpandSymbol are flipped together so the symbol always tracks the
-            // visibility of the details block bound to ShowDetails.
-            if (con != null && con.ShowDetails)
-            {
-                con.ShowDetails = false;
-                con.ExpandSymbol = "-";
-            }
-            else if(con != null)
-            { 
-                con.ShowDetails = true;
-                con.ExpandSymbol = "+";
-            }
         }
     }
 }

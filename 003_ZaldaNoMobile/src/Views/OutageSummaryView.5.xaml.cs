@@ -1,7 +1,6 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-using ZaldaNo.Common.Models;
 using Syncfusion.ListView.XForms;
 
 namespace ZaldaNo.Mobile.Views
@@ -10,14 +9,12 @@ namespace ZaldaNo.Mobile.Views
     public partial class OutageSummaryView : ContentView
     {
         /// <summary>
-        /// Builds the row template in code and assigns it to the list declared in XAML; each row is
-        /// a three-column grid with a one-pixel separator row under it.
+        /// Builds the sub-area row template in code; each row is a three-column grid with a
+        /// one-pixel separator row under it.
         /// </summary>
-        public OutageSummaryView()
+        private DataTemplate CreateOutageSubAreaTemplate()
         {
-            InitializeComponent();
-            // Must run after InitializeComponent, because lstOutageSummary is only created there.
-            lstOutageSummary.ItemTemplate = new DataTemplate(() =>
+            return new DataTemplate(() =>
                     {
                         // The content row takes all remaining height, so the separator row keeps
                         // exactly one unit.

@@ -1,12 +1,5 @@
 using System.Resources;
 using ZaldaNo.Api;
-using ZaldaNo.Common.Api.CoreResults;
-using ZaldaNo.Common.Api.FilterResults;
-using ZaldaNo.Mobile.Manager.API;
-using ZaldaNo.Mobile.Models;
-using ZaldaNo.Mobile.Resources;
-using ZaldaNo.Mobile.Services.RestClient;
-using ZaldaNo.Mobile.Views.CellViews;
 using Syncfusion.ListView.XForms;
 using Xamarin.Essentials;
 using Xamarin.Forms;
@@ -14,7 +7,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ZaldaNo.Mobile.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class OutageSummaryView : ContentView 
     {
         private DataTemplate CreateLastUpdatedTemplate()

@@ -12,6 +12,8 @@ namespace ZaldaNo.Mobile.Views
         public OutageSummaryView()
         {
             InitializeComponent();
+            lstOutageSummary.ItemTemplate = CreateOutageAreaTemplate();
+            lstOutageSummary.FooterTemplate = CreateLastUpdatedTemplate();
         }
 
         private void SfListView_ItemTapped(object sender, Syncfusion.ListView.XForms.ItemTappedEventArgs e)
