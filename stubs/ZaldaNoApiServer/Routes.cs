@@ -413,7 +413,7 @@ public static class Routes
             fund["LastPaymentContribution"] = gnf;
             fund["YTDContribution"] = (decimal)fund["YTDContribution"] + gnf;
         }
-        a["LastPaymentDate"] = date; a["LastPaymentAmount"] = amount;
+        a["LastPaymentDate"] = date; a["LastPaymentAmount"] = -amount; // a payment counts against the balance, as in the transactions
         var email = c["ConfirmationEmail"];
         if (!string.IsNullOrWhiteSpace(email))
             s.Print(email, "ZaldaNo payment confirmation", $"Payment of {amount:0.00} for account {a["Number"]} on {date:yyyy-MM-dd}, confirmation {confirmation}.");

@@ -609,14 +609,14 @@ namespace ZaldaNo.Mobile.ViewModels
                     }
                 }
 
-                // Runs after either path. With no outage and no error set so far, as when a null
-                // response comes back from the fetch, the generic error is shown so the screen
-                // never stays blank.
+                // Runs after either path. When nothing came back (no service address) and no error
+                // is set so far, as when a null response comes back from the fetch, the generic
+                // error is shown so the screen never stays blank. No outage is no error.
                 if (Outage != null)
                 {
                     OutageStatusMessage = _contentConfigService.GetOutageStatusMessage(Outage.Status);
                 }
-                else if(string.IsNullOrWhiteSpace(GetOutageErrorMessage))
+                else if(ServiceAddress == null && string.IsNullOrWhiteSpace(GetOutageErrorMessage))
                 {
                     GetOutageErrorMessage = _contentConfigService.GetGenericErrorMessage();
                 }

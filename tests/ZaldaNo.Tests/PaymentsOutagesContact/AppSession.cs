@@ -2,7 +2,6 @@ using Autofac;
 using ZaldaNo.Device;
 using ZaldaNo.Mobile;
 using ZaldaNo.Mobile.Services.NavigationService;
-using ZaldaNo.Mobile.Services.UserSettingsService;
 using ZaldaNo.Tests.ApiStandIn;
 
 namespace ZaldaNo.Tests.PaymentsOutagesContact
@@ -34,15 +33,28 @@ namespace ZaldaNo.Tests.PaymentsOutagesContact
 
         void OnMapLaunched(Xamarin.Essentials.Location location, Xamarin.Essentials.MapLaunchOptions options) => MapsOpened.Add(location);
 
-        public void EnterAsGuest()
+        public void EnterAsGuest() => Phone.Run("tap Continue as guest");
+
+        public void SignIn(string email = StandIn.Ana, string password = StandIn.AnaPassword)
         {
-            Phone.OnMain(() =>
+            Phone.Run("type E-mail = " + email);
+            Phone.Run("type Password = " + password);
+            Phone.Run("tap Sign in");
+            if (!Phone.WaitFor("Total due"))
             {
-                App.Instance.Container.Resolve<IUserSettingsService>().UpdateUserAsGuestAsync().Wait();
-                App.Instance.Container.Resolve<INavigationService>().GoToMainPage();
-            });
+                throw new InvalidOperationException(Phone.Screen());
+            }
+        }
+
+        /// <summary>Runs the action on the phone's main thread with the app's navigation service, and waits.</summary>
+        public void Navigate(Func<INavigationService, Task> go)
+        {
+            Phone.OnMain(() => { _ = go(App.Instance.Container.Resolve<INavigationService>()); });
             Phone.Settle();
         }
+
+        /// <summary>The screen's lines without their indentation.</summary>
+        public static string Flat(string screen) => string.Join("\n", screen.Split('\n').Select(l => l.Trim()));
 
         /// <summary>Opens a tab of the main page's bar and, when it holds several screens, the one named.</summary>
         public string Open(string tab, string item = null)

@@ -4,7 +4,7 @@ using ZaldaNo.Common;
 
 namespace ZaldaNo.Tests.PaymentsOutagesContact
 {
-    /// <summary>Outages: the summary by county with its towns, the storm-center map.</summary>
+    /// <summary>Outages: the summary by county with its towns, the storm-center map, the street light page.</summary>
     [Collection("Device")]
     public class OutageSummaryTests
     {
@@ -41,13 +41,15 @@ namespace ZaldaNo.Tests.PaymentsOutagesContact
             Assert.NotEqual("Pending", lines[lines.IndexOf("Poughkeepsie") + 2]);
         }
 
-        [Fact]
-        public async Task OutageMapShowsTheStormCenter()
+        [Theory]
+        [InlineData("Outage Map", "web: https://www.zaldano.example/storm")]
+        [InlineData("Report a Streetlight Out", "To report a streetlight that is out")]
+        public async Task OutagesEntryShowsItsPage(string entry, string shown)
         {
             await using var app = await AppSession.StartAsync();
             app.EnterAsGuest();
 
-            Assert.Contains("web: https://www.zaldano.example/storm", app.Open("Outages", "Outage Map"));
+            Assert.Contains(shown, app.Open("Outages", entry));
         }
     }
 }
