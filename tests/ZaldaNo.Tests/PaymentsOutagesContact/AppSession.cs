@@ -46,6 +46,19 @@ namespace ZaldaNo.Tests.PaymentsOutagesContact
             }
         }
 
+        /// <summary>A guest's screen that needs an account opens the find-account prompt; this answers it.</summary>
+        public string FindAccount(string email, string zip)
+        {
+            if (!Phone.WaitFor("Find your account"))
+            {
+                throw new InvalidOperationException(Phone.Screen());
+            }
+            Phone.Run("toggle By e-mail");
+            Phone.Run("type E-mail = " + email);
+            Phone.Run("type ZIP code = " + zip);
+            return Phone.Run("tap Find by e-mail");
+        }
+
         /// <summary>Runs the action on the phone's main thread with the app's navigation service, and waits.</summary>
         public void Navigate(Func<INavigationService, Task> go)
         {

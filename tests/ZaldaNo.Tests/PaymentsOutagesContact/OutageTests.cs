@@ -1,5 +1,7 @@
 using Xunit;
+using ZaldaNo.Api.Models.Accounts.Outage;
 using ZaldaNo.Common;
+using ZaldaNo.Tests.ApiStandIn;
 
 namespace ZaldaNo.Tests.PaymentsOutagesContact
 {
@@ -44,6 +46,24 @@ namespace ZaldaNo.Tests.PaymentsOutagesContact
             Assert.Contains("[Report an outage]\n", app.Phone.Run("type Callback number = (845) 555-0111"));
             app.Phone.Run("type Callback number = 555-01");
             Assert.Contains("[Report an outage]\n", app.Phone.Run("toggle No"));
+        }
+
+        [Fact]
+        public async Task GuestFindsTheAccountReportsAndIsOfferedTextAlerts()
+        {
+            await using var app = await AppSession.StartAsync();
+            app.EnterAsGuest();
+            app.Open("Outages", "Outage Status");
+
+            var screen = AppSession.Flat(app.FindAccount(StandIn.Ana, "12508"));
+            Assert.Contains("There is no active outage at\n40 Main St", screen);
+            app.Phone.Run("toggle No");
+            app.Phone.Run("tap Report an outage");
+            Assert.True(app.Phone.WaitFor("Do you want outage updates by text message?"), app.Phone.Screen());
+            app.Phone.Run("tap Set up text alerts");
+
+            Assert.Equal("https://www.zaldano.example/alerts/text", Assert.Single(app.Phone.Opened).ToString());
+            Assert.Equal(StatusEnum.Unassigned, (await app.Api.Client().Accounts.GetOutageAsync(new AccountNumber("2345678901"))).Outage.Status);
         }
     }
 }

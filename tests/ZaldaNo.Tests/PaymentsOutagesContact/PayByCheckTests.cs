@@ -1,5 +1,6 @@
 using Xunit;
 using ZaldaNo.Common;
+using ZaldaNo.Tests.ApiStandIn;
 
 namespace ZaldaNo.Tests.PaymentsOutagesContact
 {
@@ -65,6 +66,23 @@ namespace ZaldaNo.Tests.PaymentsOutagesContact
                 screen = app.Phone.Run(command);
             }
             Assert.True(screen.Contains("[Submit payment] (disabled)"), screen);
+        }
+
+        [Fact]
+        public async Task GuestFindsTheAccountAndPaysIt()
+        {
+            await using var app = await AppSession.StartAsync();
+            app.EnterAsGuest();
+            app.Open("Payments", "Pay By Check");
+
+            var screen = app.FindAccount(StandIn.Ana, "12508");
+            Assert.Contains("Total due: $310.50", screen);
+            app.Phone.Run("type routing = 021000021");
+            app.Phone.Run("type Bank account = 12345678");
+            app.Phone.Run("type E-mail for = guest@example.com");
+
+            Assert.Contains("A confirmation was sent to guest@example.com", app.Phone.Run("tap Submit payment"));
+            Assert.Equal(0m, (await app.Api.Client().Accounts.GetACHPaymentAsync(new AccountNumber("2345678901"))).AmountDue);
         }
     }
 }

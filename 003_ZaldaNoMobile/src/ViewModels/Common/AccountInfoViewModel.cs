@@ -69,8 +69,6 @@ namespace ZaldaNo.Mobile.ViewModels.Common
         }
 
         private AccountNumber _accountNumber;
-        // Fody would put an equality check before the setter; the same number must notify again.
-        [PropertyChanged.DoNotCheckEquality]
         public AccountNumber AccountNumber
         {
             get => _accountNumber;
