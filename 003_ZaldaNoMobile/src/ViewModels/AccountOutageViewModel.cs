@@ -565,7 +565,7 @@ namespace ZaldaNo.Mobile.ViewModels
                         var response = await _accountApiService.GetOutageStatusAsync(accountNumber).ConfigureAwait(true);
                         Outage = response?.Outage;
                         ServiceAddress = response?.ServiceAddress;
-                        CallbackNumber = response?.CallbackPhoneNumber;
+                        CallbackNumber = PhoneNumber.SafeCreatePhoneNumber(response?.CallbackPhoneNumber);
                         timedEvent.Stop("getoutagestatus-api-duration");
                         GetOutageErrorMessage = null;
                         ReportOutageErrorMessage = null;
@@ -609,14 +609,14 @@ namespace ZaldaNo.Mobile.ViewModels
                     }
                 }
 
-                // Runs after either path. With no outage and no error set so far, as when a null
-                // response comes back from the fetch, the generic error is shown so the screen
-                // never stays blank.
+                // Runs after either path. When nothing came back (no service address) and no error
+                // is set so far, as when a null response comes back from the fetch, the generic
+                // error is shown so the screen never stays blank. No outage is no error.
                 if (Outage != null)
                 {
                     OutageStatusMessage = _contentConfigService.GetOutageStatusMessage(Outage.Status);
                 }
-                else if(string.IsNullOrWhiteSpace(GetOutageErrorMessage))
+                else if(ServiceAddress == null && string.IsNullOrWhiteSpace(GetOutageErrorMessage))
                 {
                     GetOutageErrorMessage = _contentConfigService.GetGenericErrorMessage();
                 }
@@ -669,9 +669,10 @@ namespace ZaldaNo.Mobile.ViewModels
                 try
                 {
                     var request = new CreateOutageInput(
-                        callBack: WantsCallback,
-                        callbackPhoneNumber: outageCallbackNumber,
-                        channel: ApiChannel.ApiMobile);
+                        token: null,
+                        wantsCallback: WantsCallback,
+                        alternativePhoneNumber: outageCallbackNumber,
+                        channel: ApiChannel.MobileApp);
 
                     timedEvent.Start("reportoutage-api-duration");
                     await _accountApiService.ReportOutageAsync(AccountInfo.AccountNumber, request).ConfigureAwait(true);

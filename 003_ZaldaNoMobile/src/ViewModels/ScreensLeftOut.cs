@@ -9,9 +9,7 @@ namespace ZaldaNo.Mobile.ViewModels
     public class AccountActivityViewModel : BaseControllerViewModel { }
     public class AccountBudgetBillingDetailsViewModel : BaseControllerViewModel { }
     public class AccountDetailsViewModel : BaseControllerViewModel { }
-    public class AccountPayByCheckViewModel : BaseControllerViewModel { }
     public class AccountPaymentAgreementDetailsViewModel : BaseControllerViewModel { }
     public class AccountUsageViewModel : BaseControllerViewModel { }
-    public class PaymentLocationsListViewModel : BaseControllerViewModel { }
     public class ProgramEnrollmentAndEligibilityViewModel : BaseControllerViewModel { }
 }
