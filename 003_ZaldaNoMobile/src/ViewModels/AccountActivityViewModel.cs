@@ -467,10 +467,8 @@ namespace ZaldaNo.Mobile.ViewModels
                     foreach (ZaldaNo.Api.Models.Accounts.Activity.Transaction transaction in transactions.Transactions)
                     {
                         bool showBill = false;
-                        // showPayment is never set to true here, so no row is built with its
-                        // payment flag on.
-                        bool showPayment = false;
-                        if (transaction.Action == TransactionActionEnum.Bill)
+                        bool showPayment = transaction.Action == TransactionActionEnum.KubraPayment;
+                        if (transaction.Action == TransactionActionEnum.ViewBill)
                         {
                             showBill = true;
                         }
@@ -483,8 +481,8 @@ namespace ZaldaNo.Mobile.ViewModels
                         new ZaldaNo.Api.Models.Accounts.Activity.Transaction(
                             DateTime.MinValue, 0, 0,
                             ZaldaNo.Api.Models.Accounts.Activity.TransactionTypeEnum.Fee,
-                            ZaldaNo.Api.Models.Accounts.Activity.TransactionStatusEnum.Canceled,
-                            "", ZaldaNo.Api.Models.Accounts.Activity.TransactionActionEnum.Fee, false
+                            ZaldaNo.Api.Models.Accounts.Activity.TransactionStatusEnum.None,
+                            "", ZaldaNo.Api.Models.Accounts.Activity.TransactionActionEnum.None, false
                         ), false, false);
 
                     // The blank row is marked by DateTime.MinValue. Every filter and scan below
@@ -520,12 +518,12 @@ namespace ZaldaNo.Mobile.ViewModels
             {
                 foreach (var transaction in FullTransactionList)
                 {
-                    // The financing option is offered only when a real row has the OnBillPayment
-                    // action. It becomes true at the first such row and is never reset inside the
+                    // The financing option is offered only when a real row has the OBF (on-bill
+                    // financing) action. It becomes true at the first such row and is never reset inside the
                     // loop.
                     if (transaction.Model.Date != DateTime.MinValue)
                     {                        
-                        if (transaction.Model.Action == TransactionActionEnum.OnBillPayment)
+                        if (transaction.Model.Action == TransactionActionEnum.OBF)
                         {
                             ShowOnBillFinancing = true;
                         }
@@ -580,24 +578,24 @@ namespace ZaldaNo.Mobile.ViewModels
                         if (transaction.Model.Date != DateTime.MinValue)
                         {
                             // ShowAll takes precedence over the other flags. The checks that
-                            // follow are ordered, so a Bill or LatePayment type is decided before
-                            // the action is looked at.
+                            // follow are ordered, so a Bill or Fee (late payment) type is decided
+                            // before the payment type and the action are looked at.
                             if (ShowAll)
                             {
                                 transaction.ShowTransaction = true;
                             }
 
                             else if (transaction.Model.Type == TransactionTypeEnum.Bill
-                                    || transaction.Model.Type == TransactionTypeEnum.LatePayment)
+                                    || transaction.Model.Type == TransactionTypeEnum.Fee)
                             {
                                 transaction.ShowTransaction = ShowBills;
                             }
-                            else if (transaction.Model.Action == TransactionActionEnum.Payment 
+                            else if (transaction.Model.Type == TransactionTypeEnum.Payment
                                     || transaction.Model.Action == TransactionActionEnum.KubraPayment)
                             {
                                 transaction.ShowTransaction = ShowPayments;
                             }
-                            else if (transaction.Model.Action == TransactionActionEnum.OnBillPayment)
+                            else if (transaction.Model.Action == TransactionActionEnum.OBF)
                             {
                                 transaction.ShowTransaction = ShowFinancing;
                             }

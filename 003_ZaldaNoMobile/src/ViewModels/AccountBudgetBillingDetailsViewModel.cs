@@ -410,17 +410,16 @@ namespace ZaldaNo.Mobile.ViewModels
 			// name in the current UI culture; the year and day never show. A value outside 1 to 12
 			// makes the DateTime constructor throw, and the refresh fails without setting any
 			// figure.
-			AdjustmentMonth = new DateTime(2000, account.BudgetBilling.Plan.AdjustmentMonth, 1).ToString("MMMM", CultureInfo.CurrentUICulture);
+			AdjustmentMonth = new DateTime(2000, (int)account.BudgetBilling.Plan.AdjustmentMonth, 1).ToString("MMMM", CultureInfo.CurrentUICulture);
 			MonthlyAmount = account.BudgetBilling.Plan.MonthlyAmount;
 			TotalCharges = account.BudgetBilling.ChargesYTD;
 			TotalPayments = account.BudgetBilling.PaymentsYTD;
 			
-			// The explanatory notes come from content configuration, not from the account, and are
-			// fetched again on every refresh that has budget billing data.
-			var informationContent = _contentConfigService.GetBudgetBillPlansContent();
-			TotalChargesInformation = informationContent.TotalChargesInformation;
-			TotalPaymentsInformation = informationContent.TotalPaymentsInformation;
-			BalanceInformation = informationContent.BalanceInformation;
+			// The explanatory notes are the app's texts: the content's BudgetBillingPlansContent
+			// explains only the monthly amount and the adjustment month.
+			TotalChargesInformation = "accountBudgetBillingDetailsViewTotalChargesInformation".Localized ();
+			TotalPaymentsInformation = "accountBudgetBillingDetailsViewTotalPaymentsInformation".Localized ();
+			BalanceInformation = "accountBudgetBillingDetailsViewBalanceInformation".Localized ();
 			
 			return Task.CompletedTask;
 		}

@@ -59,7 +59,7 @@ namespace ZaldaNo.Mobile.ViewModels
             }
         }
 
-        public ProgramEnrollmentAndEligibilityViewModel(AccountInfoViewModel accountInfo, IContentConfigService contentConfig) : base(refreshFailureMessage: contentConfig.RefreshFailedMessage(), accountInfo: accountInfo)
+        public ProgramEnrollmentAndEligibilityViewModel(AccountInfoViewModel accountInfo, IContentConfigService contentConfig) : base(refreshFailedMessage: contentConfig.RefreshFailedMessage(), accountInfo: accountInfo)
         {
             _accountInfo = accountInfo;
             Title = LocalizationExtensions.Localized("programEnrollmentAndEligibilityViewTitle");
@@ -96,28 +96,28 @@ namespace ZaldaNo.Mobile.ViewModels
                 // otherwise it falls to the default branch and shows blank.
                 switch (program.Type)
                 {
-                    case SpecialProgramEnum.DepartmentOfSocialServicesDss:
+                    case SpecialProgramEnum.DepartmentofSocialServicesDSS:
                         program.DisplayText = LocalizationExtensions.Localized("specialProgramEnumDepartmentofSocialServicesDSS");
                         break;
-                    case SpecialProgramEnum.ElderlyBlindAndDisabledEbd:
+                    case SpecialProgramEnum.ElderlyBlindandDisabledEBD:
                         program.DisplayText = LocalizationExtensions.Localized("specialProgramEnumElderlyBlindandDisabledEBD");
                         break;
-                    case SpecialProgramEnum.ExtraSecurityPlanEsp:
+                    case SpecialProgramEnum.ExtraSecurityPlanESP:
                         program.DisplayText = LocalizationExtensions.Localized("specialProgramEnumExtraSecurityPlanESP");
                         break;
-                    case SpecialProgramEnum.GoodNeighbourFundContributorGnfc:
+                    case SpecialProgramEnum.GoodNeighbourFundContributorGNFC:
                         program.DisplayText = LocalizationExtensions.Localized("specialProgramEnumGoodNeighbourFundContributorGNFC");
                         break;
-                    case SpecialProgramEnum.GoodNeighborFundRecipientGnfr:
+                    case SpecialProgramEnum.GoodNeighborFundRecipientGNFR:
                         program.DisplayText = LocalizationExtensions.Localized("specialProgramEnumGoodNeighborFundRecipientGNFR");
                         break;
-                    case SpecialProgramEnum.HomeEnergyAssistanceProgramHeap:
+                    case SpecialProgramEnum.HomeEnergyAssistanceProgramHEAP:
                         program.DisplayText = LocalizationExtensions.Localized("specialProgramEnumHomeEnergyAssistanceProgramHEAP");
                         break;
-                    case SpecialProgramEnum.LowIncomeBillDiscountProgramLibdp:
+                    case SpecialProgramEnum.LowIncomeBillDiscountProgramLIBDP:
                         program.DisplayText = LocalizationExtensions.Localized("specialProgramEnumLowIncomeBillDiscountProgramLIBDP");
                         break;
-                    case SpecialProgramEnum.LifeSupportEquipmentLse:
+                    case SpecialProgramEnum.LifeSupportEquipmentLSE:
                         program.DisplayText = LocalizationExtensions.Localized("specialProgramEnumLifeSupportEquipmentLSE");
                         break;
                     case SpecialProgramEnum.MedicalOrHospitalizationNote:
@@ -129,7 +129,7 @@ namespace ZaldaNo.Mobile.ViewModels
                     case SpecialProgramEnum.SelfAttest:
                         program.DisplayText = LocalizationExtensions.Localized("specialProgramEnumSelfAttest");
                         break;
-                    case SpecialProgramEnum.SupplementalSecurityIncomeSsi:
+                    case SpecialProgramEnum.SupplementalSecurityIncomeSSI:
                         program.DisplayText = LocalizationExtensions.Localized("specialProgramEnumSupplementalSecurityIncomeSSI");
                         break;
                     case SpecialProgramEnum.SpecialCode:

@@ -6,15 +6,9 @@ namespace ZaldaNo.Mobile.ViewModels
     // own files stay out of the build until their screen issues bring them in (see the csproj and
     // README's "Left out of the build"). Each placeholder has no members and shows nothing; the
     // issue that brings in the real file deletes its line here.
-    public class AccountActivityViewModel : BaseControllerViewModel { }
-    public class AccountBudgetBillingDetailsViewModel : BaseControllerViewModel { }
-    public class AccountDetailsViewModel : BaseControllerViewModel { }
     public class AccountMeterReadViewModel : BaseControllerViewModel { }
     public class AccountPayByCheckViewModel : BaseControllerViewModel { }
-    public class AccountPaymentAgreementDetailsViewModel : BaseControllerViewModel { }
-    public class AccountUsageViewModel : BaseControllerViewModel { }
     public class PaymentLocationsListViewModel : BaseControllerViewModel { }
-    public class ProgramEnrollmentAndEligibilityViewModel : BaseControllerViewModel { }
 }
 
 namespace ZaldaNo.Mobile.ViewModels

@@ -25,7 +25,7 @@ namespace ZaldaNo.Mobile.Views
             // thrown, which leaves the view empty.
             try
             {
-                viewModel = App.Container.Resolve<AccountBudgetBillingDetailsViewModel>();
+                viewModel = App.Instance.Container.Resolve<AccountBudgetBillingDetailsViewModel>();
                 // Set before InitializeComponent so the bindings created there resolve against
                 // this view model at once.
                 this.BindingContext = viewModel;

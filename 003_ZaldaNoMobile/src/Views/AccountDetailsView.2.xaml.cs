@@ -37,7 +37,7 @@ namespace ZaldaNo.Mobile.Views
 
             var heatingLabel = new Label();
             Grid.SetColumn(heatingLabel, 2);
-            heatingLabel.SetBinding(Label.TextProperty, new Binding("AccountDetailsViewHeatingTxt"));
+            heatingLabel.SetBinding(Label.TextProperty, new Binding("BindingContext.AccountDetailsViewHeatingTxt", source: meterListView));
             // Visibility follows Meter.IsHeating directly, so this label shows only for heating
             // meters.
             heatingLabel.SetBinding(VisualElement.IsVisibleProperty, new Binding("Meter.IsHeating"));
@@ -46,7 +46,7 @@ namespace ZaldaNo.Mobile.Views
 
             var nonHeatingLabel = new Label();
             Grid.SetColumn(nonHeatingLabel, 2);
-            nonHeatingLabel.SetBinding(Label.TextProperty, new Binding("AccountDetailsViewNonHeatingTxt"));
+            nonHeatingLabel.SetBinding(Label.TextProperty, new Binding("BindingContext.AccountDetailsViewNonHeatingTxt", source: meterListView));
             ApplyThemeTextColor(nonHeatingLabel);
             // The heating and non-heating labels share column 2; this trigger hides the
             // non-heating text whenever Meter.IsHeating is true, so at most one of the two shows.

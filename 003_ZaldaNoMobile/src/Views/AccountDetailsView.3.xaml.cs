@@ -1,5 +1,4 @@
 using System;
-using ZaldaNo.Api.Domain;
 using ZaldaNo.Common;
 using ZaldaNo.Mobile.ViewModels;
 using Xamarin.Forms;
@@ -14,7 +13,6 @@ using Syncfusion.XForms.Graphics;
 
 namespace ZaldaNo.Mobile.Views
 {
-	[XamlFilePath("Views\\AccountDetailsView.xaml")]
 	public partial class AccountDetailsView : ContentView
 	{
 		private object LoadMeterDetailsTemplate()
@@ -58,7 +56,7 @@ namespace ZaldaNo.Mobile.Views
 				Spans =
 				{
 					CreateCaptionSpan("BindingContext.AccountDetailsViewAverageDemand1Txt"),
-					CreateValueSpan(new Binding("Meter.AvgDemand")),
+					CreateValueSpan(new Binding("Meter.AverageDemand")),
 					new Span { Text = "KW " }
 				}
 			}));

@@ -1,11 +1,8 @@
 using System;
-using ZaldaNo.Common.Models.Responses.ObjParam.Usage;
-using ZaldaNo.Common.Utility.Constants;
 using ZaldaNo.Mobile.ViewModels;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Syncfusion.SfPicker.XForms;
-using ZaldaNo.Common.Utility;
 
 namespace ZaldaNo.Mobile.Views
 {
@@ -13,14 +10,14 @@ namespace ZaldaNo.Mobile.Views
     public partial class AccountUsageView : ContentView
     {
         /// <summary>
-        /// Builds each list row in code: a four-column grid coloured by the row's meter, with bill
-        /// date, months, usage plus unit, and bill cost in equal-width columns.
+        /// Builds the table's header in code: a four-column grid coloured by the meter, with the
+        /// captions bill date, months, usage plus unit, and bill cost in equal-width columns.
         /// </summary>
         public AccountUsageView()
         {
             InitializeComponent();
 
-            listView.ItemTemplate = new DataTemplate(() =>
+            listView.HeaderTemplate = new DataTemplate(() =>
             {
                 var grid = new Grid
                 {
@@ -34,8 +31,8 @@ namespace ZaldaNo.Mobile.Views
                         new ColumnDefinition {Width = GridLength.Star}
                     }
                 };
-                // Binding paths are resolved against each list item, so the item must expose
-                // Meter.ActualColor; an unknown path leaves the default background.
+                // Binding paths are resolved against the screen's view model (the header's
+                // context), so the colour follows the meter shown.
                 grid.SetBinding(VisualElement.BackgroundColorProperty, "Meter.ActualColor");
 
                 var billDateLabel = new Label

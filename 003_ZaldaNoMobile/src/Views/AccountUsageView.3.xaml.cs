@@ -62,9 +62,9 @@ namespace ZaldaNo.Mobile.Views
                 {
                     foreach (object parent in parentValues)
                     {
-                        if (parent is IResourcesProvider provider
-                            && provider.IsResourcesCreated
-                            && provider.Resources.TryGetValue(key, out object value))
+                        if (parent is VisualElement element
+                            && element.Resources != null
+                            && element.Resources.TryGetValue(key, out object value))
                         {
                             // The first parent that holds the key wins, so a nearer resource hides
                             // one of the same key further out; parents whose resources were never
