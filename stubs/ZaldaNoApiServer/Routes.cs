@@ -261,6 +261,10 @@ public static class Routes
             result["CheckDigit"] = new AccountNumber((string)a["Number"]).CheckDigit;
             result["Transactions"] = s.Translate(a["Transactions"], c.Query("language"));
             result["LastBill"] = LastBill(a);
+            result["Contracts"] = new JArray(a["Meters"].Select(m => new JObject
+            {
+                ["StartDate"] = a["ServiceSince"], ["EndDate"] = DateTime.MaxValue, ["Meter"] = m.DeepClone(), ["PODID"] = m["Id"],
+            }));
             return result;
         });
         Map(g, s, "PUT", "accounts/{acct}", c =>

@@ -12,11 +12,11 @@ namespace ZaldaNo.Mobile.Controls
         {
             ControlTemplate = new ControlTemplate(() =>
             {
-                var busy = new Binding("BusyStatus", converter: (IValueConverter)Application.Current.Resources["IsBusyConverter"]);
+                var busyConverter = (IValueConverter)Application.Current.Resources["IsBusyConverter"];
                 var overlay = new Grid { BackgroundColor = (Color)Application.Current.Resources["Modal"] };
-                overlay.SetBinding(IsVisibleProperty, busy);
+                overlay.SetBinding(IsVisibleProperty, new Binding("BusyStatus", converter: busyConverter));
                 var indicator = new ActivityIndicator { Color = (Color)Application.Current.Resources["Primary"], VerticalOptions = LayoutOptions.Center, HorizontalOptions = LayoutOptions.Center };
-                indicator.SetBinding(ActivityIndicator.IsRunningProperty, busy);
+                indicator.SetBinding(ActivityIndicator.IsRunningProperty, new Binding("BusyStatus", converter: busyConverter));
                 overlay.Children.Add(indicator);
 
                 var grid = new Grid { VerticalOptions = LayoutOptions.FillAndExpand };
