@@ -4,11 +4,12 @@ using ZaldaNo.Api.Models.Accounts;
 namespace ZaldaNo.Mobile.ViewModels.Common
 {
     /// <summary>
-    /// One reading of a meter, with the day its period began (null for the first reading).
+    /// One reading of a meter; FromDate is the day after the previous reading, null for the first.
     /// </summary>
-    public class MeterReadingViewModel
+    public class MeterReadingViewModel : BaseViewModel
     {
         public AccountMeterReading Model { get; }
+
         public DateTime? FromDate { get; }
 
         public MeterReadingViewModel(AccountMeterReading model, DateTime? fromDate)

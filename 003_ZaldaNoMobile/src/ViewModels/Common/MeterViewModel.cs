@@ -5,20 +5,27 @@ using ZaldaNo.Api.Models.Accounts;
 namespace ZaldaNo.Mobile.ViewModels.Common
 {
     /// <summary>
-    /// A meter as its usage chart shows it: the readings, the colour of each bar (actual or
-    /// estimated), the unit and the axis text.
+    /// A meter as its usage chart shows it: the axis title and unit, the estimated and actual
+    /// colours, one colour per reading, and the readings.
     /// </summary>
-    public class MeterViewModel
+    public class MeterViewModel : BaseViewModel
     {
         public AccountMeter Model { get; }
+
         public string UsageDescription { get; }
+
         public string UsageUnit { get; }
+
         public Color EstimatedColor { get; }
+
         public Color ActualColor { get; }
+
         public IList<Color> Colors { get; }
+
         public IList<MeterReadingViewModel> Readings { get; }
 
-        public MeterViewModel(AccountMeter model, string usageDescription, string usageUnit, Color estimatedColor, Color actualColor, IList<Color> colors, IList<MeterReadingViewModel> readings)
+        public MeterViewModel(AccountMeter model, string usageDescription, string usageUnit, Color estimatedColor, Color actualColor,
+                              IList<Color> colors, IList<MeterReadingViewModel> readings)
         {
             Model = model;
             UsageDescription = usageDescription;
