@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.CompilerServices;
 using System.Globalization;
 using Xamarin.Forms;
 
@@ -7,15 +8,23 @@ namespace ZaldaNo.Mobile.Converters
     /// <summary>
     /// Shows a screen model as its view: ZaldaNo.Mobile.ViewModels[.Sub].XViewModel becomes a new
     /// ZaldaNo.Mobile.Views[.Sub].XView with the model as its BindingContext. A model with no view
-    /// shows nothing.
+    /// shows nothing. A binding applied again (the page re-attached) gets the model's same view,
+    /// so no second view is left bound to the model.
     /// </summary>
     public class ViewModelToViewConverter : IValueConverter
     {
+        private static readonly ConditionalWeakTable<object, View> Views = new ConditionalWeakTable<object, View>();
+
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
             if (value == null)
             {
                 return null;
+            }
+
+            if (Views.TryGetValue(value, out var shown))
+            {
+                return shown;
             }
 
             var viewModelType = value.GetType();
@@ -35,6 +44,7 @@ namespace ZaldaNo.Mobile.Converters
 
             var view = (View)Activator.CreateInstance(viewType);
             view.BindingContext = value;
+            Views.Add(value, view);
             return view;
         }
 

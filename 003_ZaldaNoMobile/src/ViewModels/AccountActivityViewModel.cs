@@ -388,12 +388,13 @@ namespace ZaldaNo.Mobile.ViewModels
 
         /// <summary>
         /// Stopping the timer makes it fire once per pause instead of every second. The Elapsed
-        /// handler runs on a pool thread, not the UI thread.
+        /// handler runs on a pool thread, so the filter, which edits the bound list, is handed to
+        /// the UI thread.
         /// </summary>
         private void TimerElapsed(object sender, EventArgs e)
         {
             _timer.Stop();
-            FilterTransactionList();
+            Device.BeginInvokeOnMainThread(FilterTransactionList);
         }
 
         //Search Text Changed

@@ -15,7 +15,7 @@ namespace ZaldaNo.Tests.AccountScreens
         static async Task<SignedInPhone> OpenActivityAsync()
         {
             var app = await SignedInPhone.StartAsync();
-            app.Open(n => n.PushAccountActivityPageAsync(), "05/02/2024");
+            app.Open("View all activity", "05/02/2024");
             return app;
         }
 

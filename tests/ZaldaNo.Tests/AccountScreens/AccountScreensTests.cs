@@ -3,8 +3,8 @@ using Xunit;
 namespace ZaldaNo.Tests.AccountScreens
 {
     /// <summary>
-    /// The account screens other than activity, each opened through the app's navigation on the
-    /// device stand-in against the API stand-in, doing its job.
+    /// The account screens other than activity, each opened from the home dashboard (or the
+    /// Profile menu) on the device stand-in against the API stand-in, doing its job.
     /// </summary>
     [Collection("Device")]
     public class AccountScreensTests
@@ -13,7 +13,7 @@ namespace ZaldaNo.Tests.AccountScreens
         public async Task UsageShowsEachMetersTotalsChartAndTable()
         {
             await using var app = await SignedInPhone.StartAsync();
-            var screen = app.Open(n => n.PushAccountUsagePageAsync(), "E100200");
+            var screen = app.Open("View usage", "Bill cost");
             Assert.Contains("Electric usage: 1,267 kWh", screen);
             Assert.Contains("Gas usage: 41 CCF", screen);
             Assert.Contains("Electric usage (kWh)", screen);
@@ -32,7 +32,7 @@ namespace ZaldaNo.Tests.AccountScreens
         public async Task DetailsShowServiceFactsAndMetersInSections()
         {
             await using var app = await SignedInPhone.StartAsync();
-            var screen = app.Open(n => n.PushAccountDetailsPageAsync(), "Meter information");
+            var screen = app.Open("Account details", "Meter information");
             Assert.Contains("Account number: 1234567890", screen);
             Assert.Contains("Residential account", screen);
             Assert.DoesNotContain("E100200", screen);
@@ -50,7 +50,7 @@ namespace ZaldaNo.Tests.AccountScreens
         public async Task BudgetBillingShowsThePlanAndExplainsItsFigures()
         {
             await using var app = await SignedInPhone.StartAsync(SignedInPhone.Second);
-            var screen = app.Open(n => n.PushAccountBudgetBillingDetailsAsync(), "Adjustment month");
+            var screen = app.Open("Budget billing", "Adjustment month");
             Assert.Contains("January", screen);
             Assert.Contains("$110.00", screen);
             Assert.Contains("$640.00", screen);
@@ -64,7 +64,7 @@ namespace ZaldaNo.Tests.AccountScreens
         public async Task PaymentAgreementShowsItsDatesAndPayments()
         {
             await using var app = await SignedInPhone.StartAsync(SignedInPhone.Second);
-            var screen = app.Open(n => n.PushAccountPaymentAgreementDetailsAsync(), "Date offered");
+            var screen = app.Open("Payment agreement", "Date offered");
             Assert.Contains("06/11/2024", screen);
             Assert.DoesNotContain("Date signed", screen);
             Assert.Contains("07/01/2024", screen);
@@ -76,7 +76,7 @@ namespace ZaldaNo.Tests.AccountScreens
         public async Task ProgramsListTheEnrolledPrograms()
         {
             await using var app = await SignedInPhone.StartAsync();
-            var screen = app.Open(n => n.ShowProgramEnrolmentDetailsOnMainPageAsync(), "Programs you are enrolled in");
+            var screen = app.Open("Programs", "Programs you are enrolled in");
             Assert.Contains("Good Neighbor Fund contributor", screen);
         }
 
@@ -84,7 +84,8 @@ namespace ZaldaNo.Tests.AccountScreens
         public async Task NotificationsShowTheAccountsNotificationPage()
         {
             await using var app = await SignedInPhone.StartAsync();
-            var screen = app.Open(n => n.ShowAccountNotificationOnMainPageAsync(), "web: http");
+            app.Phone.Run("tap Profile");
+            var screen = app.Open("Notification Settings", "web: http");
             Assert.Contains("web: " + await app.NotificationLinkAsync(), screen);
         }
     }

@@ -1,21 +1,15 @@
 using Autofac;
 using Xunit;
-using ZaldaNo.Api.Models.Auth;
 using ZaldaNo.Common;
 using ZaldaNo.Device;
-using ZaldaNo.Mobile.Services.AccountApiService;
-using ZaldaNo.Mobile.Services.NavigationService;
-using ZaldaNo.Mobile.Services.StateService;
-using ZaldaNo.Mobile.Services.TokenApiService;
-using ZaldaNo.Mobile.Services.UserApiService;
-using ZaldaNo.Mobile.Services.UserSettingsService;
+using ZaldaNo.Mobile.ViewModels.Common;
 using ZaldaNo.Tests.ApiStandIn;
 
 namespace ZaldaNo.Tests.AccountScreens
 {
     /// <summary>
     /// The app on the device stand-in against the API stand-in, signed in as Ana with the account
-    /// asked for, on the main page; screens open through the app's navigation service.
+    /// asked for, on the home dashboard, whose buttons open the screens.
     /// </summary>
     sealed class SignedInPhone : IAsyncDisposable
     {
@@ -34,22 +28,26 @@ namespace ZaldaNo.Tests.AccountScreens
             Phone = new Phone(new PhoneOptions { ApiUrl = api.Url, DataFolder = _dataFolder });
         }
 
+        /// <summary>
+        /// Signs in through the login page and waits for the home dashboard; another of Ana's
+        /// accounts is chosen through the app's account switch.
+        /// </summary>
         public static async Task<SignedInPhone> StartAsync(string account = First)
         {
-            var phone = new SignedInPhone(await StandIn.StartAsync());
-            phone.Phone.Start();
-            Assert.True(phone.Phone.WaitFor("Continue as guest"), phone.Phone.Screen());
-            phone.OnApp(async container =>
+            var app = new SignedInPhone(await StandIn.StartAsync());
+            var phone = app.Phone;
+            phone.Start();
+            Assert.True(phone.WaitFor("Continue as guest"), phone.Screen());
+            phone.Run("type E-mail = " + StandIn.Ana);
+            phone.Run("type Password = " + StandIn.AnaPassword);
+            phone.Run("tap Sign in");
+            Assert.True(phone.WaitFor("View all activity"), phone.Screen());
+            if (account != First)
             {
-                var token = await container.Resolve<IAuthApiService>().CreateTokenAsync(new CreateTokenInput(StandIn.Ana, StandIn.AnaPassword));
-                var user = await container.Resolve<IUserApiService>().GetUserAsync();
-                var accounts = await container.Resolve<IAccountApiService>().ListAccountsAsync(email: StandIn.Ana);
-                var current = await container.Resolve<IAccountApiService>().GetAccountAsync(new AccountNumber(account));
-                container.Resolve<IStateService>().Set(user, accounts.Accounts.ToList(), current);
-                await container.Resolve<IUserSettingsService>().UpdateUserAsAuthenticatedAsync(StandIn.Ana, token.AccessToken);
-                container.Resolve<INavigationService>().GoToMainPage();
-            });
-            return phone;
+                app.OnApp(container => container.Resolve<AccountInfoViewModel>().SwitchAccountAsync(new AccountNumber(account)));
+                Assert.True(phone.WaitFor(new AccountNumber(account).ToString()), phone.Screen());
+            }
+            return app;
         }
 
         /// <summary>Runs the app's code on its main thread and waits for it (at most 10 s).</summary>
@@ -61,10 +59,10 @@ namespace ZaldaNo.Tests.AccountScreens
             Phone.Settle();
         }
 
-        /// <summary>Opens a screen through the navigation service and waits for its text.</summary>
-        public string Open(Func<INavigationService, Task> open, string text)
+        /// <summary>Taps a button of the screen shown and waits for the text of what it opens.</summary>
+        public string Open(string button, string text)
         {
-            OnApp(container => open(container.Resolve<INavigationService>()));
+            Phone.Run("tap " + button);
             Assert.True(Phone.WaitFor(text), Phone.Screen());
             return Phone.Screen();
         }
@@ -94,6 +92,8 @@ namespace ZaldaNo.Tests.AccountScreens
         public async ValueTask DisposeAsync()
         {
             Phone.Dispose();
+            // The app's texts live in a static, which a real phone starts afresh with the app.
+            ZaldaNo.Mobile.Localization.LocalizationService.Instance().loadLanguageDictionary(null);
             await _api.DisposeAsync();
             Directory.Delete(_dataFolder, true);
         }
