@@ -17,7 +17,7 @@ namespace ZaldaNo.Tests.MobileHome
             var phone = SignIn(api);
             var home = phone.Screen();
             Assert.Contains("12 Elm St", home);
-            Assert.Contains("Your payment is past due.", home);
+            Assert.Contains("A payment is scheduled.", home);
             Assert.Contains("Meter E100200", home);
             Assert.DoesNotContain("Continue as guest", home);
 
