@@ -4,6 +4,7 @@ using ZaldaNo.Common;
 using ZaldaNo.Device;
 using ZaldaNo.Mobile.ViewModels.Common;
 using ZaldaNo.Tests.ApiStandIn;
+using ZaldaNo.Tests.Mobile;
 
 namespace ZaldaNo.Tests.AccountScreens
 {
@@ -37,11 +38,7 @@ namespace ZaldaNo.Tests.AccountScreens
             var app = new SignedInPhone(await StandIn.StartAsync());
             var phone = app.Phone;
             phone.Start();
-            Assert.True(phone.WaitFor("Continue as guest"), phone.Screen());
-            phone.Run("type E-mail = " + StandIn.Ana);
-            phone.Run("type Password = " + StandIn.AnaPassword);
-            phone.Run("tap Sign in");
-            Assert.True(phone.WaitFor("View all activity"), phone.Screen());
+            phone.SignIn(StandIn.Ana, StandIn.AnaPassword, "View all activity");
             if (account != First)
             {
                 app.OnApp(container => container.Resolve<AccountInfoViewModel>().SwitchAccountAsync(new AccountNumber(account)));
@@ -92,8 +89,6 @@ namespace ZaldaNo.Tests.AccountScreens
         public async ValueTask DisposeAsync()
         {
             Phone.Dispose();
-            // The app's texts live in a static, which a real phone starts afresh with the app.
-            ZaldaNo.Mobile.Localization.LocalizationService.Instance().loadLanguageDictionary(null);
             await _api.DisposeAsync();
             Directory.Delete(_dataFolder, true);
         }

@@ -3,6 +3,7 @@ using Xunit;
 using ZaldaNo.Common;
 using ZaldaNo.Device;
 using ZaldaNo.Tests.ApiStandIn;
+using ZaldaNo.Tests.Mobile;
 
 namespace ZaldaNo.Tests.MeterReading
 {
@@ -35,11 +36,7 @@ namespace ZaldaNo.Tests.MeterReading
         {
             var phone = new Phone(new PhoneOptions { ApiUrl = api.Url, DataFolder = _dataFolder });
             phone.Start();
-            Assert.True(phone.WaitFor("Continue as guest"), phone.Screen());
-            phone.Run($"type E-mail = {StandIn.Ana}");
-            phone.Run($"type Password = {StandIn.AnaPassword}");
-            phone.Run("tap Sign in");
-            Assert.True(phone.WaitFor("[Submit a meter reading]"), phone.Screen());
+            phone.SignIn(StandIn.Ana, StandIn.AnaPassword, "[Submit a meter reading]");
             if (account != null)
             {
                 var shown = new AccountNumber(account).DisplayWithCheckDigit;

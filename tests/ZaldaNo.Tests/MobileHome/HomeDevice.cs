@@ -3,6 +3,7 @@ using ZaldaNo.Device;
 using ZaldaNo.Mobile.ViewModels.Common;
 using ZaldaNo.Mobile.ViewModels.Pages;
 using ZaldaNo.Tests.ApiStandIn;
+using ZaldaNo.Tests.Mobile;
 using Xunit;
 
 namespace ZaldaNo.Tests.MobileHome
@@ -36,11 +37,7 @@ namespace ZaldaNo.Tests.MobileHome
         internal Phone SignIn(StandIn api, string email = StandIn.Ana, string password = StandIn.AnaPassword, string home = "$184.37")
         {
             var phone = Start(api);
-            Assert.True(phone.WaitFor("Continue as guest"), phone.Screen());
-            phone.Run($"type E-mail = {email}");
-            phone.Run($"type Password = {password}");
-            phone.Run("tap Sign in");
-            Assert.True(phone.WaitFor(home), phone.Screen());
+            phone.SignIn(email, password, home);
             return phone;
         }
 

@@ -3,6 +3,7 @@ using ZaldaNo.Device;
 using ZaldaNo.Mobile;
 using ZaldaNo.Mobile.Services.NavigationService;
 using ZaldaNo.Tests.ApiStandIn;
+using ZaldaNo.Tests.Mobile;
 
 namespace ZaldaNo.Tests.PaymentsOutagesContact
 {
@@ -37,13 +38,7 @@ namespace ZaldaNo.Tests.PaymentsOutagesContact
 
         public void SignIn(string email = StandIn.Ana, string password = StandIn.AnaPassword)
         {
-            Phone.Run("type E-mail = " + email);
-            Phone.Run("type Password = " + password);
-            Phone.Run("tap Sign in");
-            if (!Phone.WaitFor("Total due"))
-            {
-                throw new InvalidOperationException(Phone.Screen());
-            }
+            Phone.SignIn(email, password, "Total due");
         }
 
         /// <summary>A guest's screen that needs an account opens the find-account prompt; this answers it.</summary>

@@ -1,6 +1,7 @@
 using Xunit;
 using ZaldaNo.Device;
 using ZaldaNo.Tests.ApiStandIn;
+using ZaldaNo.Tests.Mobile;
 
 namespace ZaldaNo.Tests.Profile
 {
@@ -21,11 +22,7 @@ namespace ZaldaNo.Tests.Profile
 
         public static void SignIn(Phone phone, string email = StandIn.Ana, string password = StandIn.AnaPassword)
         {
-            Assert.True(phone.WaitFor("Continue as guest"), phone.Screen());
-            phone.Run("type E-mail = " + email);
-            phone.Run("type Password = " + password);
-            phone.Run("tap Sign in");
-            Assert.True(phone.WaitFor("[Profile]"), phone.Screen());
+            phone.SignIn(email, password, "[Profile]");
         }
 
         public static void Open(Phone phone, string menuItem)

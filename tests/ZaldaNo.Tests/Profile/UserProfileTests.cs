@@ -1,5 +1,6 @@
 using Xunit;
 using ZaldaNo.Tests.ApiStandIn;
+using ZaldaNo.Tests.Mobile;
 
 namespace ZaldaNo.Tests.Profile
 {
@@ -97,11 +98,7 @@ namespace ZaldaNo.Tests.Profile
             Assert.True(phone.WaitFor("ALERT Done: Your profile was deleted."), phone.Screen());
             phone.Run("tap Ok");
 
-            Assert.True(phone.WaitFor("Continue as guest"), phone.Screen());
-            phone.Run("type E-mail = " + StandIn.Ana);
-            phone.Run("type Password = " + StandIn.AnaPassword);
-            phone.Run("tap Sign in");
-            Assert.True(phone.WaitFor("The e-mail or password is not correct."), phone.Screen());
+            phone.SignIn(StandIn.Ana, StandIn.AnaPassword, "The e-mail or password is not correct.");
             Assert.DoesNotContain("[Profile]", phone.Screen());
         }
     }
