@@ -408,13 +408,14 @@ namespace ZaldaNo.Mobile.ViewModels
                 // then NewPassword, then CurrentPassword. Each setter re-raises
                 // IsSubmitButtonEnabled, and it ends up false once all three are empty.
                 this.CurrentPassword = this.NewPassword = this.ConfirmNewPassword = string.Empty;
+                HasError = false;
             }
             catch (BadResponseException ex)
             {
                 // The server's reason code is turned into user-facing text by the content config
                 // service. Only BadResponseException is mapped to a message here.
                 SubmitErrorMessage = _contentConfigService.GetMessageFromReasonCode(ex.Result.Reason);
-                // HasError is set to true here and is not reset anywhere in this class.
+                // HasError is set here and cleared by the next successful change.
                 HasError = true;
             }
         }

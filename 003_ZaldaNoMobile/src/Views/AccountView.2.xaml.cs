@@ -30,8 +30,8 @@ namespace ZaldaNo.Mobile.Views
                 VerticalOptions = LayoutOptions.FillAndExpand
             };
 
-            var mainStack = new StackLayout { Spacing = 0d };
-            mainStack.SetAppThemeColor(VisualElement.BackgroundColorProperty, (Color)FindResource("Shaded"), (Color)FindResource("DBackground1"));
+            var pageStack = new StackLayout { Spacing = 0d };
+            pageStack.SetAppThemeColor(VisualElement.BackgroundColorProperty, (Color)FindResource("Shaded"), (Color)FindResource("DBackground1"));
 
             // Account header
             var header = new ZaldaNo.Mobile.Controls.AccountHeaderContainer();
@@ -74,7 +74,13 @@ namespace ZaldaNo.Mobile.Views
             headerStack.Children.Add(dueDateLabel);
 
             header.SetValue(ContentView.ContentProperty, headerStack);
-            mainStack.Children.Add(header);
+            pageStack.Children.Add(header);
+
+            // A signed-in user with no account yet sees none of an account's values.
+            headerStack.SetBinding(VisualElement.IsVisibleProperty, "AccountInfo.HasAuthorizedAccount");
+            var mainStack = new StackLayout { Spacing = 0d };
+            mainStack.SetBinding(VisualElement.IsVisibleProperty, "AccountInfo.HasAuthorizedAccount");
+            pageStack.Children.Add(mainStack);
 
             // Account alert
             var accountAlert = new ZaldaNo.Mobile.Controls.Alert
@@ -290,7 +296,7 @@ namespace ZaldaNo.Mobile.Views
             allActivityButton.Style = (Style)FindResource("SecondaryButton");
             mainStack.Children.Add(allActivityButton);
 
-            container.SetValue(ContentView.ContentProperty, mainStack);
+            container.SetValue(ContentView.ContentProperty, pageStack);
             Content = container;
         }
 

@@ -114,7 +114,7 @@ namespace ZaldaNo.Tests.MeterReading
         /// <summary>What the screen holds the user at, and the demand meter's last step in photo mode.</summary>
         [Theory]
         [InlineData(null, "toggle Enter meter reading | tap Submit", "Please enter a valid reading.")]
-        [InlineData(null, "tap Submit", "** ALERT Photo Error")]
+        [InlineData(null, "tap Submit", "** ALERT Photo Error: Please add a photo of your meter.")]
         [InlineData("2345678901", "pick Meter = E500700 | toggle Enter meter reading | tap Next", "Please enter the kWh reading.")]
         [InlineData("2345678901", "pick Meter = E500700 | tap Add Photo of kWh | tap Photo Gallery | tap Next | tap Add Photo of kW | tap Photo Gallery | tap Next"
             + " | tap Add Photo of Cumulative | tap Photo Gallery | tap Next", "Check your readings and submit them.|[Add Photo of kWh Reading]")]

@@ -62,7 +62,8 @@ namespace ZaldaNo.Tests.MobileHome
         public async Task FindAccountByEmailAndZipGivesTheFoundAccount()
         {
             await using var api = await StandIn.StartAsync();
-            var phone = SignIn(api, StandIn.Ben, StandIn.BenPassword, home: "There is no usage for this account yet.");
+            var phone = SignIn(api, StandIn.Ben, StandIn.BenPassword, home: "Search by:");
+            phone.Run("back");
             var accountInfo = ((AccountViewModel)Shown(phone)).AccountInfo;
             phone.OnMain(() => accountInfo.FindAccountCommand.Execute(null));
             Assert.True(phone.WaitFor("Find your account"), phone.Screen());

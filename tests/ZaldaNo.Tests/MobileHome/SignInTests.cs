@@ -2,6 +2,7 @@ using Android.App;
 using Com.Peldatec.Mobile;
 using ZaldaNo.Mobile.ViewModels;
 using ZaldaNo.Tests.ApiStandIn;
+using ZaldaNo.Tests.Mobile;
 using Xunit;
 
 namespace ZaldaNo.Tests.MobileHome
@@ -27,6 +28,26 @@ namespace ZaldaNo.Tests.MobileHome
         }
 
         [Fact]
+        public async Task TimedEventLastsNoLongerThanTheActionTook()
+        {
+            await using var api = await StandIn.StartAsync();
+            var log = new StringWriter();
+            Microsoft.AppCenter.AppCenter.LogWriter = TextWriter.Synchronized(log);
+            try
+            {
+                var phone = Start(api);
+                var clock = System.Diagnostics.Stopwatch.StartNew();
+                phone.SignIn(StandIn.Ana, StandIn.AnaPassword, "$184.37");
+                var duration = System.Text.RegularExpressions.Regex.Match(log.ToString(), @"Login \{.*event-duration=([\d:.]+)").Groups[1].Value;
+                Assert.InRange(TimeSpan.Parse(duration), TimeSpan.Zero, clock.Elapsed);
+            }
+            finally
+            {
+                Microsoft.AppCenter.AppCenter.LogWriter = Console.Error;
+            }
+        }
+
+        [Fact]
         public async Task WrongPasswordShowsTheInvalidLoginMessage()
         {
             await using var api = await StandIn.StartAsync();
@@ -40,6 +61,38 @@ namespace ZaldaNo.Tests.MobileHome
 
             Assert.Contains("The e-mail or password is not correct.", screen);
             Assert.Contains("Continue as guest", screen);
+        }
+
+        [Fact]
+        public async Task UserWithoutACustomerRegistersByCodeAndReachesTheLinkedAccount()
+        {
+            await using var api = await StandIn.StartAsync();
+            var phone = SignIn(api, StandIn.Ben, StandIn.BenPassword, "Search by:");
+            Assert.Contains("== Not a customer yet ==", phone.Run("tap Not a customer?"));
+            phone.Run("back");
+            var home = phone.Run("back");
+            Assert.DoesNotContain("Total due", home);
+            Assert.DoesNotContain("Account details", home);
+
+            phone.Run("tap Profile");
+            phone.Run("tap My Profile");
+            phone.Run("tap Sign out");
+            phone.SignIn(StandIn.Ben, StandIn.BenPassword, "Search by:");
+            phone.Run("pick Search by = Customer Number");
+            phone.Run("type Customer number = 100000002");
+            phone.Run("type ZIP code = 12601");
+            phone.Run("tap Submit");
+            Assert.True(phone.WaitFor("Select OTP option"), phone.Screen());
+            phone.Run("tap email");
+            phone.Run("type Code = 000000");
+            phone.Run("tap Submit");
+            Assert.True(phone.WaitFor("The code is not correct."), phone.Screen());
+            phone.Run("type Code = " + api.LastCode());
+            phone.Run("tap Submit");
+
+            Assert.True(phone.WaitFor("3456-7890-12-3"), phone.Screen());
+            Assert.Contains("7 River Rd", phone.Screen());
+            Assert.Contains("3456789012", (string)api.Data["Users"][1]["Accounts"][0]);
         }
 
         [Fact]

@@ -55,6 +55,7 @@ namespace ZaldaNo.Tests.PaymentsOutagesContact
         [InlineData("type routing = 02100002")]         // eight digits
         [InlineData("type E-mail for = ana@example")]
         [InlineData("pick Payment amount = Other amount", "type Amount to pay = 0")]
+        [InlineData("pick Payment amount = Other amount", "type Amount to pay = 12", "type Amount to pay = -")]
         public async Task FormWithAFaultCannotBeSubmitted(params string[] commands)
         {
             await using var app = await OpenFilledFormAsync();

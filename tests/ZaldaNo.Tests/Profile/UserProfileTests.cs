@@ -37,7 +37,7 @@ namespace ZaldaNo.Tests.Profile
         }
 
         [Fact]
-        public async Task WrongCurrentPasswordShowsTheServersMessage()
+        public async Task WrongCurrentPasswordShowsTheServersMessageUntilAChangeSucceeds()
         {
             await using var api = await StandIn.StartAsync();
             using var phone = _phones.Start(api);
@@ -51,6 +51,11 @@ namespace ZaldaNo.Tests.Profile
             phone.Run("tap Submit");
             Assert.True(phone.WaitFor("Something went wrong. Please try again."), phone.Screen());
             Assert.DoesNotContain("ALERT", phone.Screen());
+
+            phone.Run("type Current password = " + StandIn.AnaPassword);
+            phone.Run("tap Submit");
+            Assert.True(phone.WaitFor("ALERT Done: Your password was changed."), phone.Screen());
+            Assert.DoesNotContain("Something went wrong", phone.Run("tap Ok"));
         }
 
         [Fact]

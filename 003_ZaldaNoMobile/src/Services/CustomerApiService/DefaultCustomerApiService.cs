@@ -42,12 +42,12 @@ namespace ZaldaNo.Mobile.Services.CustomerApiService
 	        string zip = null)
         {
 	        // Every filter is passed positionally, so the argument order must keep matching the
-	        // client's parameter order; all filters default to null, which leaves the choice of
-	        // which ones to apply to the back end.
+	        // client's parameter order; an empty filter is no filter, like null, which leaves the
+	        // choice of which ones to apply to the back end.
 	        return _backendService.Client.Customers.ListCustomersAsync(
-		        customerNumber == null ? null : new CustomerNumber(customerNumber),
-		        accountNumber == null ? null : new AccountNumber(accountNumber), email,
-		        phoneNumber == null ? null : new PhoneNumber(phoneNumber), ssn, lastName, zip);
+		        string.IsNullOrEmpty(customerNumber) ? null : new CustomerNumber(customerNumber),
+		        string.IsNullOrEmpty(accountNumber) ? null : new AccountNumber(accountNumber), email,
+		        string.IsNullOrEmpty(phoneNumber) ? null : new PhoneNumber(phoneNumber), ssn, lastName, zip);
         }
     }
 }

@@ -131,7 +131,7 @@ namespace ZaldaNo.Mobile.Services.EventTrackingService
                 // disposal. Timing keys overwrite same-named properties.
                 foreach (var stopwatch in _stopwatches)
                 {
-                    _properties[stopwatch.Key] = new TimeSpan(stopwatch.Value.ElapsedTicks).ToString("c");
+                    _properties[stopwatch.Key] = stopwatch.Value.Elapsed.ToString("c");
                 }
                 if (!_properties.ContainsKey("result"))
                 {

@@ -39,7 +39,9 @@ namespace ZaldaNo.Mobile.Services.NavigationService
         {
             if (_currentPage?.GetType() == typeof(MainPage))
             {
-                // This VM doesn't need to tear down and re-load if it's already the current page
+                // This VM doesn't need to tear down and re-load if it's already the current page;
+                // the pages pushed on it (the registration, for one) close.
+                _currentPage.Navigation.PopToRootAsync();
                 return;
             }
             _currentPage = new MainPage();

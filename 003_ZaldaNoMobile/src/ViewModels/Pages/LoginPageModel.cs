@@ -161,6 +161,11 @@ namespace ZaldaNo.Mobile.ViewModels.Pages
 
                     Password = null;
                     _navigationService.GoToMainPage();
+                    // A user with no customer or account yet registers one: customer search, code, link.
+                    if (user.CustomerNumber == null && account == null)
+                    {
+                        await _navigationService.PushUserRegistrationPageAsync().ConfigureAwait(true);
+                    }
                 }
                 catch (BadResponseException ex) when (ex.Result?.Reason == (uint)ReasonCodeEnum.CreateTokenInvalidLogin)
                 {
