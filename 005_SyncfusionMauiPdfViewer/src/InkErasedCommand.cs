@@ -34,7 +34,7 @@ namespace Syncfusion.Maui.PdfViewer
                     // Both value lists must be non-null and at least as long as inkAnnotations, or
                     // indexing throws.
                     annotation.PointsCollection = newValues![i];
-                    if (oldValues![i].Count == 0)
+                    if (newValues![i].Count == 0)
                     {
                         annotationRedoCallBack?.Invoke(annotation);
                     }

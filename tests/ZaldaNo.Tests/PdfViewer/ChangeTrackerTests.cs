@@ -120,7 +120,7 @@ namespace ZaldaNo.Tests.PdfViewer
         }
 
         [Fact]
-        public void InkErase_UndoRestoresPointsAndBoundsAndBringsBackTheFullyErasedInk()
+        public void InkErase_UndoBringsBackTheFullyErasedInkAndRedoTakesItOffThePageAgain()
         {
             var tracker = new ChangeTracker();
             var cut = new InkAnnotation(new List<List<float>> { new List<float> { 0, 0, 10, 10, 20, 20 } }, 1f);
@@ -128,19 +128,21 @@ namespace ZaldaNo.Tests.PdfViewer
             var oldValues = new List<List<List<float>>> { cut.PointsCollection, gone.PointsCollection };
             var newValues = new List<List<List<float>>> { new List<List<float>> { new List<float> { 0, 0, 10, 10 } }, new List<List<float>>() };
             var boundsBefore = cut.Bounds;
-            var restored = new List<Annotation>();
+            // The page after the erase, with the viewer's callbacks: undo adds to it, redo removes.
+            var page = new List<Annotation> { cut };
             cut.PointsCollection = newValues[0];
             gone.PointsCollection = newValues[1];
-            tracker.RegisterChange(new InkErasedCommand(new List<InkAnnotation> { cut, gone }, oldValues, newValues, restored.Add, a => { }));
+            tracker.RegisterChange(new InkErasedCommand(new List<InkAnnotation> { cut, gone }, oldValues, newValues, page.Add, a => page.Remove(a)));
 
             tracker.Undo();
 
             Assert.Same(oldValues[0], cut.PointsCollection);
             Assert.Equal(boundsBefore, cut.Bounds);
-            Assert.Same(gone, Assert.Single(restored));
+            Assert.Equal(new Annotation[] { cut, gone }, page);
             tracker.Redo();
             Assert.Same(newValues[0], cut.PointsCollection);
             Assert.Equal(new Microsoft.Maui.Graphics.RectF(-1, -1, 12, 12), cut.Bounds);
+            Assert.Equal(new Annotation[] { cut }, page);
         }
     }
 }

@@ -196,6 +196,7 @@ namespace ZaldaNo.Tests.ServerServices
             Assert.Contains("plain mail sent: False", output);
             Assert.Contains("mail with attachment sent: False", output);
             Assert.Contains("rows written or updated: 13 of 13", output);
+            Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(output, @"Unable to send email with the following stack trace: +at System\.Net\.Mail\.SmtpClient\.Send").Count);
         }
     }
 }

@@ -38,7 +38,7 @@ namespace ZaldaNo.Common.Services.Mailing
             }
             catch (Exception e)
             {
-                Log.ErrorFormat(CultureInfo.InvariantCulture, "Unable to send email with the following stack trace: ", e, e.StackTrace);
+                Log.ErrorFormat(CultureInfo.InvariantCulture, "Unable to send email with the following stack trace: {0}", e, e.StackTrace);
                 return false;
             }
 
@@ -72,7 +72,7 @@ namespace ZaldaNo.Common.Services.Mailing
             }
             catch (Exception e)
             {
-                Log.ErrorFormat(CultureInfo.InvariantCulture, "Unable to send email with the following stack trace: ", e, e.StackTrace);
+                Log.ErrorFormat(CultureInfo.InvariantCulture, "Unable to send email with the following stack trace: {0}", e, e.StackTrace);
                 return false;
             }
 
