@@ -3,6 +3,8 @@
 // commands against the screen as text (ScreenText).
 using System.Diagnostics;
 using System.Globalization;
+using Com.Peldatec.Mobile;
+using Syncfusion.XForms.PopupLayout;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using ZaldaNo.Mobile;
@@ -54,6 +56,9 @@ namespace ZaldaNo.Device
             DependencyService.Register<ISave, FolderSave>();
             MessagingCenter.Subscribe<Page, AlertArguments>(this, "Xamarin.SendAlert", (_, a) => _pendingAlert = a);
             MessagingCenter.Subscribe<Page, ActionSheetArguments>(this, "Xamarin.ShowActionSheet", (_, a) => _pendingAlert = a);
+            // The app's Android head started the recorded session; the phone does its part, with its own settings.
+            Fennevel.SetSessionCallback(new SessionLog());
+            Fennevel.Start(StartupSettings.StartupSettingsBuilder.ASettingsBuilder().WithAppId("zaldano-device").WithActivityCtx(new Android.App.Activity()).Build());
 
             OnMain(() =>
             {
@@ -70,7 +75,11 @@ namespace ZaldaNo.Device
             Settle();
         }
 
-        void OnBrowserOpened(Uri uri, Xamarin.Essentials.BrowserLaunchMode mode) => Opened.Add(uri);
+        void OnBrowserOpened(Uri uri, Xamarin.Essentials.BrowserLaunchMode mode)
+        {
+            Opened.Add(uri);
+            Console.WriteLine($"[browser] {uri}");
+        }
 
         /// <summary>Runs the action on the phone's main thread and waits for it.</summary>
         public T OnMain<T>(Func<T> func)
@@ -202,6 +211,12 @@ namespace ZaldaNo.Device
                 {
                     return;
                 }
+                if (verb == "photo")
+                {
+                    // The file the next pick or capture returns; with none named, the user cancels.
+                    Plugin.Media.CrossMedia.PhotoFilePath = rest.Length == 0 ? null : Path.GetFullPath(rest);
+                    return;
+                }
                 var screen = ScreenText.Render(Top(), _pendingAlert);
                 error = screen.Do(verb, rest);
             });
@@ -238,6 +253,12 @@ namespace ZaldaNo.Device
 
         void GoBack()
         {
+            // An open popup closes first, as the phone's back button does.
+            if (OpenPopup(Top()) is SfPopupLayout popup)
+            {
+                popup.Dismiss();
+                return;
+            }
             var main = App.MainPage;
             if (main.Navigation.ModalStack.Count > 0)
             {
@@ -249,6 +270,21 @@ namespace ZaldaNo.Device
             {
                 _ = navigation.PopAsync();
             }
+        }
+
+        static SfPopupLayout OpenPopup(Element element) => element is SfPopupLayout { IsOpen: true } popup ? popup
+            : element == null ? null : ((IElementController)element).LogicalChildren.Select(OpenPopup).FirstOrDefault(p => p != null);
+
+        /// <summary>Prints when the recorded session starts and ends.</summary>
+        sealed class SessionLog : Java.Lang.Object, ISessionCallback
+        {
+            public void OnConfigurationUpdated(IDictionary<string, Java.Lang.Object> p0) { }
+            public void OnSessionExcluded(string p0, IDictionary<string, Java.Lang.Object> p1) { }
+            public void OnSessionFailed(Java.Lang.Throwable p0) { }
+            public void OnSessionInitialized() { }
+            public void OnSessionStarted(IDictionary<string, Java.Lang.Object> p0) => Console.WriteLine($"[session] recording started: {p0["sessionId"]}");
+            public void OnSessionStopped() => Console.WriteLine("[session] recording ended");
+            public void OnSessionWarning(string p0) { }
         }
 
         /// <summary>Counts the app's HTTP requests in flight, so Settle waits for their answers.</summary>
@@ -286,6 +322,7 @@ namespace ZaldaNo.Device
             // The app's texts live in a process-wide singleton; a phone switched off forgets them.
             ZaldaNo.Mobile.Localization.LocalizationService.Instance().loadLanguageDictionary(null);
             _loop.Stop();
+            Fennevel.Stop();
         }
     }
 }

@@ -1,6 +1,6 @@
 // The device stand-in's console: starts the app and takes one command a line from standard
-// input (tap <text>, type <hint> = <text>, pick <name> = <item>, toggle <name>, refresh, back, show,
-// quit),
+// input (tap <text>, type <hint> = <text>, pick <name> = <item>, toggle <name>, photo <file>, refresh,
+// back, show, quit),
 // printing the screen after each. The API address comes from --api <url> or ZALDANO_API_URL,
 // else from the app's config.json; --platform iOS draws the screens' iOS layouts.
 using ZaldaNo.Device;

@@ -64,6 +64,11 @@ namespace ZaldaNo.Device
         {
             var name = argument;
             string value = null;
+            // "type <hint> =" with nothing after it empties the field.
+            if (argument.EndsWith(" =", StringComparison.Ordinal))
+            {
+                argument += " ";
+            }
             var split = argument.IndexOf(" = ", StringComparison.Ordinal);
             if (split >= 0)
             {
@@ -88,7 +93,14 @@ namespace ZaldaNo.Device
 
         void Line(int depth, string text) => _text.Append(' ', depth * 2).AppendLine(text);
 
-        void Add(string verb, string name, Action<string> action) => _controls.Add(new Control { Verb = verb, Name = name, Do = action });
+        /// <summary>Keeps the action under the name, numbered "name #2" on when the name is taken; the name it got.</summary>
+        string Add(string verb, string name, Action<string> action)
+        {
+            var taken = _controls.Count(c => c.Verb == verb && (c.Name == name || c.Name?.StartsWith(name + " #", StringComparison.Ordinal) == true));
+            name = taken == 0 ? name : $"{name} #{taken + 1}";
+            _controls.Add(new Control { Verb = verb, Name = name, Do = action });
+            return name;
+        }
 
         void Walk(Element element, int depth, string hint)
         {
@@ -112,16 +124,10 @@ namespace ZaldaNo.Device
                     }
                     return;
                 case Button button:
-                    Line(depth, button.IsEnabled ? $"[{button.Text}]" : $"[{button.Text}] (disabled)");
-                    if (button.IsEnabled)
-                    {
-                        Add("tap", button.Text, _ => button.SendClicked());
-                    }
+                    Line(depth, button.IsEnabled ? $"[{Add("tap", button.Text, _ => button.SendClicked())}]" : $"[{button.Text}] (disabled)");
                     return;
                 case ImageButton imageButton:
-                    var imageName = imageButton.AutomationId ?? "image";
-                    Line(depth, $"[{imageName}]");
-                    Add("tap", imageName, _ => ((IButtonController)imageButton).SendClicked());
+                    Line(depth, $"[{Add("tap", imageButton.AutomationId ?? "image", _ => ((IButtonController)imageButton).SendClicked())}]");
                     return;
                 case InputView input:
                     var placeholder = (input as Entry)?.Placeholder ?? (input as Editor)?.Placeholder ?? (input as SearchBar)?.Placeholder;
@@ -146,7 +152,7 @@ namespace ZaldaNo.Device
                     return;
                 case Picker picker:
                     var pickerName = picker.Title ?? hint ?? "picker";
-                    Line(depth, $"{pickerName}: <{picker.SelectedItem}> of " + string.Join(" | ", picker.Items));
+                    Line(depth, $"{pickerName}: <{(picker.SelectedIndex >= 0 ? picker.Items[picker.SelectedIndex] : null)}> of " + string.Join(" | ", picker.Items));
                     Add("pick", pickerName, v => picker.SelectedIndex = picker.Items.IndexOf(picker.Items.FirstOrDefault(i => string.Equals(i, v, StringComparison.OrdinalIgnoreCase))));
                     return;
                 case WebView web:

@@ -37,7 +37,7 @@ public static class ApiServer
         var state = new State(data, console ?? Console.Out,
             config.GetValue("AccessTokenLifetime", TimeSpan.FromMinutes(30)),
             config.GetValue("RefreshTokenLifetime", TimeSpan.FromDays(1)),
-            config.GetValue("CodeLifetime", TimeSpan.FromMinutes(10)));
+            config.GetValue("CodeLifetime", TimeSpan.FromMinutes(10))) { ResetPasswordUrl = config["ResetPasswordUrl"] };
         builder.Services.AddSingleton(state);
 
         var app = builder.Build();

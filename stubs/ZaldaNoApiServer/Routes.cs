@@ -83,7 +83,7 @@ public static class Routes
         Map(g, s, "POST", "auth/recovery/password", c =>
         {
             var user = s.Find("Users", "Email", c["Email"]) ?? throw Bad(ReasonCodeEnum.RecoverPasswordCouldNotRecover);
-            var link = (string)c.Body["RedirectUrl"] + "?reset=" + s.NewId("R");
+            var link = ((string)c.Body["RedirectUrl"] ?? s.ResetPasswordUrl) + "?reset=" + s.NewId("R");
             s.Print((string)user["Email"], "Reset your ZaldaNo password", "Open this link to choose a new password: " + link);
             return Empty;
         });
@@ -234,7 +234,7 @@ public static class Routes
     static object OutageStatus(JObject a)
     {
         if (a["HasElectric"]?.Value<bool>() == false) throw Bad(ReasonCodeEnum.GetOutageNoElectricService);
-        return new { ServiceAddress = a["ServiceAddress"], CallbackPhoneNumber = a["CallbackPhoneNumber"], Outage = a["Outage"] };
+        return new { ServiceAddress = a["ServiceAddress"], CallbackPhoneNumber = a["CallbackPhoneNumber"] ?? a["Telephone"], Outage = a["Outage"] };
     }
 
     static void MapAccounts(RouteGroupBuilder g, State s)
@@ -291,7 +291,7 @@ public static class Routes
             var contacts = (JArray)(a["Relationships"] ??= new JArray());
             var contact = (JObject)c.Body;
             contact["RelationshipType"] = (int)type;
-            contact["ContactId"] ??= s.NewId("CT");
+            if (string.IsNullOrEmpty((string)contact["ContactId"])) contact["ContactId"] = s.NewId("CT");
             contacts.Where(x => (int)x["RelationshipType"] == (int)type).ToList().ForEach(x => x.Remove());
             contacts.Add(contact);
             return true;

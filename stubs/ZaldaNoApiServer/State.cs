@@ -20,6 +20,9 @@ public class State
 
     public JObject Data { get; }
 
+    /// <summary>Where the reset-password mail links when the caller gives no RedirectUrl (setting).</summary>
+    public string ResetPasswordUrl { get; init; }
+
     public State(JObject data, TextWriter console, TimeSpan accessLife, TimeSpan refreshLife, TimeSpan codeLife)
     {
         Data = data; this.console = console; this.accessLife = accessLife; this.refreshLife = refreshLife; this.codeLife = codeLife;

@@ -47,6 +47,17 @@ namespace ZaldaNo.Tests.AccountScreens
         }
 
         [Fact]
+        public async Task DetailsAfterASwitchShowTheSwitchedAccountsSupplierAndMeters()
+        {
+            await using var app = await SignedInPhone.StartAsync(SignedInPhone.Second);
+            app.Open("Account details", "Meter information");
+            Assert.Contains("Electric supplier: Hudson Valley Power Choice", app.Phone.Run("tap Rates and supply"));
+            var screen = app.Phone.Run("tap Meter information");
+            Assert.Contains("E500600", screen);
+            Assert.DoesNotContain("E100200", screen);
+        }
+
+        [Fact]
         public async Task BudgetBillingShowsThePlanAndExplainsItsFigures()
         {
             await using var app = await SignedInPhone.StartAsync(SignedInPhone.Second);
@@ -58,6 +69,8 @@ namespace ZaldaNo.Tests.AccountScreens
 
             screen = app.Phone.Run("tap image");
             Assert.Contains("The charges billed for your actual use", screen);
+            Assert.DoesNotContain("The charges billed", app.Phone.Run("back"));
+            Assert.Contains("settled in the adjustment month", app.Phone.Run("tap image #3"));
         }
 
         [Fact]

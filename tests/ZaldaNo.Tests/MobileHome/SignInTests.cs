@@ -1,4 +1,3 @@
-using Android.App;
 using Com.Peldatec.Mobile;
 using ZaldaNo.Mobile.ViewModels;
 using ZaldaNo.Tests.ApiStandIn;
@@ -106,7 +105,6 @@ namespace ZaldaNo.Tests.MobileHome
             phone.Run("toggle Remember me");
             phone.Run("tap Sign in");
             Assert.True(phone.WaitFor("$184.37"), phone.Screen());
-            Fennevel.Start(StartupSettings.StartupSettingsBuilder.ASettingsBuilder().WithAppId("zaldano-app").WithReportUrl("http://127.0.0.1/report").WithActivityCtx(new Activity()).Build());
             Assert.True(Fennevel.IsStarted);
 
             phone.Run("tap Profile");
@@ -158,6 +156,7 @@ namespace ZaldaNo.Tests.MobileHome
             Assert.Contains("a link to reset your password is on its way", screen);
             Assert.DoesNotContain("[Reset password]", screen);
             Assert.Contains("Reset your ZaldaNo password", api.Printed);
+            Assert.Contains("choose a new password: https://www.zaldano.example/password/reset?reset=", api.Printed);
         }
     }
 }

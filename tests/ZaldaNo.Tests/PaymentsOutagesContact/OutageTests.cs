@@ -57,6 +57,7 @@ namespace ZaldaNo.Tests.PaymentsOutagesContact
 
             var screen = AppSession.Flat(app.FindAccount(StandIn.Ana, "12508"));
             Assert.Contains("There is no active outage at\n40 Main St", screen);
+            Assert.Contains("Is (518) 555-0101 the best number", screen);
             app.Phone.Run("toggle No");
             app.Phone.Run("tap Report an outage");
             Assert.True(app.Phone.WaitFor("Do you want outage updates by text message?"), app.Phone.Screen());

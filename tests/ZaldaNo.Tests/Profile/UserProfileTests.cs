@@ -49,13 +49,13 @@ namespace ZaldaNo.Tests.Profile
             phone.Run("type New password = Rainy-Day-3");
             phone.Run("type Confirm new password = Rainy-Day-3");
             phone.Run("tap Submit");
-            Assert.True(phone.WaitFor("Something went wrong. Please try again."), phone.Screen());
+            Assert.True(phone.WaitFor("The current password is not correct."), phone.Screen());
             Assert.DoesNotContain("ALERT", phone.Screen());
 
             phone.Run("type Current password = " + StandIn.AnaPassword);
             phone.Run("tap Submit");
             Assert.True(phone.WaitFor("ALERT Done: Your password was changed."), phone.Screen());
-            Assert.DoesNotContain("Something went wrong", phone.Run("tap Ok"));
+            Assert.DoesNotContain("The current password is not correct.", phone.Run("tap Ok"));
         }
 
         [Fact]
