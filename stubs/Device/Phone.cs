@@ -91,22 +91,18 @@ namespace ZaldaNo.Device
 
         public void OnMain(Action action) => _loop.Send(_ => action(), null);
 
-        /// <summary>Waits until the app has had nothing to do for a moment (at most 10 s).</summary>
-        public void Settle(int quietMs = 300, int maxMs = 10000)
+        /// <summary>
+        /// Waits until the app has nothing left to do (at most maxMs): its main thread idle, no
+        /// HTTP request in flight and none of the work it set going running or queued, on two
+        /// checks in a row. What waits on a timer or on the user has nothing to do.
+        /// </summary>
+        public void Settle(int maxMs = 60000)
         {
-            var quietSince = DateTime.UtcNow;
             var end = DateTime.UtcNow.AddMilliseconds(maxMs);
-            while (DateTime.UtcNow < end)
+            for (var idleChecks = 0; idleChecks < 2 && DateTime.UtcNow < end; Thread.Sleep(20))
             {
-                if (!_loop.IsIdle || Volatile.Read(ref _requests) > 0)
-                {
-                    quietSince = DateTime.UtcNow;
-                }
-                else if ((DateTime.UtcNow - quietSince).TotalMilliseconds >= quietMs)
-                {
-                    return;
-                }
-                Thread.Sleep(20);
+                var busy = !_loop.IsIdle || Volatile.Read(ref _requests) > 0 || _loop.Working > 0 || ThreadPool.PendingWorkItemCount > 0;
+                idleChecks = busy ? 0 : idleChecks + 1;
             }
         }
 

@@ -116,19 +116,44 @@ namespace ZaldaNo.Device
         }
     }
 
-    /// <summary>The phone's main thread: one thread running posted work in order.</summary>
+    /// <summary>
+    /// The phone's main thread: one thread running posted work in order. What it sets going
+    /// carries the loop along (an AsyncLocal flowing with the work), so the loop knows how many
+    /// other threads are running work of the app.
+    /// </summary>
     class MainLoop : SynchronizationContext
     {
+        static readonly AsyncLocal<MainLoop> AppWork = new AsyncLocal<MainLoop>(e =>
+        {
+            if (!e.ThreadContextChanged || e.PreviousValue == e.CurrentValue)
+            {
+                return;
+            }
+            if (e.PreviousValue != null && !e.PreviousValue.IsLoopThread)
+            {
+                Interlocked.Decrement(ref e.PreviousValue._working);
+            }
+            if (e.CurrentValue != null && !e.CurrentValue.IsLoopThread)
+            {
+                Interlocked.Increment(ref e.CurrentValue._working);
+            }
+        });
+
         readonly BlockingQueue _queue = new BlockingQueue();
         Thread _thread;
+        int _working;
 
         public bool IsLoopThread => Thread.CurrentThread == _thread;
+
+        /// <summary>Threads other than the loop's now running work that the app set going.</summary>
+        public int Working => Volatile.Read(ref _working);
 
         public void Start()
         {
             _thread = new Thread(() =>
             {
                 SetSynchronizationContext(this);
+                AppWork.Value = this;
                 while (true)
                 {
                     var (callback, state) = _queue.Take();
