@@ -25,7 +25,6 @@ if (platform != null)
 
 using var phone = new Phone(options);
 phone.Start();
-phone.WaitFor("", 0);
 Console.WriteLine(phone.Screen());
 string line;
 while ((line = Console.ReadLine()) != null && line.Trim() != "quit")
