@@ -94,15 +94,20 @@ namespace ZaldaNo.Device
         /// <summary>
         /// Waits until the app has nothing left to do (at most maxMs): its main thread idle, no
         /// HTTP request in flight and none of the work it set going running or queued, on two
-        /// checks in a row. What waits on a timer or on the user has nothing to do.
+        /// checks in a row with no work started since the check before (so a check read while
+        /// work passed from one thread to another does not count). What waits on a timer or on
+        /// the user has nothing to do.
         /// </summary>
         public void Settle(int maxMs = 60000)
         {
             var end = DateTime.UtcNow.AddMilliseconds(maxMs);
+            var started = -1;
             for (var idleChecks = 0; idleChecks < 2 && DateTime.UtcNow < end; Thread.Sleep(20))
             {
+                var before = started;
+                started = _loop.Started;
                 var busy = !_loop.IsIdle || Volatile.Read(ref _requests) > 0 || _loop.Working > 0 || ThreadPool.PendingWorkItemCount > 0;
-                idleChecks = busy ? 0 : idleChecks + 1;
+                idleChecks = busy || started != before ? 0 : idleChecks + 1;
             }
         }
 
@@ -283,7 +288,10 @@ namespace ZaldaNo.Device
             public void OnSessionWarning(string p0) { }
         }
 
-        /// <summary>Counts the app's HTTP requests in flight, so Settle waits for their answers.</summary>
+        /// <summary>
+        /// Counts the app's HTTP requests in flight, so Settle waits for their answers. A request
+        /// ends once its answer's body has been read (or thrown away), not when its headers are in.
+        /// </summary>
         sealed class HttpWatch : IObserver<DiagnosticListener>, IObserver<KeyValuePair<string, object>>
         {
             public void OnNext(DiagnosticListener listener)
@@ -302,12 +310,72 @@ namespace ZaldaNo.Device
                 }
                 else if (e.Key == "System.Net.Http.HttpRequestOut.Stop")
                 {
-                    Interlocked.Decrement(ref _requests);
+                    var response = e.Value.GetType().GetProperty("Response")?.GetValue(e.Value) as HttpResponseMessage;
+                    if (response?.Content != null)
+                    {
+                        response.Content = new WatchedContent(response.Content);
+                    }
+                    else
+                    {
+                        Interlocked.Decrement(ref _requests);
+                    }
                 }
             }
 
             public void OnCompleted() { }
             public void OnError(Exception error) { }
+        }
+
+        /// <summary>An answer's body that ends its request's count once read through or disposed.</summary>
+        sealed class WatchedContent : HttpContent
+        {
+            readonly HttpContent _body;
+            int _done;
+
+            public WatchedContent(HttpContent body)
+            {
+                _body = body;
+                foreach (var header in body.Headers)
+                {
+                    Headers.TryAddWithoutValidation(header.Key, header.Value);
+                }
+            }
+
+            protected override async Task SerializeToStreamAsync(Stream stream, System.Net.TransportContext context)
+            {
+                try
+                {
+                    await _body.CopyToAsync(stream);
+                }
+                finally
+                {
+                    Done();
+                }
+            }
+
+            protected override bool TryComputeLength(out long length)
+            {
+                length = 0;
+                return false;
+            }
+
+            protected override void Dispose(bool disposing)
+            {
+                if (disposing)
+                {
+                    _body.Dispose();
+                    Done();
+                }
+                base.Dispose(disposing);
+            }
+
+            void Done()
+            {
+                if (Interlocked.Exchange(ref _done, 1) == 0)
+                {
+                    Interlocked.Decrement(ref _requests);
+                }
+            }
         }
 
         public void Dispose()

@@ -136,6 +136,7 @@ namespace ZaldaNo.Device
             if (e.CurrentValue != null && !e.CurrentValue.IsLoopThread)
             {
                 Interlocked.Increment(ref e.CurrentValue._working);
+                Interlocked.Increment(ref e.CurrentValue._started);
             }
         });
 
@@ -147,6 +148,11 @@ namespace ZaldaNo.Device
 
         /// <summary>Threads other than the loop's now running work that the app set going.</summary>
         public int Working => Volatile.Read(ref _working);
+
+        /// <summary>How often work was posted to the loop or taken up by another thread: what changes while the app is at work.</summary>
+        public int Started => Volatile.Read(ref _started);
+
+        int _started;
 
         public void Start()
         {
@@ -176,15 +182,20 @@ namespace ZaldaNo.Device
 
         public void Stop() => _queue.Add((null, null));
 
-        public bool IsIdle => _queue.Count == 0 && Volatile.Read(ref _running) == 0;
+        /// <summary>No posted work waits or runs: counted from its post to its end, so none slips between queue and run.</summary>
+        public bool IsIdle => Volatile.Read(ref _unfinished) == 0;
 
-        int _running;
+        int _unfinished;
 
-        public override void Post(SendOrPostCallback d, object state) => _queue.Add((s =>
+        public override void Post(SendOrPostCallback d, object state)
         {
-            Interlocked.Increment(ref _running);
-            try { d(s); } finally { Interlocked.Decrement(ref _running); }
-        }, state));
+            Interlocked.Increment(ref _unfinished);
+            Interlocked.Increment(ref _started);
+            _queue.Add((s =>
+            {
+                try { d(s); } finally { Interlocked.Decrement(ref _unfinished); }
+            }, state));
+        }
 
         public override void Send(SendOrPostCallback d, object state)
         {
