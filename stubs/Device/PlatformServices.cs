@@ -143,6 +143,7 @@ namespace ZaldaNo.Device
         readonly BlockingQueue _queue = new BlockingQueue();
         Thread _thread;
         int _working;
+        int _started;
 
         public bool IsLoopThread => Thread.CurrentThread == _thread;
 
@@ -151,8 +152,6 @@ namespace ZaldaNo.Device
 
         /// <summary>How often work was posted to the loop or taken up by another thread: what changes while the app is at work.</summary>
         public int Started => Volatile.Read(ref _started);
-
-        int _started;
 
         public void Start()
         {
