@@ -27,8 +27,6 @@ public static class Routes
     static void Map(RouteGroupBuilder g, State s, string verb, string pattern, Func<Call, object> handler) =>
         g.MapMethods(pattern, new[] { verb }, (HttpContext http) => ApiServer.Run(http, s, handler));
 
-    static string Email(string queryValue) => queryValue?.Replace(' ', '+'); // '+' sent unencoded arrives as a space
-
     public static void MapApi(RouteGroupBuilder g, State s)
     {
         MapAuth(g, s); MapUsers(g, s); MapAccounts(g, s); MapCustomers(g, s); MapOtp(g, s);
@@ -89,7 +87,7 @@ public static class Routes
         });
         Map(g, s, "PUT", "auth/changePassword/OTP", c =>
         {
-            var user = s.Find("Users", "Email", Email(c.Query("email"))) ?? throw Bad(ReasonCodeEnum.EmailDoesntExist);
+            var user = s.Find("Users", "Email", c.Query("email")) ?? throw Bad(ReasonCodeEnum.EmailDoesntExist);
             return s.SendCode("password", (string)user["Email"], new JObject { ["UserId"] = user["UserId"] });
         });
         Map(g, s, "PUT", "auth/changePassword/Verify", c =>

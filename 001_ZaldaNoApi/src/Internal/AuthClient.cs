@@ -58,8 +58,8 @@ namespace ZaldaNo.Api.Internal
 
         public Task<CreateCodeResult> SendOTPToUpdatePassword(string email)
         {
-            // The body is null; the email goes in the query string without encoding.
-            return PutAs<CreatePasswordChangedEmailInput, CreateCodeResult>($"/changePassword/OTP?email={email}",null);
+            // The body is null; the email goes in the query string, escaped.
+            return PutAs<CreatePasswordChangedEmailInput, CreateCodeResult>($"/changePassword/OTP?email={System.Uri.EscapeDataString(email)}",null);
         }
 
        public Task<CreatePasswordChangedEmailResult> CreatePasswordChangedEmailAsync(CreatePasswordChangeInput input)
