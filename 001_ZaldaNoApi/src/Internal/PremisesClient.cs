@@ -1,6 +1,7 @@
 using ZaldaNo.Api.Models.Customers;
 using ZaldaNo.Api.Models.Premises;
 using ZaldaNo.Common;
+using System;
 using System.Threading.Tasks;
 
 namespace ZaldaNo.Api.Internal
@@ -26,8 +27,8 @@ namespace ZaldaNo.Api.Internal
 
         public Task<ListServiceAddressResult> SearchServiceAddressAsync(string address, string zip)
         {
-            // The address and zip are inserted without encoding, and active=false is always sent.
-            return GetAs<ListServiceAddressResult>($"/search-address?address={address}&zip={zip}&active=false");
+            // The address is escaped, the zip is inserted as given, and active=false is always sent.
+            return GetAs<ListServiceAddressResult>($"/search-address?address={Uri.EscapeDataString(address)}&zip={zip}&active=false");
         }
     }
 }
