@@ -92,9 +92,10 @@ namespace ZaldaNo.Api
 
 			var oldClient = HttpClient;
 
-			// A fresh client has no default headers, so a bearer token set earlier is not on it.
+			// A fresh client has no default headers, so a bearer token set earlier is carried over.
 			HttpClient = new HttpClient();
 			HttpClient.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+			HttpClient.DefaultRequestHeaders.Authorization = oldClient?.DefaultRequestHeaders.Authorization;
 			HttpClient.BaseAddress = new Uri(_apiUrl, version);
 
 			oldClient?.Dispose();

@@ -19,6 +19,12 @@ namespace ZaldaNo.Tests.ApiStandIn
             var me = await client.Users.GetMyUserAsync();
             Assert.Equal(Ana, me.Email);
             Assert.Equal("100000001", me.CustomerNumber.Number);
+
+            // A client made from a saved token, as at the app's start, keeps it when the version changes.
+            var token = (await server.Client().Auth.CreateTokenAsync(new CreateTokenInput(Ana, AnaPassword))).AccessToken;
+            var saved = new ZaldaNoClient(server.Url, ApiVersionEnum.V1, token);
+            saved.SetApiVersion(ApiVersionEnum.V2);
+            Assert.Equal(Ana, (await saved.Users.GetMyUserAsync()).Email);
         }
 
         [Fact]
