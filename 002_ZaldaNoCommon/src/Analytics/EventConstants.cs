@@ -18,7 +18,7 @@ namespace ZaldaNo.Common.Analytics
         public const string RefreshAccountPaymentInformation = "Refresh Account Payment Information";
         public const string PayAccountByCheck = "Pay Account By Check";
 
-        public const string RefreshAccountMeterRead = "Refresh Account Payment Information";
+        public const string RefreshAccountMeterRead = "Refresh Account Meter Read";
         public const string AccountMeterRead = "Account Meter Reading";
 
         public const string RefreshAccountOutageStatus = "Refresh Account Outage Status";
