@@ -29,7 +29,7 @@ namespace ZaldaNo.Common.Extensions
 				while (enumerator.MoveNext())
 				{
 					// next batch please
-					yield return YieldBatchElements(enumerator, batchSize - 1);
+					yield return YieldBatchElements(enumerator, batchSize - 1).ToList();
 				}
 			}
 		}
