@@ -9,7 +9,7 @@ namespace ZaldaNo.Common.Helpers
 		public static (DateTime? dateTime, int dateDiff) FindClosest(IEnumerable<DateTime> dates, DateTime? targetDate, int limit = 0)
 		{
 			
-			if (dates == null || !targetDate.HasValue)
+			if (dates == null || !targetDate.HasValue || !dates.Any())
 			{
 				return (default(DateTime?), 0);
 			}
