@@ -245,8 +245,8 @@ namespace ZaldaNo.Mobile.ViewModels
 
         private bool _hasNextMeter;
         /// <summary>
-        /// True while a meter exists after the one shown. It is recomputed only on a successful
-        /// RefreshMeter.
+        /// True while a meter exists after the one shown. It is recomputed on a successful
+        /// RefreshMeter and cleared when the screen has no usage.
         /// </summary>
         public bool HasNextMeter
         {
@@ -260,8 +260,8 @@ namespace ZaldaNo.Mobile.ViewModels
         }
 
         /// <summary>
-        /// True while a meter exists before the one shown. It is recomputed only on a successful
-        /// RefreshMeter.
+        /// True while a meter exists before the one shown. It is recomputed on a successful
+        /// RefreshMeter and cleared when the screen has no usage.
         /// </summary>
         private bool _hasPreviousMeter;
         public bool HasPreviousMeter
@@ -473,11 +473,10 @@ namespace ZaldaNo.Mobile.ViewModels
                 // 0.
                 int lastElectricUsageYear = Meters.Where(m => m.Type == ServiceType.Electric).SelectMany(m => m.Readings).OrderByDescending(p => p.Date.Year).Select(d => d.Date.Year).FirstOrDefault();
                 int lastGasUsageYear = Meters.Where(m => m.Type == ServiceType.Gas).SelectMany(m => m.Readings).OrderByDescending(p => p.Date.Year).Select(d => d.Date.Year).FirstOrDefault();
-                // Takes the first electric reading met in the latest year, in the order the meters
-                // and readings come, not the latest by date. For example, readings in 2022 and
-                // 2023 give the first 2023 reading's usage.
-                LastElectricUsage = Meters.Where(m => m.Type == ServiceType.Electric).SelectMany(m => m.Readings).Where(r => r.Date.Year == lastElectricUsageYear).Select(r => r.Usage).FirstOrDefault();
-                LastlGasUsage = Meters.Where(m => m.Type == ServiceType.Gas).SelectMany(m => m.Readings).Where(r => r.Date.Year == lastGasUsageYear).Select(r => r.Usage).FirstOrDefault();
+                // Takes the latest electric reading by date in the latest year. For example,
+                // readings in 2022 and 2023 give the most recent 2023 reading's usage.
+                LastElectricUsage = Meters.Where(m => m.Type == ServiceType.Electric).SelectMany(m => m.Readings).Where(r => r.Date.Year == lastElectricUsageYear).OrderByDescending(r => r.Date).Select(r => r.Usage).FirstOrDefault();
+                LastlGasUsage = Meters.Where(m => m.Type == ServiceType.Gas).SelectMany(m => m.Readings).Where(r => r.Date.Year == lastGasUsageYear).OrderByDescending(r => r.Date).Select(r => r.Usage).FirstOrDefault();
                 NextMeterReadDate = account.NextMeterReadDate?.ToShortDateString();
                 // Adds up all readings of every meter of this type, across all years.
                 TotalElectricUsage = Meters.Where(m => m.Type == ServiceType.Electric).SelectMany(m => m.Readings).Select(r => r.Usage).Sum();
@@ -498,6 +497,9 @@ namespace ZaldaNo.Mobile.ViewModels
                     ErrorMessage = "accountUsageViewNoUsageMsg".Localized();
                     HasNoUsage = true;
                     HasUsage = false;
+                    Meter = null;
+                    HasPreviousMeter = false;
+                    HasNextMeter = false;
                 }
             }
             else
@@ -505,6 +507,9 @@ namespace ZaldaNo.Mobile.ViewModels
                 ErrorMessage = "accountUsageViewNoUsageMsg".Localized();
                 HasNoUsage = true;
                 HasUsage = false;
+                Meter = null;
+                HasPreviousMeter = false;
+                HasNextMeter = false;
             }
             return Task.CompletedTask;
 
@@ -530,7 +535,7 @@ namespace ZaldaNo.Mobile.ViewModels
         {
             IList<AccountMeter> meters = Meters;
 
-            if (AccountInfo.Account == null || meterIndex < 0 || meterIndex > meters.Count - 1)
+            if (AccountInfo.Account == null || meters == null || meterIndex < 0 || meterIndex > meters.Count - 1)
             {
                 Meter = null;
             }
