@@ -69,8 +69,8 @@ namespace ZaldaNo.Mobile.ViewModels.Common
         #endregion
         #region Non-public methods
         /// <summary>
-        /// Async void event handler: an exception thrown by the refresh is not observed by any
-        /// caller. ConfigureAwait(false) means the flag may be reset off the UI thread.
+        /// Async void event handler: an exception thrown by the refresh is reported here, and the
+        /// flag is reset on the UI thread.
         /// </summary>
         private async void AccountInfo_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
@@ -79,10 +79,20 @@ namespace ZaldaNo.Mobile.ViewModels.Common
                 if (IsActive)
                 {
                     IsRefreshingViewModel = true;
-                    // Reacts only to AccountNumber changes; Account is set first in
-                    // RefreshAccountInfoFromState, so both are current here.
-                    await RefreshViewModelFromAccountAsync(AccountInfo.AccountNumber, AccountInfo.Account).ConfigureAwait(false);
-                    IsRefreshingViewModel = false;
+                    try
+                    {
+                        // Reacts only to AccountNumber changes; Account is set first in
+                        // RefreshAccountInfoFromState, so both are current here.
+                        await RefreshViewModelFromAccountAsync(AccountInfo.AccountNumber, AccountInfo.Account);
+                    }
+                    catch (Exception ex)
+                    {
+                        Crashes.TrackError(ex);
+                    }
+                    finally
+                    {
+                        IsRefreshingViewModel = false;
+                    }
                 }
                 else
                 {
