@@ -78,9 +78,9 @@ namespace ZaldaNo.Mobile.ViewModels
             {
                 return;
             }
-            // SetResult throws if the task is already completed, so choosing a second, different
-            // account on the same instance fails here.
-            _taskCompletionSource.SetResult(SelectedAccount.Number);
+            // Only the first picked account completes the task; a later, different pick on the
+            // same instance is ignored.
+            _taskCompletionSource.TrySetResult(SelectedAccount.Number);
         }
     }
 }
