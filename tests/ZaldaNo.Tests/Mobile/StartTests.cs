@@ -35,11 +35,13 @@ namespace ZaldaNo.Tests.Mobile
             return phone;
         }
 
-        [Fact]
-        public async Task StartLoadsContentAndShowsLoginPageWithItsTexts()
+        [Theory]
+        [InlineData("1.0")]
+        [InlineData("1.0.1")]
+        public async Task StartLoadsContentAndShowsLoginPageWithItsTexts(string version)
         {
             await using var api = await StandIn.StartAsync();
-            using var phone = StartPhone(api.Url.Port);
+            using var phone = StartPhone(api.Url.Port, version);
 
             Assert.True(phone.WaitFor("Sign in"), phone.Screen());
             var screen = phone.Screen();

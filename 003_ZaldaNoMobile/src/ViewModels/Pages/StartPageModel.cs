@@ -14,6 +14,7 @@ using Xamarin.Forms;
 using ZaldaNo.Mobile.Services.AlertService;
 using Xamarin.Essentials;
 using System.Linq;
+using System.Globalization;
 using ZaldaNo.Api;
 using ZaldaNo.Mobile.Services.ZaldaNoClientService;
 using ZaldaNo.Mobile.Services.FeatureService;
@@ -161,14 +162,14 @@ namespace ZaldaNo.Mobile.ViewModels.Pages
 
                 MinimumVersionMessage = _contentConfigService.GetMinimumVersionMessage();
 
-                // Convert.ToDecimal uses the current culture and throws on a version with more
-                // than one dot, such as "1.2.3". A value like "1.10" becomes 1.10, which is lower
-                // than "1.9" (1.90).
-                var appversion = Convert.ToDecimal(VersionTracking.CurrentVersion);
+                // Versions are compared part by part, independent of the current culture, so
+                // "1.2.3" parses and "1.10" is higher than "1.9".
+                var appversion = ParseVersion(VersionTracking.CurrentVersion);
 
                 // If the minimum version is missing or doesn't parse, the check is skipped and
                 // start-up continues.
-                if (decimal.TryParse(_contentConfigService.GetMinimumVersion(), out decimal currentVersion) && appversion < currentVersion)
+                var currentVersion = ParseVersion(_contentConfigService.GetMinimumVersion());
+                if (appversion != null && currentVersion != null && appversion < currentVersion)
                 {
                     _eventTrackingService.Track("Must Update");
                     ShowMinimumVersionMessage = true;
@@ -233,6 +234,16 @@ namespace ZaldaNo.Mobile.ViewModels.Pages
                         throw new Exception("Unknown user status: " + _userSettings.UserStatus.ToString());
                 }
             }
+        }
+
+        private static Version ParseVersion(string value)
+        {
+            if (int.TryParse(value, NumberStyles.None, CultureInfo.InvariantCulture, out int major))
+            {
+                return new Version(major, 0);
+            }
+
+            return Version.TryParse(value, out Version version) ? version : null;
         }
 
         /// <summary>
