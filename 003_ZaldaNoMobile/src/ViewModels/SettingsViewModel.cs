@@ -264,8 +264,15 @@ namespace ZaldaNo.Mobile.ViewModels
             {
                 // The flag is cleared only after the empty preference is saved, so a failed save
                 // leaves the switch showing enabled.
-                await _userSettingsService.SaveUserBiometricPreferences(String.Empty, false);
-                IsBiometricLoginEnabled = false;
+                try
+                {
+                    await _userSettingsService.SaveUserBiometricPreferences(String.Empty, false);
+                    IsBiometricLoginEnabled = false;
+                }
+                catch (Exception ex)
+                {
+                    Crashes.TrackError(ex);
+                }
             }
             else
             {
