@@ -587,7 +587,7 @@ namespace ZaldaNo.Mobile.ViewModels
                         var customerOtpOptionsResult = await _optApiServices.GetCustomerOtpOptionsAsync(_accountToken).ConfigureAwait(true);
                         // A null option list leaves the popup closed with no message; an empty
                         // list is assigned but also leaves the popup closed.
-                        if (customerOtpOptionsResult.Options != null)
+                        if (customerOtpOptionsResult?.Options != null)
                         {
                             OtpOptions = new ObservableCollection<CodeOption>(customerOtpOptionsResult.Options);
 
