@@ -202,10 +202,11 @@ namespace Syncfusion.SfChart.XForms
 
     public enum ChartColorPalette
     {
-        TomotoSpectrum
+        TomotoSpectrum,
+        Custom
     }
 
-    /// <summary>Point colours: the custom brushes in turn when any are given, else the palette's.</summary>
+    /// <summary>Point colours: the custom brushes in turn when the palette is Custom (none given: the default colour), else the palette's.</summary>
     public class ChartColorModel : ChartElement
     {
         static readonly Dictionary<ChartColorPalette, Color[]> palettes = new Dictionary<ChartColorPalette, Color[]>
@@ -231,8 +232,8 @@ namespace Syncfusion.SfChart.XForms
 
         internal Color ColorAt(int index)
         {
-            var brushes = CustomBrushes != null && CustomBrushes.Count > 0 ? CustomBrushes : palettes[Palette];
-            return brushes[index % brushes.Count];
+            var brushes = Palette == ChartColorPalette.Custom ? CustomBrushes : palettes[Palette];
+            return brushes == null || brushes.Count == 0 ? Color.Default : brushes[index % brushes.Count];
         }
     }
 

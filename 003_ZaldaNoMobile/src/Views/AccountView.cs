@@ -77,9 +77,8 @@ namespace ZaldaNo.Mobile.Views {
                 series.SetValue(ChartSeries.EnableTooltipProperty, true);
                 series.SetValue(ChartSeries.EnableAnimationProperty, true);
                 var colorModel = new ChartColorModel();
-                colorModel.SetValue(ChartColorModel.PaletteProperty, ChartColorPalette.TomotoSpectrum);
-                // Custom brushes bound from the item take precedence over the stock palette, which
-                // only applies when no brushes are supplied.
+                colorModel.SetValue(ChartColorModel.PaletteProperty, ChartColorPalette.Custom);
+                // The custom palette applies the brushes bound from the item to the columns.
                 colorModel.SetBinding(ChartColorModel.CustomBrushesProperty, "Colors");
                 series.SetValue(ChartSeries.ColorModelProperty, colorModel);
 
