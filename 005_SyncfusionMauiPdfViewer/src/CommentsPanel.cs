@@ -22,6 +22,7 @@ namespace Syncfusion.Maui.PdfViewer
         private BoxView? topSeparator;
         private BoxView? resizeHandler;
         private double panelWidth = ToolbarConstants.CommentsPanelWidth;
+        private double panStartWidth;
         private SortedDictionary<int, List<Annotation>> pageAnnotations;
         private AnnotationItem? selectedAnnotationItem;
         internal Border? _activeEditMenu;
@@ -230,13 +231,17 @@ namespace Syncfusion.Maui.PdfViewer
 
         private void ResizeHandler_PanUpdated(object? sender, PanUpdatedEventArgs e)
         {
-            if (e.StatusType == GestureStatus.Running)
+            if (e.StatusType == GestureStatus.Started)
             {
-                // TotalX is measured from the start of the pan, but WidthRequest changes on every
-                // update, so the width change compounds during a single drag. The handle sits on
+                panStartWidth = WidthRequest;
+            }
+            else if (e.StatusType == GestureStatus.Running)
+            {
+                // TotalX is measured from the start of the pan, so it is applied to the width
+                // recorded when the pan started. The handle sits on
                 // the left edge, so dragging left (negative X) makes the panel wider. A width
                 // outside the minimum and maximum is ignored, not clamped.
-                var newWidth = WidthRequest - e.TotalX;
+                var newWidth = panStartWidth - e.TotalX;
                 if (newWidth >= ToolbarConstants.CommentsPanelMinWidth && newWidth <= ToolbarConstants.CommentsPanelMaxWidth)
                 {
                     WidthRequest = newWidth;
@@ -818,9 +823,8 @@ namespace Syncfusion.Maui.PdfViewer
         internal void DeSelectAnnotationItem(AnnotationItem item, bool scrollPdf = true)
         {
             selectedAnnotationItem = null;
-            // Here the viewer is looked for three levels up, while the other methods look at the
-            // direct Parent.
-            if (scrollPdf && Parent?.Parent?.Parent is SfPdfViewer viewer)
+            // Here the viewer is looked for at the direct Parent, as in the other methods.
+            if (scrollPdf && Parent is SfPdfViewer viewer)
                 viewer.DeselectAnnotation(item.Annotation);
         }
 
