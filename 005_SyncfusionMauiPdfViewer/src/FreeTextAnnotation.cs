@@ -269,9 +269,8 @@ namespace Syncfusion.Maui.PdfViewer
                 {
                     MemoryStream imageStream = new MemoryStream();
                     images[0].Position = 0;
-                    // CopyToAsync is not awaited, so the copy may still be running when the
-                    // position is reset and the stream is stored.
-                    images[0].CopyToAsync(imageStream);
+                    // The copy completes before the position is reset and the stream is stored.
+                    images[0].CopyTo(imageStream);
                     imageStream.Position = 0;
                     SetAppearanceImage(imageStream, true);
                 }
