@@ -438,10 +438,14 @@ namespace Syncfusion.Maui.PdfViewer
             // null state skips the switch.
             if (e.IsChecked.HasValue && sender is SfRadioButton radioButton)
             {
-                // The option is identified by the button's displayed Text, so each case label must
-                // equal the text set on the matching radio in BuildBody. A Text that matches none
+                // The option is identified by which radio raised the event, mapped to its case
+                // label, so a localized Text does not change the result. A button that matches none
                 // of them falls to the default branch, which treats it as Current page.
-                switch (radioButton.Text)
+                switch (radioButton == this.currentPageRadio ? "Current page"
+                    : radioButton == this.oddPageRadio ? "Odd pages only"
+                    : radioButton == this.evenPageRadio ? "Even pages only"
+                    : radioButton == this.specificPagesRadio ? "Specific page"
+                    : radioButton.Text)
                 {
                     case "Current page":
                         this.SelectedOption = RedactionOption.CurrentPage;
