@@ -75,7 +75,8 @@ namespace Syncfusion.Maui.PdfViewer
             base.OnSizeAllocated(e, i);
 
             Padding = Widget!.BorderWidth * Widget!.Field!.PageSizeMultiplier;
-            Initialize();
+            if (textInputView == null)
+                Initialize();
             WireTapForwarder();
         }
 
@@ -95,9 +96,9 @@ namespace Syncfusion.Maui.PdfViewer
                 && entryHandler.PlatformView is { } nativeEditText)
             {
                 AttachNativeTapForwarder(nativeEditText);
+                tapForwarderWired = true;
             }
 #endif
-            tapForwarderWired = true;
         }
 
         private void ForwardTapToContainer(float localX, float localY)
