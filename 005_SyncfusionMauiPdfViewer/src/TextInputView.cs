@@ -157,6 +157,16 @@ namespace Syncfusion.Maui.PdfViewer
                 Platform.CurrentActivity?.Window?.DecorView.ClearFocus();
             }
         }
+        protected override void OnHandlerChanging(HandlerChangingEventArgs args)
+        {
+            if (_layoutListener != null && args.OldHandler is EntryHandler oldHandler)
+            {
+                var oldContext = oldHandler.PlatformView?.Context as Android.App.Activity;
+                oldContext?.Window?.DecorView?.ViewTreeObserver?.RemoveOnGlobalLayoutListener(_layoutListener);
+                _layoutListener = null;
+            }
+            base.OnHandlerChanging(args);
+        }
         protected override void OnHandlerChanged()
         {
             base.OnHandlerChanged();
@@ -174,7 +184,7 @@ namespace Syncfusion.Maui.PdfViewer
                             handler.PlatformView.SetOnEditorActionListener(new CusotmOnEditorActionListiner());
                         }
                         else if (textFieldWidget != null)
-                            handler.PlatformView.SetPadding(0, (int)(((textFieldWidget.Bounds.Height - FontSize) * textFieldWidget.Field.PageSizeMultiplier) / 2), 0, 0);
+                            handler.PlatformView.SetPadding(0, (int)(((textFieldWidget.Bounds.Height * textFieldWidget.Field.PageSizeMultiplier) - FontSize) / 2), 0, 0);
                     }
                 var editText = handler.PlatformView;
                 if (editText != null && textFieldWidget != null)
