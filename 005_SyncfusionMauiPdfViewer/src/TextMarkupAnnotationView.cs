@@ -133,7 +133,7 @@ namespace Syncfusion.Maui.PdfViewer
             // Without settings, the global page multiplier is used so a view built from other code
             // still scales.
             var pageMultiplier = this.annotationSettings != null ? this.annotationSettings.PageSizeMultiplier : AnnotationConstants.PageSizeMultiplier;
-            Rect annotationBounds = new Rect(((bounds.X * pageMultiplier) - (AnnotationConstants.SelectionBorderMargin / zoomFactor)) * zoomFactor, ((bounds.Y * pageMultiplier) - (AnnotationConstants.SelectionBorderMargin / zoomFactor)) * zoomFactor, ((bounds.Width * pageMultiplier) + (2 * AnnotationConstants.SelectionBorderMargin)) * zoomFactor, ((bounds.Height * pageMultiplier) + (2 * AnnotationConstants.SelectionBorderMargin)) * zoomFactor);
+            Rect annotationBounds = new Rect(((bounds.X * pageMultiplier) - (AnnotationConstants.SelectionBorderMargin / zoomFactor)) * zoomFactor, ((bounds.Y * pageMultiplier) - (AnnotationConstants.SelectionBorderMargin / zoomFactor)) * zoomFactor, ((bounds.Width * pageMultiplier) + (2 * AnnotationConstants.SelectionBorderMargin / zoomFactor)) * zoomFactor, ((bounds.Height * pageMultiplier) + (2 * AnnotationConstants.SelectionBorderMargin / zoomFactor)) * zoomFactor);
 
             Color color = annotation.Color!;
             double opacity = annotation.Opacity;
