@@ -1,4 +1,4 @@
-// The client library (001) against the API stand-in: the calls no screen of the app makes, each once,
+// The client library (ZaldaNo.Api) against the API stand-in: the calls no screen of the app makes, each once,
 // with one line of what came back. Signed in as Ana (data.json) where the call needs it. The argument
 // is the stand-in's address (default http://127.0.0.1:5080); when a line ends "enter the code:", type
 // the code the stand-in printed. One call is refused on purpose (a wrong code) and prints the error.

@@ -1,4 +1,4 @@
-// Stand-in for SQL Server, for 002's LocalDbInitializer and MoveServiceDbLogging. It listens on
+// Stand-in for SQL Server, for ZaldaNo.Common's LocalDbInitializer and MoveServiceDbLogging. It listens on
 // 127.0.0.1 and speaks only the TDS that System.Data.SqlClient sends for those calls: pre-login
 // (answered "encryption not supported"), login, SQL batch and sp_executesql with nvarchar and
 // datetime parameters. The SQL goes to SQLite. "CREATE DATABASE [x] ON (..., FILENAME = 'f')"

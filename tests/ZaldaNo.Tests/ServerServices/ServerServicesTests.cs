@@ -15,7 +15,7 @@ using ZaldaNo.Stubs.SqlServer;
 namespace ZaldaNo.Tests.ServerServices
 {
     /// <summary>
-    /// 002's logging database through System.Data.SqlClient and the SQL Server stand-in, and its
+    /// ZaldaNo.Common's logging database through System.Data.SqlClient and the SQL Server stand-in, and its
     /// mail through the example run under Mono (DefaultMailingService reads its SMTP settings
     /// from the host's config file, which only .NET Framework/Mono does).
     /// </summary>
