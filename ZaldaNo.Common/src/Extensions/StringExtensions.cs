@@ -96,10 +96,10 @@ namespace ZaldaNo.Common.Extensions
             {
                 var list = new List<T>();
                 s.Split(new char[] { delimeter });
-                var l = s.Split(new char[] { delimeter });
-                foreach (var v in l)
+                var parts = s.Split(new char[] { delimeter });
+                foreach (var part in parts)
                 {
-                    if (Enum.TryParse(v.Trim(), out T enumResult))
+                    if (Enum.TryParse(part.Trim(), out T enumResult))
                     {
                         list.Add(enumResult);
                     }

@@ -47,9 +47,9 @@ namespace ZaldaNo.Common.Helpers
 				{
 					using (var cryptoStream = new CryptoStream(aesStream, decryptor, CryptoStreamMode.Read))
 					{
-						using (var streamWriter = new StreamReader(cryptoStream))
+						using (var streamReader = new StreamReader(cryptoStream))
 						{
-							plainText = streamWriter.ReadToEnd();
+							plainText = streamReader.ReadToEnd();
 						}
 					}
 				}

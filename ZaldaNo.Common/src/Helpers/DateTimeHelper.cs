@@ -15,12 +15,12 @@ namespace ZaldaNo.Common.Helpers
 			}
 			else
 			{
-				int nearestDiff = dates.Min(mr => Math.Abs((mr.Date - targetDate).Value.Days));
+				int nearestDiff = dates.Min(date => Math.Abs((date.Date - targetDate).Value.Days));
 
 				if (nearestDiff < limit || limit == 0)
 				{
-					var dt = dates.Where(mr => Math.Abs((mr.Date - targetDate).Value.Days) == nearestDiff).First();
-					return (dt, Math.Abs((dt.Date - targetDate).Value.Days));
+					var closest = dates.Where(date => Math.Abs((date.Date - targetDate).Value.Days) == nearestDiff).First();
+					return (closest, Math.Abs((closest.Date - targetDate).Value.Days));
 				}
 
 				return (default(DateTime?), 0);
