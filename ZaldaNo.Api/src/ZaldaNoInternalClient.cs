@@ -109,7 +109,7 @@ namespace ZaldaNo.Api
         /// </summary>
         public void Dispose()
         {
-            ((IDisposable)_httpClient).Dispose();
+            _httpClient.Dispose();
         }
     }
 }

@@ -221,17 +221,17 @@ namespace ZaldaNo.Common
             {
                 // NumberStyles.None rejects signs, spaces and separators, so only plain digits
                 // pass.
-                if (!Int32.TryParse(group, NumberStyles.None, CultureInfo.InvariantCulture, out var groupCount))
+                if (!Int32.TryParse(group, NumberStyles.None, CultureInfo.InvariantCulture, out _))
                 {
                     throw new ArgumentException("Invalid group: " + group, nameof(group));
                 }
 
-                if (!Int32.TryParse(fol, NumberStyles.None, CultureInfo.InvariantCulture, out var folCount))
+                if (!Int32.TryParse(fol, NumberStyles.None, CultureInfo.InvariantCulture, out _))
                 {
                     throw new ArgumentException("Invalid fol: " + fol, nameof(fol));
                 }
 
-                if (!Int32.TryParse(suffix, NumberStyles.None, CultureInfo.InvariantCulture, out var suffixCount))
+                if (!Int32.TryParse(suffix, NumberStyles.None, CultureInfo.InvariantCulture, out _))
                 {
                     throw new ArgumentException("Invalid suffix: " + suffix, nameof(suffix));
                 }

@@ -95,7 +95,6 @@ namespace ZaldaNo.Common.Extensions
             if (string.IsNullOrWhiteSpace(s) == false)
             {
                 var list = new List<T>();
-                s.Split(new char[] { delimeter });
                 var parts = s.Split(new char[] { delimeter });
                 foreach (var part in parts)
                 {

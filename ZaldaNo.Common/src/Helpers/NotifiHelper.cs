@@ -11,9 +11,7 @@ namespace ZaldaNo.Common.Helpers
             UTF8Encoding utf8 = new UTF8Encoding();
             byte[] dataToHash = utf8.GetBytes(clearString);
             SHA256Managed shaHashMethod = new SHA256Managed();
-            string value  = Convert.ToBase64String(shaHashMethod.ComputeHash(dataToHash)).Replace('+','-').Replace('/','_');
-
-            return value;
+            return Convert.ToBase64String(shaHashMethod.ComputeHash(dataToHash)).Replace('+','-').Replace('/','_');
         }
     }
 }
