@@ -13,7 +13,7 @@ namespace ZaldaNo.Api.Internal
     {
         private const string Path = "users";
 
-        public UsersClient(ZaldaNoClient parent) : base(parent, "users")
+        public UsersClient(ZaldaNoClient parent) : base(parent, Path)
         {
         }
 

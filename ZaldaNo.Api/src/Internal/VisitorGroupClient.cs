@@ -11,7 +11,7 @@ namespace ZaldaNo.Api.Internal
     {
         private const string Path = "visitorgroup";
 
-        public VisitorGroupClient(ZaldaNoClient parent) : base(parent, "visitorgroup")
+        public VisitorGroupClient(ZaldaNoClient parent) : base(parent, Path)
         {
         }
 

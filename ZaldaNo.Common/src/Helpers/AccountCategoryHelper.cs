@@ -1,4 +1,5 @@
 using System;
+using ZaldaNo.Common.Constants;
 
 namespace ZaldaNo.Common.Helpers
 {
@@ -14,7 +15,7 @@ namespace ZaldaNo.Common.Helpers
         /// <returns>True when SA &lt;-> Account relationship is many-many</returns>
         public static bool GetIsSummaryAccount(string cac)
         {
-            if (cac != null && cac.Equals("02", StringComparison.CurrentCultureIgnoreCase))
+            if (cac != null && cac.Equals(AccountCategoryConstants.CollectiveBillingAccount, StringComparison.CurrentCultureIgnoreCase))
             {
                 return true;
             }
@@ -29,7 +30,7 @@ namespace ZaldaNo.Common.Helpers
         /// <returns>True when SA &lt;-> Account relationship is many-one</returns>
         public static bool GetIsSundryAccount(string cac)
         {
-            if (cac != null && cac.Equals("03", StringComparison.CurrentCultureIgnoreCase))
+            if (cac != null && cac.Equals(AccountCategoryConstants.SundryAccounts, StringComparison.CurrentCultureIgnoreCase))
             {
                 return true;
             }
