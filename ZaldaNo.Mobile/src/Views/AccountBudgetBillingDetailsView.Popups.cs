@@ -3,9 +3,9 @@ using Xamarin.Forms;
 namespace ZaldaNo.Mobile.Views
 {
     /// <summary>
-    /// The popup loaders the layout (.2) names: the total payments ones are .3's templates, the
+    /// The popup loaders the layout (.Layout) names: the total payments ones are .TotalPaymentsPopup's templates, the
     /// total charges ones AccountBudgetBillingDetailsView.xaml's DLTemplate and TotalTemplate, the
-    /// balance ones the PopupView of .2.xaml (.3.xaml and .4.xaml are copies of it).
+    /// balance ones the PopupView of .BalancePopup.xaml.
     /// </summary>
     public partial class AccountBudgetBillingDetailsView
     {
