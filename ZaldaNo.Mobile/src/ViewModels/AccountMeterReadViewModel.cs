@@ -2212,7 +2212,7 @@ namespace ZaldaNo.Mobile.ViewModels
             IsKw = IsCum = IsFinal = false;
             ClearReadings();
 
-            using (var e = _eventTrackingService.StartTimedEvent("Refresh Account Payment Information", new Dictionary<string, string> { { "account", accountNumber?.Number } }))
+            using (var e = _eventTrackingService.StartTimedEvent(ZaldaNo.Common.Analytics.EventTypes.RefreshAccountMeterRead, new Dictionary<string, string> { { "account", accountNumber?.Number } }))
             {
                 // With an account number but no loaded account (the guest lookup case), meters
                 // come from the meter-reading API. Only the number, service type, rate type and
