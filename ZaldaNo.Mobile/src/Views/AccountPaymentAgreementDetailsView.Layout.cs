@@ -55,7 +55,7 @@ namespace ZaldaNo.Mobile.Views
             {
                 Margin = new Thickness(0, 20, 0, 0),
                 IsScrollingEnabled = false,
-                ItemTemplate = new DataTemplate(new ac().LoadDataTemplate)
+                ItemTemplate = new DataTemplate(new PaymentRowTemplateLoader().LoadDataTemplate)
             };
             paymentsList.SetBinding(SfListView.ItemsSourceProperty, "Payments");
             paymentsList.SetOnAppTheme(VisualElement.BackgroundColorProperty, GetResource("LBackground"), GetResource("DBackground2"));

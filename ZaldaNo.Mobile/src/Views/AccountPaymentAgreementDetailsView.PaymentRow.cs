@@ -4,7 +4,7 @@ namespace ZaldaNo.Mobile.Views
 {
     public partial class AccountPaymentAgreementDetailsView : ContentView
     {
-        private sealed partial class ac {
+        private sealed partial class PaymentRowTemplateLoader {
             internal object LoadDataTemplate() {
                 // Four Star columns share the row width equally, so each cell gets a quarter
                 // regardless of text length; long values wrap or clip rather than widen a column.

@@ -9,14 +9,14 @@ namespace ZaldaNo.Mobile.Views
     /// The usage screen's layout, lost with its XAML (AccountUsageView.xaml keeps only the chart's
     /// tooltip): the account header, the meter switcher, the usage totals, the chart of the meter's
     /// readings with its legend, and the table of readings (header from the constructor, rows from
-    /// the af loader).
+    /// ReadingRowTemplateLoader).
     /// </summary>
     public partial class AccountUsageView
     {
         private SfChart chartView1;
         private SfListView listView;
 
-        private sealed partial class af
+        private sealed partial class ReadingRowTemplateLoader
         {
             internal object[] parentValues;
         }
@@ -72,7 +72,7 @@ namespace ZaldaNo.Mobile.Views
 
             listView = new SfListView { IsScrollingEnabled = false, Margin = new Thickness(0d, 10d, 0d, 20d) };
             listView.SetBinding(SfListView.ItemsSourceProperty, "Meter.Readings");
-            var rowLoader = new af();
+            var rowLoader = new ReadingRowTemplateLoader();
             var rowTemplate = new DataTemplate(rowLoader.LoadDataTemplate);
             rowLoader.parentValues = new object[] { rowTemplate, listView, usage, mainStack, container, this };
             listView.ItemTemplate = rowTemplate;

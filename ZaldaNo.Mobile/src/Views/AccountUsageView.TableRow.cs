@@ -5,7 +5,7 @@ namespace ZaldaNo.Mobile.Views
 {
     public partial class AccountUsageView : Xamarin.Forms.ContentView
     {
-        private sealed partial class af
+        private sealed partial class ReadingRowTemplateLoader
         {
             internal object LoadDataTemplate()
             {

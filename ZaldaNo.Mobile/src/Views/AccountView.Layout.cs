@@ -173,7 +173,7 @@ namespace ZaldaNo.Mobile.Views
             carouselView.SetBinding(ItemsView.ItemsSourceProperty, "Meters");
             carouselView.HeightRequest = 400d;
             var meterTemplate = new DataTemplate();
-            var meterTemplateLoader = new AccountView.ag();
+            var meterTemplateLoader = new MeterChartTemplateLoader();
             meterTemplateLoader.parentValues = new object[] { meterTemplate, carouselView, meterStack, usageFrame, mainStack, container, this };
             meterTemplateLoader.root = this;
             ((Xamarin.Forms.Internals.IDataTemplate)meterTemplate).LoadTemplate = new Func<object>(meterTemplateLoader.LoadDataTemplate);
@@ -277,7 +277,7 @@ namespace ZaldaNo.Mobile.Views
             listView.SetValue(Syncfusion.ListView.XForms.SfListView.IsScrollingEnabledProperty, false);
             listView.SetValue(Syncfusion.ListView.XForms.SfListView.AutoFitModeProperty, Syncfusion.ListView.XForms.AutoFitMode.DynamicHeight);
             var transactionTemplate = new DataTemplate();
-            var transactionTemplateLoader = new AccountView.ai();
+            var transactionTemplateLoader = new TransactionRowTemplateLoader();
             transactionTemplateLoader.parentValues = new object[] { transactionTemplate, listView, activityStack, activityFrame, mainStack, container, this };
             transactionTemplateLoader.root = this;
             ((Xamarin.Forms.Internals.IDataTemplate)transactionTemplate).LoadTemplate = new Func<object>(transactionTemplateLoader.LoadDataTemplate);

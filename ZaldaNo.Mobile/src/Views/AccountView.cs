@@ -4,7 +4,7 @@ using Xamarin.Forms;
 
 namespace ZaldaNo.Mobile.Views {
     public partial class AccountView : ContentView {
-        private sealed partial class ag {
+        private sealed partial class MeterChartTemplateLoader {
             internal AccountView root;
             internal object[] parentValues;
 
@@ -82,7 +82,7 @@ namespace ZaldaNo.Mobile.Views {
                 colorModel.SetBinding(ChartColorModel.CustomBrushesProperty, "Colors");
                 series.SetValue(ChartSeries.ColorModelProperty, colorModel);
 
-                var tooltipLoader = new ah { root = root };
+                var tooltipLoader = new ReadingTooltipTemplateLoader { root = root };
                 var tooltipTemplate = new DataTemplate(tooltipLoader.LoadDataTemplate);
                 // The nested template resolves resources through the same chain, so the tooltip,
                 // series, chart and layout are put ahead of this template's own parents; nearer
@@ -142,7 +142,7 @@ namespace ZaldaNo.Mobile.Views {
         /// <summary>
         /// The chart's tooltip: the reading of the tapped column (CreateReadingTemplate).
         /// </summary>
-        private sealed class ah {
+        private sealed class ReadingTooltipTemplateLoader {
             internal AccountView root;
             internal object[] parentValues;
 
@@ -155,7 +155,7 @@ namespace ZaldaNo.Mobile.Views {
         /// A row of recent activity: date, amount and the expand mark; a tap shows its type,
         /// detail and status (AccountViewModel.ToggleTransactionDetails).
         /// </summary>
-        private sealed class ai {
+        private sealed class TransactionRowTemplateLoader {
             internal AccountView root;
             internal object[] parentValues;
 
