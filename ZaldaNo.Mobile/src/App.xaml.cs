@@ -61,17 +61,17 @@ namespace ZaldaNo.Mobile
             InitializeComponent();
 
             Instance = this;
-            var provider = CultureInfo.CurrentCulture;
+            var currentCulture = CultureInfo.CurrentCulture;
             // A fresh culture is built from the current name because the current culture's
             // NumberFormat can be read-only, and assigning a pattern to it would then throw.
-            var holder = new CultureInfo(provider.Name);
+            var appCulture = new CultureInfo(currentCulture.Name);
             // Index 1 of NumberFormatInfo.CurrencyNegativePattern; this changes only how negative
             // currency amounts are formatted, leaving the rest of the user's culture settings as
             // they are.
-            holder.NumberFormat.CurrencyNegativePattern = 1;
+            appCulture.NumberFormat.CurrencyNegativePattern = 1;
             // Replacing CurrentCulture before any page is built means every later currency format
             // on this thread uses the changed pattern.
-            CultureInfo.CurrentCulture = holder;
+            CultureInfo.CurrentCulture = appCulture;
 
             var builder = new ContainerBuilder();
 

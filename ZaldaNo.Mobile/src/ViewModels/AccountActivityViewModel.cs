@@ -454,8 +454,7 @@ namespace ZaldaNo.Mobile.ViewModels
             {
                 // ConfigureAwait(true) resumes on the captured context, so the bound properties
                 // set after the await are raised from the UI context.
-                var transactionsTask = _accountApiService.ListAccountTransactionsAsync(account.Number).ConfigureAwait(true);
-                var transactions = await transactionsTask;
+                var transactions = await _accountApiService.ListAccountTransactionsAsync(account.Number).ConfigureAwait(true);
                 // An empty result is treated like a null one: Transactions stays null and
                 // HasNoTransactions becomes true.
                 if (transactions == null || transactions.Transactions.IsEmpty)
@@ -569,7 +568,7 @@ namespace ZaldaNo.Mobile.ViewModels
         /// </summary>
         internal void FilterTransactionList()
         {
-            int n;
+            int insertIndex;
             try
             {
                 if (FullTransactionList != null)
@@ -626,12 +625,12 @@ namespace ZaldaNo.Mobile.ViewModels
                                     // and inserts before it. This keeps newest-first order,
                                     // assuming Transactions is already sorted that way. Rows with
                                     // equal dates go ahead of the existing ones.
-                                    for (n = 0;
-                                            n < Transactions.Count && Transactions[n].Model.Date > transaction.Model.Date;
-                                            n++)
+                                    for (insertIndex = 0;
+                                            insertIndex < Transactions.Count && Transactions[insertIndex].Model.Date > transaction.Model.Date;
+                                            insertIndex++)
                                     {
                                     }
-                                    Transactions.Insert(n, transaction);
+                                    Transactions.Insert(insertIndex, transaction);
                                 }
                             }
                             else

@@ -2212,7 +2212,7 @@ namespace ZaldaNo.Mobile.ViewModels
             IsKw = IsCum = IsFinal = false;
             ClearReadings();
 
-            using (var e = _eventTrackingService.StartTimedEvent(ZaldaNo.Common.Analytics.EventTypes.RefreshAccountMeterRead, new Dictionary<string, string> { { "account", accountNumber?.Number } }))
+            using (var timedEvent = _eventTrackingService.StartTimedEvent(ZaldaNo.Common.Analytics.EventTypes.RefreshAccountMeterRead, new Dictionary<string, string> { { "account", accountNumber?.Number } }))
             {
                 // With an account number but no loaded account (the guest lookup case), meters
                 // come from the meter-reading API. Only the number, service type, rate type and
@@ -2226,11 +2226,11 @@ namespace ZaldaNo.Mobile.ViewModels
 
                         // The timed sub-event measures only the API call, so parsing and UI
                         // updates are not counted in the duration.
-                        e.Start("getmeterreadinginfo-api-duration");
+                        timedEvent.Start("getmeterreadinginfo-api-duration");
 
                         GetMeterReadingInfoResult result = await _accountApiService.GetMeterReadingInfoAsync(accountNumber, true).ConfigureAwait(true);
 
-                        e.Stop("getmeterreadinginfo-api-duration");
+                        timedEvent.Stop("getmeterreadinginfo-api-duration");
 
                         if (result != null)
                         {
@@ -2261,14 +2261,14 @@ namespace ZaldaNo.Mobile.ViewModels
                         // A bad response is turned into a user-facing message through its reason
                         // code, and the reason is also recorded on the tracking event.
                         ErrorMessage = _contentConfigService.GetMessageFromReasonCode(ex.Result.Reason);
-                        e.SetResult("bad-server-response").SetProperty(
+                        timedEvent.SetResult("bad-server-response").SetProperty(
                             "bad-server-response-reason", ex.Result.Reason.ToString());
                     }
                     catch (Exception exc)
                     {
                         // Any other failure leaves the previous Meters value in place and is
                         // reported to App Center.
-                        e.SetResult("unknown-exception");
+                        timedEvent.SetResult("unknown-exception");
                         Crashes.TrackError(exc);
                     }
 
@@ -2580,11 +2580,11 @@ namespace ZaldaNo.Mobile.ViewModels
         /// </summary>
         private async void PageSetup()
         {
-            string typ = SelectedMeter.Type.ToString();
-            string typ1 = SelectedMeter.RateType.ToString();
-            string hwtyp = SelectedMeter.HardwareType.ToString();
+            string serviceType = SelectedMeter.Type.ToString();
+            string rateType = SelectedMeter.RateType.ToString();
+            string hardwareType = SelectedMeter.HardwareType.ToString();
 
-            if (typ == "Electric")
+            if (serviceType == "Electric")
             {
                 this.IsElectric = true;
                 this.IsGas = false;
@@ -2595,10 +2595,10 @@ namespace ZaldaNo.Mobile.ViewModels
                 // Electric meters are split by hardware and then by rate. A hardware type other
                 // than Digital or Dial leaves the standard, demand and time-of-use flags as they
                 // were.
-                if (hwtyp == "Digital")
+                if (hardwareType == "Digital")
                 {
 
-                    if (typ1 == "Standard")
+                    if (rateType == "Standard")
                     {
                         this.StandardMeter = true;
                         this.DemandMeter = false;
@@ -2612,7 +2612,7 @@ namespace ZaldaNo.Mobile.ViewModels
                         Instruction1 = "accountMeterReadViewElectricDigitalStandardInstruction1".Localized();
                         ImageSource1 = MobileAppImageResourceHelper.GetImageSource("images.meter-digital-display.jpg");
                     }
-                    else if (typ1 == "Demand")
+                    else if (rateType == "Demand")
                     {
                         this.StandardMeter = false;
                         this.DemandMeter = true;
@@ -2646,9 +2646,9 @@ namespace ZaldaNo.Mobile.ViewModels
 
                 }
 
-                else if (hwtyp == "Dial")
+                else if (hardwareType == "Dial")
                 {
-                    if (typ1 == "Standard")
+                    if (rateType == "Standard")
                     {
                         this.StandardMeter = true;
                         this.DemandMeter = false;
@@ -2660,7 +2660,7 @@ namespace ZaldaNo.Mobile.ViewModels
                         Instruction = "accountMeterReadViewElectricDialStandardInstruction".Localized();
                         ImageSource = MobileAppImageResourceHelper.GetImageSource("images.meter-dial-display.jpg");
                     }
-                    else if (typ1 == "Demand")
+                    else if (rateType == "Demand")
                     {
                         this.StandardMeter = false;
                         this.DemandMeter = true;
@@ -2692,7 +2692,7 @@ namespace ZaldaNo.Mobile.ViewModels
 
 
             }
-            else if (typ == "Gas")
+            else if (serviceType == "Gas")
             {
                 this.IsGas = true;
                 this.IsElectric = false;
@@ -3054,70 +3054,70 @@ namespace ZaldaNo.Mobile.ViewModels
             tempData.AddRange(GetMetersReading());
             if (ImageData.Any())
             {
-                var kw = ImageData.Where(x => x.MyReadingType == ReadingTypeEnum.Demand).ToList();
-                var tou = ImageData.Where(x => x.MyReadingType == ReadingTypeEnum.TOU).ToList();
-                var gas = ImageData.Where(x => x.MyReadingType == ReadingTypeEnum.PictureUpload).ToList();
-                var std = ImageData.Where(x => x.MyReadingType == ReadingTypeEnum.Standard).ToList();
+                var demandPhotos = ImageData.Where(x => x.MyReadingType == ReadingTypeEnum.Demand).ToList();
+                var touPhotos = ImageData.Where(x => x.MyReadingType == ReadingTypeEnum.TOU).ToList();
+                var gasPhotos = ImageData.Where(x => x.MyReadingType == ReadingTypeEnum.PictureUpload).ToList();
+                var standardPhotos = ImageData.Where(x => x.MyReadingType == ReadingTypeEnum.Standard).ToList();
 
-                if (kw.Any())
+                if (demandPhotos.Any())
                 {
-                    PictureUploadReading s = new PictureUploadReading();
-                    s.ReadingType = ReadingTypeEnum.PictureUpload;
-                    s.MeterNumber = kw.First().MeterID;
-                    s.Names = kw.Select(x => x.Name).ToList();
+                    PictureUploadReading upload = new PictureUploadReading();
+                    upload.ReadingType = ReadingTypeEnum.PictureUpload;
+                    upload.MeterNumber = demandPhotos.First().MeterID;
+                    upload.Names = demandPhotos.Select(x => x.Name).ToList();
                     List<FileUploadMeta> pictures = new List<FileUploadMeta>();
-                    foreach (var open in kw)
+                    foreach (var photo in demandPhotos)
                     {
-                        pictures.Add(new FileUploadMeta(open.Name, new MemoryStream(open.ImageData)));
+                        pictures.Add(new FileUploadMeta(photo.Name, new MemoryStream(photo.ImageData)));
                     }
 
-                    s.Pictures = pictures;
-                    tempData.Add(s);
+                    upload.Pictures = pictures;
+                    tempData.Add(upload);
                 }
-                if (tou.Any())
+                if (touPhotos.Any())
                 {
-                    PictureUploadReading s = new PictureUploadReading();
-                    s.ReadingType = ReadingTypeEnum.PictureUpload;
-                    s.MeterNumber = tou.First().MeterID;
-                    s.Names = tou.Select(x => x.Name).ToList();
+                    PictureUploadReading upload = new PictureUploadReading();
+                    upload.ReadingType = ReadingTypeEnum.PictureUpload;
+                    upload.MeterNumber = touPhotos.First().MeterID;
+                    upload.Names = touPhotos.Select(x => x.Name).ToList();
                     List<FileUploadMeta> pictures = new List<FileUploadMeta>();
-                    foreach (var open in tou)
+                    foreach (var photo in touPhotos)
                     {
-                        pictures.Add(new FileUploadMeta(open.Name, new MemoryStream(open.ImageData)));
+                        pictures.Add(new FileUploadMeta(photo.Name, new MemoryStream(photo.ImageData)));
                     }
 
-                    s.Pictures = pictures;
-                    tempData.Add(s);
+                    upload.Pictures = pictures;
+                    tempData.Add(upload);
                 }
-                if (gas.Any())
+                if (gasPhotos.Any())
                 {
-                    PictureUploadReading g = new PictureUploadReading();
-                    g.ReadingType = ReadingTypeEnum.PictureUpload;
-                    g.MeterNumber = gas.First().MeterID;
-                    g.Names = gas.Select(x => x.Name).ToList();
+                    PictureUploadReading upload = new PictureUploadReading();
+                    upload.ReadingType = ReadingTypeEnum.PictureUpload;
+                    upload.MeterNumber = gasPhotos.First().MeterID;
+                    upload.Names = gasPhotos.Select(x => x.Name).ToList();
                     List<FileUploadMeta> pictures = new List<FileUploadMeta>();
-                    foreach (var open in gas)
+                    foreach (var photo in gasPhotos)
                     {
-                        pictures.Add(new FileUploadMeta(open.Name, new MemoryStream(open.ImageData)));
+                        pictures.Add(new FileUploadMeta(photo.Name, new MemoryStream(photo.ImageData)));
                     }
 
-                    g.Pictures = pictures;
-                    tempData.Add(g);
+                    upload.Pictures = pictures;
+                    tempData.Add(upload);
                 }
-                if (std.Any())
+                if (standardPhotos.Any())
                 {
-                    PictureUploadReading r = new PictureUploadReading();
-                    r.ReadingType = ReadingTypeEnum.PictureUpload;
-                    r.MeterNumber = std.First().MeterID;
-                    r.Names = std.Select(x => x.Name).ToList();
+                    PictureUploadReading upload = new PictureUploadReading();
+                    upload.ReadingType = ReadingTypeEnum.PictureUpload;
+                    upload.MeterNumber = standardPhotos.First().MeterID;
+                    upload.Names = standardPhotos.Select(x => x.Name).ToList();
                     List<FileUploadMeta> pictures = new List<FileUploadMeta>();
-                    foreach (var open in std)
+                    foreach (var photo in standardPhotos)
                     {
-                        pictures.Add(new FileUploadMeta(open.Name, new MemoryStream(open.ImageData)));
+                        pictures.Add(new FileUploadMeta(photo.Name, new MemoryStream(photo.ImageData)));
                     }
 
-                    r.Pictures = pictures;
-                    tempData.Add(r);
+                    upload.Pictures = pictures;
+                    tempData.Add(upload);
                 }
 
             }

@@ -551,8 +551,8 @@ namespace ZaldaNo.Mobile.ViewModels
                 var electricCurrentColor = Color.FromHex("#43763B");
                 var gasHistoricalColor = Color.FromHex("#AAA6BF");
                 var gasCurrentColor = Color.FromHex("#13206F");
-                Color historicalMeter = accountMeter.Type == ServiceType.Electric ? electricHistoricalColor : gasHistoricalColor;
-                Color currentMeter = accountMeter.Type == ServiceType.Electric ? electricCurrentColor : gasCurrentColor;
+                Color historicalColor = accountMeter.Type == ServiceType.Electric ? electricHistoricalColor : gasHistoricalColor;
+                Color currentColor = accountMeter.Type == ServiceType.Electric ? electricCurrentColor : gasCurrentColor;
                 // Readings are sorted oldest first, so that each reading's previous neighbour is
                 // the reading before it in time.
                 var sortedReadings = accountMeter.Readings.OrderBy(r => r.Date).ToList();
@@ -570,7 +570,7 @@ namespace ZaldaNo.Mobile.ViewModels
                     readings.Add(new MeterReadingViewModel(reading, previousReadingDate));
                     // colors runs parallel to readings, one entry per bar at the same position.
                     // Actual readings get the current shade and the rest get the historical shade.
-                    colors.Add(reading.Type.IsActual() ? currentMeter : historicalMeter);
+                    colors.Add(reading.Type.IsActual() ? currentColor : historicalColor);
                 }
                 // The axis title and unit are chosen by meter type, kWh for electric and CCF
                 // otherwise. The axis title is localized when the meter is built, so it keeps the
@@ -579,7 +579,7 @@ namespace ZaldaNo.Mobile.ViewModels
                     accountMeter,
                     accountMeter.Type == ServiceType.Electric ? "accountUsageViewYAxisElectricUsageTxt".Localized() : "accountUsageViewYAxisGasUsageTxt".Localized(),
                     accountMeter.Type == ServiceType.Electric ? "kWh" : "CCF",
-                    historicalMeter, currentMeter,
+                    historicalColor, currentColor,
                     colors, readings);
                 // The index and the flags are set only after Meter is built. For example, with 3
                 // meters and index 2, HasPreviousMeter is true and HasNextMeter is false.

@@ -227,7 +227,7 @@ namespace ZaldaNo.Mobile.ViewModels
                 // category wipes all fields and returns to the first step.
                 if (value != null)
                 {
-                    ClearReadings();
+                    ClearFields();
                 }
 
                 NotifyPropertyChanged(nameof(SelectedCategory));
@@ -471,7 +471,7 @@ namespace ZaldaNo.Mobile.ViewModels
             IsNotOTPCodeEntry = true;
             IsOTPCodeEntry = false;
             IsSubmitOTPErrorMessageVisible = IsSubmitErrorMessageVisible = false;
-            ClearReadings();
+            ClearFields();
             return Task.CompletedTask;
         }
 
@@ -667,7 +667,7 @@ namespace ZaldaNo.Mobile.ViewModels
         /// Returns to the identification step and empties every input, including the OTP code;
         /// error messages and their visibility are left as they are.
         /// </summary>
-        private void ClearReadings()
+        private void ClearFields()
         {
             IsNotOTPCodeEntry = true;
             IsOTPCodeEntry = false;

@@ -102,9 +102,9 @@ namespace ZaldaNo.Mobile.Services.ContentConfigService
         {
             // Codes missing from the table fall back to the generic error message instead of
             // returning null.
-            if (_config.Messages.ReasonMessages.TryGetValue(reasonCode, out var code))
+            if (_config.Messages.ReasonMessages.TryGetValue(reasonCode, out var message))
             {
-                return code;
+                return message;
             }
             
             // If invalid, return a generic message

@@ -286,14 +286,14 @@ namespace ZaldaNo.Mobile.ViewModels.Common
 
         private void OnAccountSwitcherSelectedAccountChanged(object before, object after)
         {
-            if (before is AccountInfoListItemViewModel vm1)
+            if (before is AccountInfoListItemViewModel previousItem)
             {
-                vm1.IsSelected = false;
+                previousItem.IsSelected = false;
             }
 
-            if (after is AccountInfoListItemViewModel vm2)
+            if (after is AccountInfoListItemViewModel selectedItem)
             {
-                vm2.IsSelected = true;
+                selectedItem.IsSelected = true;
             }
         }
         #endregion

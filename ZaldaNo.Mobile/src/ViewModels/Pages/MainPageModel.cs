@@ -203,15 +203,15 @@ namespace ZaldaNo.Mobile.ViewModels.Pages
                 // swapped for a localized key, and any other title is shown unchanged.
                 if (menuItemVm.Title=="Phone")
                 {
-                    menuItemVm.Title = "contactViewPhoneTitle".Localized(); ;
+                    menuItemVm.Title = "contactViewPhoneTitle".Localized();
                 }
                 else if (menuItemVm.Title=="Email")
                 {
-                    menuItemVm.Title = "contactViewEmailTitle".Localized(); ;
+                    menuItemVm.Title = "contactViewEmailTitle".Localized();
                 }
                 else if (menuItemVm.Title == "Mail")
                 {
-                    menuItemVm.Title = "contactViewMailTitle".Localized(); ;
+                    menuItemVm.Title = "contactViewMailTitle".Localized();
                 }
                 else if(menuItemVm.Title=="Outage Status / Report Outage")
                 {
@@ -341,9 +341,9 @@ namespace ZaldaNo.Mobile.ViewModels.Pages
                     !string.IsNullOrEmpty(x.Title) && x.Title.Equals("accountPayByCheckViewTitle".Localized())) &&
                     !_featureService.IsFeatureEnabled(FeatureKeysEnum.PayByCheck))
                 {
-                    int outageViewIndex = menuItems.IndexOf(menuItems.Where(x =>
+                    int payByCheckViewIndex = menuItems.IndexOf(menuItems.Where(x =>
                         !string.IsNullOrEmpty(x.Title) && x.Title.Equals("accountPayByCheckViewTitle".Localized())).FirstOrDefault());
-                    menuItems.RemoveAt(outageViewIndex);
+                    menuItems.RemoveAt(payByCheckViewIndex);
                 }
             }
 

@@ -168,8 +168,8 @@ namespace ZaldaNo.Mobile.ViewModels.Pages
 
                 // If the minimum version is missing or doesn't parse, the check is skipped and
                 // start-up continues.
-                var currentVersion = ParseVersion(_contentConfigService.GetMinimumVersion());
-                if (appversion != null && currentVersion != null && appversion < currentVersion)
+                var minimumVersion = ParseVersion(_contentConfigService.GetMinimumVersion());
+                if (appversion != null && minimumVersion != null && appversion < minimumVersion)
                 {
                     _eventTrackingService.Track("Must Update");
                     ShowMinimumVersionMessage = true;
