@@ -100,8 +100,7 @@ namespace ZaldaNo.Mobile.ViewModels
         {
             try
             {
-                var billStream = await _accountApiService.GetBillAsync(AccountNumber, BillDate).ConfigureAwait(true);
-                BillStream = billStream;
+                BillStream = await _accountApiService.GetBillAsync(AccountNumber, BillDate).ConfigureAwait(true);
             }
             catch (BadResponseException ex)
             {

@@ -298,8 +298,7 @@ namespace ZaldaNo.Mobile.ViewModels
                 catch (BadResponseException ex)
                 {
                     IsBiometricLoginEnabled = false;
-                    string errorMessage = _contentConfigService.GetMessageFromReasonCode(ex.Result.Reason);
-                    ErrorMessage = errorMessage;
+                    ErrorMessage = _contentConfigService.GetMessageFromReasonCode(ex.Result.Reason);
                     await _alertService.DisplayAlertAsync(null, ErrorMessage, "OK");
                 }
                 catch (Exception ex)
