@@ -5,6 +5,7 @@ using Microsoft.AppCenter.Crashes;
 using Xamarin.Forms;
 using ZaldaNo.Api;
 using ZaldaNo.Api.Models.Auth;
+using ZaldaNo.Api.Models;
 using ZaldaNo.Common.Analytics;
 using ZaldaNo.Mobile.Localization;
 using ZaldaNo.Mobile.Services.AlertService;
@@ -87,7 +88,7 @@ namespace ZaldaNo.Mobile.ViewModels
                 catch (BadResponseException ex)
                 {
                     timedEvent.SetResult(EventPropertyTypes.ResultOfBadServerResponse);
-                    await _alertService.DisplayAlertAsync(ForgotpasswordviewSubmitButton, _contentConfigService.GetMessageFromReasonCode(ex.Result?.Reason ?? 0), "forgotpasswordviewErrorOk".Localized()).ConfigureAwait(true);
+                    await _alertService.DisplayAlertAsync(ForgotpasswordviewSubmitButton, _contentConfigService.GetMessageFromReasonCode(ex.Result?.Reason ?? (uint)ReasonCodeEnum.Unknown), "forgotpasswordviewErrorOk".Localized()).ConfigureAwait(true);
                 }
                 catch (Exception ex)
                 {
