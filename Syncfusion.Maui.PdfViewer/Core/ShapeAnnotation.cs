@@ -20,12 +20,12 @@ namespace Syncfusion.Maui.PdfViewer
             {
                 if (borderWidth != value)
                 {
-                    var oldValue = OnPropertyChanging("BorderWidth");
-                    if (!oldValue)
+                    var isCancelled = OnPropertyChanging("BorderWidth");
+                    if (!isCancelled)
                     {
-                        var paddingChange = borderWidth;
+                        var oldBorderWidth = borderWidth;
                         SetThickness(value);
-                        OnPropertyChanged("BorderWidth", paddingChange, borderWidth);
+                        OnPropertyChanged("BorderWidth", oldBorderWidth, borderWidth);
                     }
                 }
             }

@@ -76,14 +76,14 @@ namespace Syncfusion.Maui.PdfViewer
                 {
                     // A true result from OnPropertyChanging cancels the change, and the field is
                     // left as it was.
-                    var oldValue = OnPropertyChanging("FontSize");
-                    if (!oldValue)
+                    var isCancelled = OnPropertyChanging("FontSize");
+                    if (!isCancelled)
                     {
                         // The old value is captured before assignment so listeners receive the
                         // old/new pair, e.g. 12 -> 14.
-                        var paddingChange = fontSize;
+                        var oldFontSize = fontSize;
                         fontSize = value;
-                        OnPropertyChanged("FontSize", paddingChange, fontSize);
+                        OnPropertyChanged("FontSize", oldFontSize, fontSize);
                     }
                 }
             }
@@ -102,12 +102,12 @@ namespace Syncfusion.Maui.PdfViewer
             {
                 if (borderColor != value)
                 {
-                    var oldValue = OnPropertyChanging("BorderColor");
-                    if (!oldValue)
+                    var isCancelled = OnPropertyChanging("BorderColor");
+                    if (!isCancelled)
                     {
-                        var paddingChange = borderColor;
+                        var oldBorderColor = borderColor;
                         borderColor = value;
-                        OnPropertyChanged("BorderColor", paddingChange, borderColor);
+                        OnPropertyChanged("BorderColor", oldBorderColor, borderColor);
                     }
                 }
             }
@@ -126,12 +126,12 @@ namespace Syncfusion.Maui.PdfViewer
             {
                 if (borderThickness != value)
                 {
-                    var oldValue = OnPropertyChanging("BorderWidth");
-                    if (!oldValue)
+                    var isCancelled = OnPropertyChanging("BorderWidth");
+                    if (!isCancelled)
                     {
-                        var paddingChange = borderThickness;
+                        var oldBorderWidth = borderThickness;
                         borderThickness = value;
-                        OnPropertyChanged("BorderWidth", paddingChange, borderThickness);
+                        OnPropertyChanged("BorderWidth", oldBorderWidth, borderThickness);
                     }
                 }
             }
@@ -150,15 +150,15 @@ namespace Syncfusion.Maui.PdfViewer
             {
                 if (text != value)
                 {
-                    var oldValue = OnPropertyChanging("Text");
-                    if (!oldValue)
+                    var isCancelled = OnPropertyChanging("Text");
+                    if (!isCancelled)
                     {
-                        string originalPaddingChange = text;
+                        string originalText = text;
                         // The base Text is set as well, so both copies stay in step before
                         // listeners are told.
                         base.Text = value;
                         text = value;
-                        OnPropertyChanged("Text", originalPaddingChange, text);
+                        OnPropertyChanged("Text", originalText, text);
                     }
                 }
             }
@@ -177,12 +177,12 @@ namespace Syncfusion.Maui.PdfViewer
             {
                 if (BoundingBox != value)
                 {
-                    var oldValue = OnPropertyChanging("Bounds");
-                    if (!oldValue)
+                    var isCancelled = OnPropertyChanging("Bounds");
+                    if (!isCancelled)
                     {
-                        var paddingChange = BoundingBox;
+                        var oldBounds = BoundingBox;
                         BoundingBox = value;
-                        OnPropertyChanged("Bounds", paddingChange, BoundingBox);
+                        OnPropertyChanged("Bounds", oldBounds, BoundingBox);
                     }
                 }
             }

@@ -54,8 +54,8 @@ namespace Syncfusion.Maui.PdfViewer
 
                 // Unlike the other setters, there is no equality check, so assigning the same
                 // bounds still notifies.
-                var oldValue = OnPropertyChanging("Bounds");
-                if (!oldValue)
+                var isCancelled = OnPropertyChanging("Bounds");
+                if (!isCancelled)
                 {
                     var originalValue = BoundingBox;
                     BoundingBox = value;
@@ -77,12 +77,12 @@ namespace Syncfusion.Maui.PdfViewer
             {
                 if (borderWidth != value)
                 {
-                    var oldValue = OnPropertyChanging("BorderWidth");
-                    if (!oldValue)
+                    var isCancelled = OnPropertyChanging("BorderWidth");
+                    if (!isCancelled)
                     {
-                        var paddingChange = borderWidth;
+                        var oldBorderWidth = borderWidth;
                         SetThickness(value);
-                        OnPropertyChanged("BorderWidth", paddingChange, borderWidth);
+                        OnPropertyChanged("BorderWidth", oldBorderWidth, borderWidth);
                     }
                 }
             }
@@ -102,8 +102,8 @@ namespace Syncfusion.Maui.PdfViewer
             {
                 if (pointsCollection != value)
                 {
-                    var oldValue = OnPropertyChanging("PointsCollection");
-                    if (!oldValue)
+                    var isCancelled = OnPropertyChanging("PointsCollection");
+                    if (!isCancelled)
                     {
                         var originalValue = pointsCollection;
                         pointsCollection = value;

@@ -109,12 +109,12 @@ namespace Syncfusion.Maui.PdfViewer
             {
                 if (points != value)
                 {
-                    var oldValue = OnPropertyChanging("Points");
-                    if (!oldValue)
+                    var isCancelled = OnPropertyChanging("Points");
+                    if (!isCancelled)
                     {
-                        float[] originalPaddingChange = points;
+                        float[] originalPoints = points;
                         points = value;
-                        OnPropertyChanged("Points", originalPaddingChange, points);
+                        OnPropertyChanged("Points", originalPoints, points);
                         // The bounds are recalculated only after listeners have been notified.
                         UpdateBounds();
                     }
