@@ -15,9 +15,9 @@ namespace Syncfusion.Maui.PdfViewer
     {
         internal FormWidgetChangeRecord FormWidgetChanges;
 
-        internal FormWidgetEditCommand(FormWidgetChangeRecord e)
+        internal FormWidgetEditCommand(FormWidgetChangeRecord formWidgetChange)
         {
-            FormWidgetChanges = e;
+            FormWidgetChanges = formWidgetChange;
         }
 
         /// <summary>
@@ -42,11 +42,11 @@ namespace Syncfusion.Maui.PdfViewer
         /// True applies OldValue for undo, false applies NewValue for redo. A null record makes
         /// both do nothing.
         /// </summary>
-        internal void SetPropertyValues(bool e)
+        internal void SetPropertyValues(bool undo)
         {
             if (FormWidgetChanges != null)
             {
-                var value = e ? FormWidgetChanges.OldValue : FormWidgetChanges.NewValue;
+                var value = undo ? FormWidgetChanges.OldValue : FormWidgetChanges.NewValue;
                 var widget = FormWidgetChanges.FieldWidget;
                 // The name must match exactly and the value must be a Color. Otherwise the change
                 // is skipped.
@@ -56,14 +56,14 @@ namespace Syncfusion.Maui.PdfViewer
                     widget.BackgroundColor = color;
                 }
                 else if (FormWidgetChanges.PropertyName == "BorderColor"
-                    && value is Microsoft.Maui.Graphics.Color bcolor)
+                    && value is Microsoft.Maui.Graphics.Color borderColor)
                 {
-                    widget.BorderColor = bcolor;
+                    widget.BorderColor = borderColor;
                 }
                 else if (FormWidgetChanges.PropertyName == "ForegroundColor"
-                    && value is Microsoft.Maui.Graphics.Color fcolor)
+                    && value is Microsoft.Maui.Graphics.Color foregroundColor)
                 {
-                    widget.ForegroundColor = fcolor;
+                    widget.ForegroundColor = foregroundColor;
                 }
 
                 // Only a boxed float is applied, so a double or int box for BorderWidth is

@@ -273,8 +273,8 @@ namespace Syncfusion.Maui.PdfViewer
                 );
             }
             // A zero-width or zero-height initial box makes this ratio infinite or NaN.
-            float x0 = adjustedNewBounds.Width / adjustedBounds.Width;
-            float y0 = adjustedNewBounds.Height / adjustedBounds.Height;
+            float scaleX = adjustedNewBounds.Width / adjustedBounds.Width;
+            float scaleY = adjustedNewBounds.Height / adjustedBounds.Height;
             List<List<float>> pointsCollection = new List<List<float>>();
             if (initialPoints != null)
             {
@@ -285,8 +285,8 @@ namespace Syncfusion.Maui.PdfViewer
                     // Odd-length strokes fail here, because points[index + 1] is read.
                     for (int index = 0; index < points.Count; index += 2)
                     {
-                        float x = ((points[index] - adjustedBounds.X) * x0) + adjustedNewBounds.X;
-                        float y = ((points[index + 1] - adjustedBounds.Y) * y0) + adjustedNewBounds.Y;
+                        float x = ((points[index] - adjustedBounds.X) * scaleX) + adjustedNewBounds.X;
+                        float y = ((points[index + 1] - adjustedBounds.Y) * scaleY) + adjustedNewBounds.Y;
                         list.Add(x);
                         list.Add(y);
                     }
