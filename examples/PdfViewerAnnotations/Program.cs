@@ -8,8 +8,8 @@ static string Show(RectF r) => $"x={r.X:0.##} y={r.Y:0.##} w={r.Width:0.##} h={r
 var ink = new InkAnnotation(new List<List<float>> { new() { 10, 10, 40, 30, 70, 15 } }, 1);
 ink.PropertyChanged += (s, e) =>
 {
-    var a = (AnnotationPropertyChangedEventArgs)e;
-    Console.WriteLine($"  ink {a.PropertyName}: {a.OldValue} -> {a.NewValue}");
+    var change = (AnnotationPropertyChangedEventArgs)e;
+    Console.WriteLine($"  ink {change.PropertyName}: {change.OldValue} -> {change.NewValue}");
 };
 Console.WriteLine($"ink   page {ink.PageNumber}, points {ink.PointsCollection[0].Count / 2}");
 ink.BorderWidth = 2;

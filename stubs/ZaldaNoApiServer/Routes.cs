@@ -400,14 +400,14 @@ public static class Routes
         a["Balance"] = balance;
         ((JArray)a["Transactions"]).Insert(0, new JObject
         {
-            ["Date"] = date, ["Amount"] = -amount, ["Balance"] = balance, ["Type"] = 1, ["Status"] = 1,
-            ["Detail"] = "ACH payment " + confirmation, ["Action"] = 0, ["AffectsBalance"] = true,
+            ["Date"] = date, ["Amount"] = -amount, ["Balance"] = balance, ["Type"] = (int)ZaldaNo.Api.Models.Accounts.Activity.TransactionTypeEnum.Payment, ["Status"] = (int)ZaldaNo.Api.Models.Accounts.Activity.TransactionStatusEnum.Pending,
+            ["Detail"] = "ACH payment " + confirmation, ["Action"] = (int)ZaldaNo.Api.Models.Accounts.Activity.TransactionActionEnum.None, ["AffectsBalance"] = true,
         });
         ((JArray)a["Payments"]).Add(new JObject
         {
             ["Id"] = confirmation, ["Account"] = a["Number"], ["EntryDate"] = DateTime.Now, ["ProcessDate"] = date, ["Amount"] = amount,
             ["Status"] = (int)(date.Date > DateTime.Today ? ZaldaNo.Api.Models.Accounts.Payments.PaymentStatus.Scheduled : ZaldaNo.Api.Models.Accounts.Payments.PaymentStatus.Processing),
-            ["PayerName"] = a["Name"], ["Source"] = 5, ["ConfirmationCode"] = confirmation, ["Method"] = 2,
+            ["PayerName"] = a["Name"], ["Source"] = (int)ZaldaNo.Api.Models.Accounts.Payments.PaymentSource.Internal, ["ConfirmationCode"] = confirmation, ["Method"] = (int)ZaldaNo.Api.Models.Accounts.Payments.PaymentMethod.Checking,
         });
         var gnf = c.Body["GoodNeighborFundContribution"]?.Value<decimal>() ?? 0m;
         if (gnf > 0)

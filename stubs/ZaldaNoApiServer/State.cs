@@ -49,10 +49,10 @@ public class State
 
     public object IssueTokens(JObject user)
     {
-        string id = (string)user["UserId"], a = Secret(), r = Secret();
-        access[a] = new Grant(id, DateTime.UtcNow + accessLife, r);
-        refresh[r] = new Grant(id, DateTime.UtcNow + refreshLife, a);
-        return new { AccessToken = a, RefreshToken = r, User = UserResult(user) };
+        string id = (string)user["UserId"], accessToken = Secret(), refreshToken = Secret();
+        access[accessToken] = new Grant(id, DateTime.UtcNow + accessLife, refreshToken);
+        refresh[refreshToken] = new Grant(id, DateTime.UtcNow + refreshLife, accessToken);
+        return new { AccessToken = accessToken, RefreshToken = refreshToken, User = UserResult(user) };
     }
 
     /// <summary>Trades a live refresh token for a new pair; the old pair stops working.</summary>

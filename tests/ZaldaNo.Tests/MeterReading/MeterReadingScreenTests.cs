@@ -1,5 +1,6 @@
 using Newtonsoft.Json.Linq;
 using Xunit;
+using ZaldaNo.Api.Models.Accounts.MeterReading;
 using ZaldaNo.Common;
 using ZaldaNo.Device;
 using ZaldaNo.Tests.ApiStandIn;
@@ -79,7 +80,7 @@ namespace ZaldaNo.Tests.MeterReading
 
             var readings = Submitted(api, "1234567890")["Readings"];
             Assert.Equal(new[] { "E100200:12345", "G300400:678" }, readings.Select(r => $"{r["MeterNumber"]}:{(decimal)r["Reading"]:0}"));
-            Assert.All(readings, r => Assert.Equal(0, (int)r["ReadingType"]));
+            Assert.All(readings, r => Assert.Equal((int)ReadingTypeEnum.Standard, (int)r["ReadingType"]));
 
             phone.Run("tap Close");
             Assert.True(phone.WaitFor("[Submit a meter reading]"), phone.Screen());
@@ -103,9 +104,9 @@ namespace ZaldaNo.Tests.MeterReading
             Assert.True(phone.WaitFor("Your meter reading was received."), phone.Screen());
 
             var stored = Submitted(api, "2345678901");
-            var demand = stored["Readings"].Single(r => (int)r["ReadingType"] == 2);
+            var demand = stored["Readings"].Single(r => (int)r["ReadingType"] == (int)ReadingTypeEnum.Demand);
             Assert.Equal("E500700 100 5 7 101 6 8", $"{demand["MeterNumber"]} {demand["KWH1"]:0} {demand["KW1"]:0} {demand["CUM1"]:0} {demand["KWH2"]:0} {demand["KW2"]:0} {demand["CUM2"]:0}");
-            var photos = stored["Readings"].Single(r => (int)r["ReadingType"] == 3);
+            var photos = stored["Readings"].Single(r => (int)r["ReadingType"] == (int)ReadingTypeEnum.PictureUpload);
             Assert.Equal("E500600", (string)photos["MeterNumber"]);
             Assert.Equal(3, photos["Names"].Count());
             Assert.Equal(new long[] { 7, 7, 7 }, stored["Pictures"].Select(p => (long)p["Length"]));
