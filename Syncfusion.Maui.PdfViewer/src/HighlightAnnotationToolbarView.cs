@@ -12,8 +12,8 @@ namespace Syncfusion.Maui.PdfViewer
         /// <summary>
         /// Initializes a new instance of the <see cref="HighlightAnnotationToolbarView"/> class.
         /// </summary>
-        /// <param name="e">The <see cref="SfPdfViewer"/> that represents the parent.</param>
-        public HighlightAnnotationToolbarView(SfPdfViewer e) : base(e, "HighlightAnnotationEditToolbar")
+        /// <param name="pdfViewer">The <see cref="SfPdfViewer"/> that represents the parent.</param>
+        public HighlightAnnotationToolbarView(SfPdfViewer pdfViewer) : base(pdfViewer, "HighlightAnnotationEditToolbar")
         {
             // A missing toolbar, item list or named item skips this step without error. Only the
             // first item with the name is changed.

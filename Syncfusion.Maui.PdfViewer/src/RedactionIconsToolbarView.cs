@@ -49,11 +49,11 @@ namespace Syncfusion.Maui.PdfViewer
         /// <summary>
         /// Initializes a new instance of the <see cref="RedactionIconsToolbarView"/> class.
         /// </summary>
-        /// <param name="e"></param>
-        public RedactionIconsToolbarView(SfPdfViewer e)
+        /// <param name="pdfViewer"></param>
+        public RedactionIconsToolbarView(SfPdfViewer pdfViewer)
         {
             this.Name = "RedactionToolbar";
-            this.pdfViewer = e;
+            this.pdfViewer = pdfViewer;
 
             Dictionary<string, string> resourcePaths = new Dictionary<string, string>();
             this.Items = new ToolbarItemCollection(this);

@@ -64,8 +64,8 @@ namespace Syncfusion.Maui.PdfViewer
         /// <summary>
         /// Initializes a new instance of the <see cref="RedactionPageDialog"/> class.
         /// </summary>
-        /// <param name="e">The PDF viewer that hosts the dialog.</param>
-        internal RedactionPageDialog(SfPdfViewer e)
+        /// <param name="pdfViewer">The PDF viewer that hosts the dialog.</param>
+        internal RedactionPageDialog(SfPdfViewer pdfViewer)
         {
             // Theme resources are initialised before any control is built, because BuildHeader and
             // BuildBody read the color properties once, when each control is created.
@@ -73,7 +73,7 @@ namespace Syncfusion.Maui.PdfViewer
             // pdfViewer must be set before BuildBody and ApplyDialogStyle run.
             // CreatePageRangeEntry reads its PageCount, and the header background comes from it.
             // Row 0 holds the header and row 1 holds the body.
-            this.pdfViewer = e;
+            this.pdfViewer = pdfViewer;
             RowDefinitions.Add(new RowDefinition { Height = 70 });
             RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
             RowDefinitions.Add(new RowDefinition { Height = 70 });

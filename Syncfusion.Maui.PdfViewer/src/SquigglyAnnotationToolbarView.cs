@@ -12,8 +12,8 @@ namespace Syncfusion.Maui.PdfViewer
         /// <summary>
         /// Initializes a new instance of the <see cref="SquigglyAnnotationToolbarView"/> class.
         /// </summary>
-        /// <param name="e">The <see cref="SfPdfViewer"/> that represents the parent.</param>
-        public SquigglyAnnotationToolbarView(SfPdfViewer e) : base(e, "SquigglyAnnotationEditToolbar")
+        /// <param name="pdfViewer">The <see cref="SfPdfViewer"/> that represents the parent.</param>
+        public SquigglyAnnotationToolbarView(SfPdfViewer pdfViewer) : base(pdfViewer, "SquigglyAnnotationEditToolbar")
         {
             // A missing toolbar, item list or named item skips this step without error. Only the
             // first item with the name is changed.

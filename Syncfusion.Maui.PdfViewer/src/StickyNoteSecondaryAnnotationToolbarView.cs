@@ -13,8 +13,8 @@ namespace Syncfusion.Maui.PdfViewer
         /// <summary>
         /// Initializes a new instance of the <see cref="StickyNoteSecondaryAnnotationToolbarView"/> class.
         /// </summary>
-        /// <param name="e">The <see cref="SfPdfViewer"/> that represents the parent.</param>
-        public StickyNoteSecondaryAnnotationToolbarView(SfPdfViewer e) : base(e, "StickyNoteAnnotationEditToolbar")
+        /// <param name="pdfViewer">The <see cref="SfPdfViewer"/> that represents the parent.</param>
+        public StickyNoteSecondaryAnnotationToolbarView(SfPdfViewer pdfViewer) : base(pdfViewer, "StickyNoteAnnotationEditToolbar")
         {
             // Each lookup is skipped silently when the toolbar, its items or the named item is
             // null or absent. With duplicate names, only the first match changes.

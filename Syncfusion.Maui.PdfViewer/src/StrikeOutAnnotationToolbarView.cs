@@ -12,8 +12,8 @@ namespace Syncfusion.Maui.PdfViewer
         /// <summary>
         /// Initializes a new instance of the <see cref="StrikeOutAnnotationToolbarView"/> class.
         /// </summary>
-        /// <param name="e">The <see cref="SfPdfViewer"/> that represents the parent.</param>
-        public StrikeOutAnnotationToolbarView(SfPdfViewer e) : base(e, "StrikeOutAnnotationEditToolbar")
+        /// <param name="pdfViewer">The <see cref="SfPdfViewer"/> that represents the parent.</param>
+        public StrikeOutAnnotationToolbarView(SfPdfViewer pdfViewer) : base(pdfViewer, "StrikeOutAnnotationEditToolbar")
         {
             // A missing toolbar, item list or named item skips this step without error. Only the
             // first item with the name is changed.

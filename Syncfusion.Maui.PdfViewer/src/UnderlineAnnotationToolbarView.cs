@@ -12,8 +12,8 @@ namespace Syncfusion.Maui.PdfViewer
         /// <summary>
         /// Initializes a new instance of the <see cref="UnderlineAnnotationToolbarView"/> class.
         /// </summary>
-        /// <param name="e">The <see cref="SfPdfViewer"/> that represents the parent.</param>
-        public UnderlineAnnotationToolbarView(SfPdfViewer e) : base(e, "UnderlineAnnotationEditToolbar")
+        /// <param name="pdfViewer">The <see cref="SfPdfViewer"/> that represents the parent.</param>
+        public UnderlineAnnotationToolbarView(SfPdfViewer pdfViewer) : base(pdfViewer, "UnderlineAnnotationEditToolbar")
         {
             // A missing toolbar, item list or named item skips this step without error. Only the
             // first item with the name is changed.
