@@ -151,36 +151,36 @@ namespace Syncfusion.Maui.PdfViewer
             this.isScrollable = e.ScrollX >= 0 ? true : false;
         }
 
-        private string GetTooltipText(string e)
+        private string GetTooltipText(string itemName)
         {
-            if (e == "Redact text")
+            if (itemName == "Redact text")
             {
-                e = "Redact text";
+                itemName = "Redact text";
             }
-            else if (e == "Redact area")
+            else if (itemName == "Redact area")
             {
-                e = "Redact area";
+                itemName = "Redact area";
             }
-            else if (e == "Redact pages")
+            else if (itemName == "Redact pages")
             {
-                e = "Redact pages";
+                itemName = "Redact pages";
             }
-            else if (e == "Properties")
+            else if (itemName == "Properties")
             {
-                e = "Properties";
+                itemName = "Properties";
             }
-            else if (e == "Apply")
+            else if (itemName == "Apply")
             {
-                e = "Apply";
+                itemName = "Apply";
             }
-            else if (e == "Delete")
+            else if (itemName == "Delete")
             {
-                e = "Delete";
+                itemName = "Delete";
             }
-            string toolTipText = SfPdfViewerResources.GetLocalizedString(e);
+            string toolTipText = SfPdfViewerResources.GetLocalizedString(itemName);
             if (string.IsNullOrEmpty(toolTipText))
             {
-                toolTipText = e;
+                toolTipText = itemName;
             }
 
             return toolTipText;

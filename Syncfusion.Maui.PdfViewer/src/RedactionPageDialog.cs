@@ -180,16 +180,16 @@ namespace Syncfusion.Maui.PdfViewer
         /// <summary>
         /// Updates the flow direction for the body layout and all radio button controls to match the specified value.
         /// </summary>
-        /// <param name="e">The flow direction to apply to the layout and controls.</param>
-        internal void UpdateFlowDirection(FlowDirection e)
+        /// <param name="flowDirection">The flow direction to apply to the layout and controls.</param>
+        internal void UpdateFlowDirection(FlowDirection flowDirection)
         {
             // Each radio gets the flow direction explicitly, in addition to the layout that
             // contains it. The null checks let this run before the body exists.
-            if (bodyLayout != null) bodyLayout.FlowDirection = e;
-            if (currentPageRadio != null) currentPageRadio.FlowDirection = e;
-            if (specificPagesRadio != null) specificPagesRadio.FlowDirection = e;
-            if (oddPageRadio != null) oddPageRadio.FlowDirection = e;
-            if (evenPageRadio != null) evenPageRadio.FlowDirection = e;
+            if (bodyLayout != null) bodyLayout.FlowDirection = flowDirection;
+            if (currentPageRadio != null) currentPageRadio.FlowDirection = flowDirection;
+            if (specificPagesRadio != null) specificPagesRadio.FlowDirection = flowDirection;
+            if (oddPageRadio != null) oddPageRadio.FlowDirection = flowDirection;
+            if (evenPageRadio != null) evenPageRadio.FlowDirection = flowDirection;
         }
 
         /// <summary>

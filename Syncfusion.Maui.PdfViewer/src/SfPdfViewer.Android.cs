@@ -396,10 +396,10 @@ namespace Syncfusion.Maui.PdfViewer
         /// Shows the border style icon in place of the annotation type icon when cloudy borders
         /// apply, and does the reverse otherwise. Missing items are skipped.
         /// </summary>
-        private void VisibleOrInVisibleBorderStyleIcon(SecondaryAnnotationToolbarView e)
+        private void VisibleOrInVisibleBorderStyleIcon(SecondaryAnnotationToolbarView toolbarView)
         {
-            View? annotationTypeIconAndroidAndWindows = e.ScrollableToolbar?.Items.OfType<SfToolbarItem>().FirstOrDefault(i => i.Name == "AnnotationType")?.View;
-            View? borderTypeIconAndroidAndWindows = e.ScrollableToolbar?.Items.OfType<SfToolbarItem>().FirstOrDefault(i => i.Name == "BorderStyle")?.View;
+            View? annotationTypeIconAndroidAndWindows = toolbarView.ScrollableToolbar?.Items.OfType<SfToolbarItem>().FirstOrDefault(i => i.Name == "AnnotationType")?.View;
+            View? borderTypeIconAndroidAndWindows = toolbarView.ScrollableToolbar?.Items.OfType<SfToolbarItem>().FirstOrDefault(i => i.Name == "BorderStyle")?.View;
             // Cloudy applies when the selected polygon is cloudy or when the default polygon
             // setting is cloudy. So a cloudy default shows the border style icon even for a
             // selected polygon that is not cloudy.

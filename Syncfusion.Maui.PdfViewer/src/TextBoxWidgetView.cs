@@ -56,7 +56,7 @@ namespace Syncfusion.Maui.PdfViewer
 
         #region Constructor
 
-        internal TextBoxWidgetView(Widget e) : base(e)
+        internal TextBoxWidgetView(Widget widget) : base(widget)
         {
             Widget!.PropertyChanged += Widget_PropertyChanged;
         }
@@ -68,11 +68,11 @@ namespace Syncfusion.Maui.PdfViewer
         /// <summary>
         /// Handles the SizeAllocated event of the widget.
         /// </summary>
-        /// <param name="e">The allocated width.</param>
-        /// <param name="i">The allocated height.</param>
-        protected override void OnSizeAllocated(double e, double i)
+        /// <param name="width">The allocated width.</param>
+        /// <param name="height">The allocated height.</param>
+        protected override void OnSizeAllocated(double width, double height)
         {
-            base.OnSizeAllocated(e, i);
+            base.OnSizeAllocated(width, height);
 
             Padding = Widget!.BorderWidth * Widget!.Field!.PageSizeMultiplier;
             if (textInputView == null)
@@ -116,16 +116,16 @@ namespace Syncfusion.Maui.PdfViewer
         /// <summary>
         /// Updates the text form field values.
         /// </summary>
-        internal override void OnFieldPropertyChanged(string e)
+        internal override void OnFieldPropertyChanged(string propertyName)
         {
-            base.OnFieldPropertyChanged(e);
+            base.OnFieldPropertyChanged(propertyName);
             if (textInputView != null && Widget!.Field is TextFormField textField)
             {
-                if (e == "Text")
+                if (propertyName == "Text")
                     DispatcherUtils.Dispatch(this, () => textInputView.Text = textField.Text);
-                else if (e == "ReadOnly")
+                else if (propertyName == "ReadOnly")
                     DispatcherUtils.Dispatch(this, () => textInputView.IsReadOnly = textField.ReadOnly);
-                else if (e == "IsHidden")
+                else if (propertyName == "IsHidden")
                     DispatcherUtils.Dispatch(this, () => textInputView.IsVisible = !textField.IsHidden);
             }
         }
@@ -203,11 +203,11 @@ namespace Syncfusion.Maui.PdfViewer
         /// <summary>
         /// Gets the MAUI TextAlignment.
         /// </summary>
-        /// <param name="e">Specifies the PDF TextAlignment.</param>
+        /// <param name="alignment">Specifies the PDF TextAlignment.</param>
         /// <returns>Returns the TextAlignment.</returns>
-        internal static Microsoft.Maui.TextAlignment GetTextAlignment(PdfTextAlignment e)
+        internal static Microsoft.Maui.TextAlignment GetTextAlignment(PdfTextAlignment alignment)
         {
-            switch (e)
+            switch (alignment)
             {
                 case PdfTextAlignment.Left:
                     return Microsoft.Maui.TextAlignment.Start;
