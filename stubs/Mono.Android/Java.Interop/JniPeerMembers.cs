@@ -70,14 +70,14 @@ namespace Java.Interop
 
         public sealed unsafe class JniStaticMethods
         {
-            readonly JniPeerMembers m;
-            internal JniStaticMethods(JniPeerMembers m) { this.m = m; }
+            readonly JniPeerMembers members;
+            internal JniStaticMethods(JniPeerMembers members) { this.members = members; }
 
             object Call(string encodedMember, JniArgumentValue* parameters)
             {
                 var sig = encodedMember.Substring(encodedMember.IndexOf('.') + 1);
                 var args = JavaVM.ReadArgs(sig, parameters);
-                return JavaVM.Boundary(() => JavaVM.ToJni(JavaVM.CallStatic(m.Class, encodedMember, args)));
+                return JavaVM.Boundary(() => JavaVM.ToJni(JavaVM.CallStatic(members.Class, encodedMember, args)));
             }
 
             public void InvokeVoidMethod(string encodedMember, JniArgumentValue* parameters) => Call(encodedMember, parameters);
@@ -87,8 +87,8 @@ namespace Java.Interop
 
         public sealed unsafe class JniInstanceMethods
         {
-            readonly JniPeerMembers m;
-            internal JniInstanceMethods(JniPeerMembers m) { this.m = m; }
+            readonly JniPeerMembers members;
+            internal JniInstanceMethods(JniPeerMembers members) { this.members = members; }
 
             object Call(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters, bool nonvirtual = false)
             {
@@ -96,14 +96,14 @@ namespace Java.Interop
                 var args = JavaVM.ReadArgs(sig, parameters);
                 var target = Self(self);
                 return JavaVM.Boundary(() => JavaVM.ToJni(nonvirtual
-                    ? JavaVM.CallNonvirtual(m.Class, target, encodedMember, args)
+                    ? JavaVM.CallNonvirtual(members.Class, target, encodedMember, args)
                     : JavaVM.CallVirtual(target, encodedMember, args)));
             }
 
             public JniObjectReference StartCreateInstance(string constructorSignature, Type declaringType, JniArgumentValue* parameters)
             {
                 var args = JavaVM.ReadArgs(constructorSignature, parameters);
-                var c = declaringType == m.ManagedPeerType ? m.Class : JavaVM.PeerClassFor(declaringType);
+                var c = declaringType == members.ManagedPeerType ? members.Class : JavaVM.PeerClassFor(declaringType);
                 return new JniObjectReference(JavaVM.Boundary(() => JavaVM.NewLocal(JavaVM.NewObject(c, constructorSignature, args))));
             }
 
@@ -126,22 +126,22 @@ namespace Java.Interop
 
         public sealed class JniStaticFields
         {
-            readonly JniPeerMembers m;
-            internal JniStaticFields(JniPeerMembers m) { this.m = m; }
+            readonly JniPeerMembers members;
+            internal JniStaticFields(JniPeerMembers members) { this.members = members; }
 
             public JniObjectReference GetObjectValue(string encodedMember)
             {
-                m.Class.Fields.TryGetValue(encodedMember, out var v);
+                members.Class.Fields.TryGetValue(encodedMember, out var v);
                 return new JniObjectReference(JavaVM.NewLocal((JObject)v));
             }
 
-            public void SetValue(string encodedMember, JniObjectReference value) => m.Class.Fields[encodedMember] = JavaVM.Resolve(value.Handle);
+            public void SetValue(string encodedMember, JniObjectReference value) => members.Class.Fields[encodedMember] = JavaVM.Resolve(value.Handle);
         }
 
         public sealed class JniInstanceFields
         {
-            readonly JniPeerMembers m;
-            internal JniInstanceFields(JniPeerMembers m) { this.m = m; }
+            readonly JniPeerMembers members;
+            internal JniInstanceFields(JniPeerMembers members) { this.members = members; }
 
             public bool GetBooleanValue(string encodedMember, IJavaPeerable self)
             {
