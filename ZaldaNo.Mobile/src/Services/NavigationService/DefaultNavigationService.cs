@@ -265,15 +265,15 @@ namespace ZaldaNo.Mobile.Services.NavigationService
             ((SecondaryPageModel) page.BindingContext).Child = viewModel;
             
             // If there's a modal stack in the way, put this "on top" of that to make sure it the user sees this
-            Page currentModal = _currentPage;
+            Page topPage = _currentPage;
             // The last modal is the NavigationPage wrapper pushed by the modal prompt, so the push
             // lands in that modal's own stack.
             if (_currentPage.Navigation.ModalStack.Any())
             {
-                currentModal = _currentPage.Navigation.ModalStack.Last();
+                topPage = _currentPage.Navigation.ModalStack.Last();
             }
 
-            return currentModal.Navigation.PushAsync(page);
+            return topPage.Navigation.PushAsync(page);
         }
 
         /// <summary>

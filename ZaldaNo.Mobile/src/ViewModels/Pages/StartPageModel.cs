@@ -154,8 +154,6 @@ namespace ZaldaNo.Mobile.ViewModels.Pages
                     return;
                 }
 
-                _contentConfigService.GetMobileLanguageContent();
-
                 // The language dictionary must be loaded before the minimum-version message and
                 // any later Localized() text is read.
                 LocalizationService.Instance().loadLanguageDictionary(_contentConfigService.GetMobileLanguageContent());
