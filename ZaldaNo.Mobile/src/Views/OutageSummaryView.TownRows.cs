@@ -18,13 +18,13 @@ namespace ZaldaNo.Mobile.Views
                     {
                         // The content row takes all remaining height, so the separator row keeps
                         // exactly one unit.
-                        var outageDetailsTemplate = new RowDefinition() { Height = new GridLength(1, GridUnitType.Star) };
+                        var outageDetailsTemplate = new RowDefinition() { Height = GridLength.Star };
                         var outageDetailsSeparator = new RowDefinition() { Height = new GridLength(1, GridUnitType.Absolute) };
                         // Fixed widths of 165 and 50 leave the status column whatever is left; on
                         // a 360-wide row that is 145.
                         var outageDetailsAreaNameColumn = new ColumnDefinition() { Width = new GridLength(165, GridUnitType.Absolute) };
                         var outageDetailsCustomersAffectedColumn = new ColumnDefinition() { Width = new GridLength(50, GridUnitType.Absolute) };
-                        var outageDetailsStatusColumn = new ColumnDefinition() { Width = new GridLength(1, GridUnitType.Star) };
+                        var outageDetailsStatusColumn = new ColumnDefinition() { Width = GridLength.Star };
 
                         var areaNameLabel = new Label()
                         {
