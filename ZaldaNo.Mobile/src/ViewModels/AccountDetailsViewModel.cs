@@ -435,13 +435,8 @@ namespace ZaldaNo.Mobile.ViewModels
       AccountDetails = account;
 
       ServiceSince = account.ServiceSince;
-      // NextMeterReadDate takes the account's date when it has one. An account without a date
-      // clears it. Because the value was just checked
-      // as non-null, the DateTime.Now fallback is never used.
-      if (account.NextMeterReadDate != null)
-        NextMeterReadDate = account.NextMeterReadDate.GetValueOrDefault(DateTime.Now);
-      else
-        NextMeterReadDate = null;
+      // NextMeterReadDate takes the account's date, so an account without a date clears it.
+      NextMeterReadDate = account.NextMeterReadDate;
       // IsResidential is nullable, and .Value throws InvalidOperationException when it has no
       // value. The label is localized here rather than in LoadText, so it stays in the old
       // language after a language switch until the next refresh.
@@ -459,14 +454,10 @@ namespace ZaldaNo.Mobile.ViewModels
       // A null IsCDG counts as not enrolled. This status label is also localized only at refresh
       // time.
       CDGStatus = account.IsCDG.GetValueOrDefault(false) == true ? "accountDetailsViewEnrolledText".Localized() : "accountDetailsViewNotEnrolledText".Localized();
-      // Contracts is replaced on every refresh. An account with no contracts gets an empty
-      // collection. A new
-      // ObservableCollection is built each time, so the binding sees a property change rather than
-      // item changes.
-      if (account.Contracts.Count != 0)
-        Contracts = new ObservableCollection<AccountContract>(account.Contracts);
-      else
-        Contracts = new ObservableCollection<AccountContract>();
+      // Contracts is replaced on every refresh, so an account with no contracts gets an empty
+      // collection. A new ObservableCollection is built each time, so the binding sees a property
+      // change rather than item changes.
+      Contracts = new ObservableCollection<AccountContract>(account.Contracts);
 
       return Task.CompletedTask;
     }
