@@ -437,10 +437,10 @@ namespace ZaldaNo.Mobile.ViewModels
       ServiceSince = account.ServiceSince;
       // NextMeterReadDate takes the account's date, so an account without a date clears it.
       NextMeterReadDate = account.NextMeterReadDate;
-      // IsResidential is nullable, and .Value throws InvalidOperationException when it has no
-      // value. The label is localized here rather than in LoadText, so it stays in the old
-      // language after a language switch until the next refresh.
-      AccountType = account.IsResidential.Value ? "accountDetailsViewResidentialText".Localized() : "accountDetailsViewNonResidentialText".Localized();
+      // A null IsResidential counts as non-residential. The label is localized here rather than
+      // in LoadText, so it stays in the old language after a language switch until the next
+      // refresh.
+      AccountType = account.IsResidential.GetValueOrDefault(false) ? "accountDetailsViewResidentialText".Localized() : "accountDetailsViewNonResidentialText".Localized();
       // A null, empty or whitespace-only supplier name shows the localized company name instead.
       // For example, "  " shows the company name, while "Acme" is shown as is. Like AccountType,
       // this text is fixed at refresh time and is not re-localized on LanguageChanged.

@@ -50,7 +50,7 @@ namespace ZaldaNo.Tests.AccountScreens
         public async Task DetailsAfterASwitchShowTheSwitchedAccountsSupplierAndMeters()
         {
             await using var app = await SignedInPhone.StartAsync(SignedInPhone.Second);
-            app.Open("Account details", "Meter information");
+            Assert.Contains("Non-residential account", app.Open("Account details", "Meter information"));
             Assert.Contains("Electric supplier: Hudson Valley Power Choice", app.Phone.Run("tap Rates and supply"));
             var screen = app.Phone.Run("tap Meter information");
             Assert.Contains("E500600", screen);

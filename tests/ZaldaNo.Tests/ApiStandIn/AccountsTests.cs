@@ -33,6 +33,7 @@ namespace ZaldaNo.Tests.ApiStandIn
             await using var server = await StartAsync();
             var account = await (await server.SignInAsync()).Accounts.GetAccountAsync(Second, "es");
             Assert.True(account.InstallmentPlan.RequireSignature);
+            Assert.Null(account.InstallmentPlan.DateSigned);
             Assert.Equal(110m, account.BudgetBilling.Plan.MonthlyAmount);
             Assert.Equal(new DateTime(2024, 6, 10), account.LastBill.BillDate);
             Assert.Equal("Factura", account.Transactions.Single().DisplayType);

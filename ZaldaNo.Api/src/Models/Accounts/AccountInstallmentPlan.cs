@@ -97,9 +97,8 @@ namespace ZaldaNo.Api.Models.Accounts
         public int NumPaymentsInNextPlan { get; }
 
         /// <summary>
-        /// dateAccepted and dateSigned are
-        /// non-nullable here, so the nullable properties always hold a value when built by this
-        /// constructor.
+        /// dateAccepted and dateSigned are null for a plan that is offered but not yet accepted or
+        /// signed.
         /// </summary>
         public AccountInstallmentPlan(
             bool requireSignature,
@@ -108,8 +107,8 @@ namespace ZaldaNo.Api.Models.Accounts
             AccountInstallmentPlanStatusEnum status,
             decimal amountOwed,
             DateTime dateOfferred,
-            DateTime dateAccepted,
-            DateTime dateSigned,
+            DateTime? dateAccepted,
+            DateTime? dateSigned,
             IList<AccountInstallmentPlanPayment> payments,
             decimal amountOwedInNextPlan,
             DateTime? dateOfNextPlan,
