@@ -105,5 +105,9 @@ namespace ZaldaNo.Tests
             Assert.Equal(expected, back.Feature);
             Assert.Equal(expected, back.OptionalFeature);
         }
+
+        [Fact]
+        public void FeeTransactionIsDescribedAsAFee() =>
+            Assert.Equal("Fee", ZaldaNo.Common.Helpers.CommonEnumHelpers.GetDescription(ZaldaNo.Api.Models.Accounts.Activity.TransactionTypeEnum.Fee));
     }
 }

@@ -15,10 +15,7 @@ namespace ZaldaNo.Api.Models.Accounts.Activity
 
         [Description("Credit")] Credit,
 
-        /// <summary>
-        /// The description is "Fee)" with the parenthesis.
-        /// </summary>
-        [Description("Fee)")] Fee,
+        [Description("Fee")] Fee,
 
         [Description("Reversal")] Reversal,
 
