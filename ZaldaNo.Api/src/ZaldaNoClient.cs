@@ -81,12 +81,12 @@ namespace ZaldaNo.Api
 			switch (apiVersion)
 			{
 				case ApiVersionEnum.V1:
-					version = "/v1/";
+					version = "v1/";
 					break;
 				case ApiVersionEnum.V2:
 				// Any unrecognised value falls back to v2.
 				default:
-					version = "/v2/";
+					version = "v2/";
 					break;
 			}
 

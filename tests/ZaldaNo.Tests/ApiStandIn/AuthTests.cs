@@ -28,6 +28,23 @@ namespace ZaldaNo.Tests.ApiStandIn
         }
 
         [Fact]
+        public async Task ApiServedUnderASubPathIsCalledUnderIt()
+        {
+            var probe = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            var port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            using var listener = new HttpListener();
+            listener.Prefixes.Add($"http://127.0.0.1:{port}/");
+            listener.Start();
+            var call = new ZaldaNoClient(new Uri($"http://127.0.0.1:{port}/api/")).Auth.CreateTokenAsync(new CreateTokenInput(Ana, AnaPassword));
+            var context = await listener.GetContextAsync();
+            context.Response.Close();
+            Assert.StartsWith("/api/v1/", context.Request.Url.AbsolutePath);
+            await Assert.ThrowsAnyAsync<Exception>(() => call);
+        }
+
+        [Fact]
         public async Task WrongPasswordIsRefusedAsABadLoginNotUnauthorized()
         {
             await using var server = await StartAsync();
