@@ -320,12 +320,11 @@ namespace Syncfusion.Maui.PdfViewer
             thickness = (thickness < 1) ? 1 : thickness;
             float oldThickness = BorderWidth;
             borderWidth = thickness;
-            // The bounds are grown only on the first assignment, from -1.
+            // The bounds follow every change of width; the first assignment, from -1, also sets
+            // the initial bounds.
+            UpdateBoundsWithThickness(oldThickness, thickness);
             if (oldThickness == -1)
-            {
-                UpdateBoundsWithThickness(oldThickness, thickness);
                 InitialBounds = BoundingBox;
-            }
             // The first thickness becomes the reference width used by transforms.
             if (initialBorderWidth == -1)
                 initialBorderWidth = thickness;

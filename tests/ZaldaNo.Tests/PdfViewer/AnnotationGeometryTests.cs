@@ -25,6 +25,8 @@ namespace ZaldaNo.Tests.PdfViewer
 
             // points span x 10..70, y 5..30
             AssertRect(new RectF(8, 3, 64, 29), ink.Bounds);
+            ink.BorderWidth = 5;
+            AssertRect(new RectF(5, 0, 70, 35), ink.Bounds);
         }
 
         [Theory]
