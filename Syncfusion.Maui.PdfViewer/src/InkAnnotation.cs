@@ -13,8 +13,8 @@ namespace Syncfusion.Maui.PdfViewer
         #region Fieds
 
         /// <summary>
-        /// -1 means no width has been assigned yet. SetThickness relies on this to grow the bounds
-        /// exactly once.
+        /// -1 means no width has been assigned yet. SetThickness relies on this to set the initial
+        /// bounds exactly once.
         /// </summary>
         private float borderWidth = -1;
         float initialBorderWidth = -1;
