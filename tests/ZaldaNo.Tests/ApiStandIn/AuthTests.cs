@@ -30,10 +30,7 @@ namespace ZaldaNo.Tests.ApiStandIn
         [Fact]
         public async Task ApiServedUnderASubPathIsCalledUnderIt()
         {
-            var probe = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            var port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            var port = ServerServices.ServerServicesTests.FreePort();
             using var listener = new HttpListener();
             listener.Prefixes.Add($"http://127.0.0.1:{port}/");
             listener.Start();

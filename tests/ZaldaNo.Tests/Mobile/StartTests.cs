@@ -1,5 +1,3 @@
-using System.Net;
-using System.Net.Sockets;
 using Xunit;
 using ZaldaNo.Tests.ApiStandIn;
 using ZaldaNo.Device;
@@ -81,11 +79,7 @@ namespace ZaldaNo.Tests.Mobile
         [Fact]
         public void ServerDownWithoutCacheShowsConnectionError()
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            var port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            using var phone = StartPhone(port);
+            using var phone = StartPhone(ServerServices.ServerServicesTests.FreePort());
 
             Assert.True(phone.WaitFor("We could not connect to our service."), phone.Screen());
         }

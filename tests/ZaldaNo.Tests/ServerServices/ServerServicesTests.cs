@@ -129,7 +129,7 @@ namespace ZaldaNo.Tests.ServerServices
             Assert.Contains("no such table: StartServiceLog", logged.RenderedMessage);
         }
 
-        private static int FreePort()
+        internal static int FreePort()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
